@@ -1,0 +1,219 @@
+namespace LanveTo.Basic.FileDataOperate.NTS330.RAW.SurveyData
+{
+    using System;
+    using LanveTo.Basic.FileDataOperate.NTS330RM;
+    using LanveTo.Basic.FileDataOperate.RTS820RM;
+    using LanveTo.Basic.SurveyData.Topcon;
+    using LanveTo.Basic.SurveyData.Topcon.Data.SurveySight;
+
+    /// <summary>
+    /// Distance sighting record holding slope, horizontal and vertical distances plus angles. Units
+    /// come from the record's own byte codes.
+    /// </summary>
+    public class RAWDistanceVO_SS_330RM : IDataVO, ISurveySightFlag, ITopconDataDO
+    {
+        /// <summary>
+        /// Size of one record in bytes (0x40 = 64).
+        /// </summary>
+        public static int ItemSize = 0x40;
+        private int state;
+        private string pointName;
+        private string code;
+        private double sd;
+        private double hd;
+        private double vd;
+        private int vort;
+        private int hor;
+        private short ppm;
+        private short psm;
+        /// <summary>
+        /// Stored in thousandths of the distance unit as a short, so the largest value is 32.767.
+        /// </summary>
+        private short prismHeight;
+        private byte distUnit;
+        private byte angUnit;
+
+        public byte AngUnit
+        {
+            get
+            {
+                return this.angUnit;
+            }
+            set
+            {
+                this.angUnit = value;
+            }
+        }
+
+        public string Code
+        {
+            get
+            {
+                return this.code;
+            }
+            set
+            {
+                this.code = value;
+            }
+        }
+
+        public byte DistUnit
+        {
+            get
+            {
+                return this.distUnit;
+            }
+            set
+            {
+                this.distUnit = value;
+            }
+        }
+
+        public double Hd
+        {
+            get
+            {
+                return this.hd;
+            }
+            set
+            {
+                this.hd = value;
+            }
+        }
+
+        public int Hor
+        {
+            get
+            {
+                return this.hor;
+            }
+            set
+            {
+                this.hor = value;
+            }
+        }
+
+        public short Ppm
+        {
+            get
+            {
+                return this.ppm;
+            }
+            set
+            {
+                this.ppm = value;
+            }
+        }
+
+        public short Psm
+        {
+            get
+            {
+                return this.psm;
+            }
+            set
+            {
+                this.psm = value;
+            }
+        }
+
+        public string PointName
+        {
+            get
+            {
+                return this.pointName;
+            }
+            set
+            {
+                this.pointName = value;
+            }
+        }
+
+        public short PrismHeight
+        {
+            get
+            {
+                return this.prismHeight;
+            }
+            set
+            {
+                this.prismHeight = value;
+            }
+        }
+
+        public int State
+        {
+            get
+            {
+                return this.state;
+            }
+            set
+            {
+                this.state = value;
+            }
+        }
+
+        public double Sd
+        {
+            get
+            {
+                return this.sd;
+            }
+            set
+            {
+                this.sd = value;
+            }
+        }
+
+        public double Vd
+        {
+            get
+            {
+                return this.vd;
+            }
+            set
+            {
+                this.vd = value;
+            }
+        }
+
+        public int Vort
+        {
+            get
+            {
+                return this.vort;
+            }
+            set
+            {
+                this.vort = value;
+            }
+        }
+
+        /// <summary>
+        /// Applies v0Flag to the vertical angle only. Sd, Hd and Vd are formatted with the record's
+        /// own distance unit. Trim on PointName or Code throws if either is null.
+        /// </summary>
+        public RAWDistanceDO_SS DisplayVO(VA0Enum v0Flag)
+        {
+            RAWDistanceDO_SS rawdistanceds_sss = new RAWDistanceDO_SS();
+            rawdistanceds_sss.Flag = PointType.SurveySightPoint;
+            rawdistanceds_sss.PointName = this.PointName.Trim();
+            rawdistanceds_sss.TypeFlag = DataType.DistType;
+            // The units must be assigned first, because every formatting call below reads them.
+            rawdistanceds_sss.DistUnit = ConversionOperate_NTS330RM.DistFlag2DistEnum(this.DistUnit);
+            rawdistanceds_sss.AngUnit = ConversionOperate_NTS330RM.AngFlag2AngEnum(this.AngUnit);
+            rawdistanceds_sss.Sd = UnitConvertUtil.FormatDistToStrWithUnit(this.Sd, rawdistanceds_sss.DistUnit);
+            rawdistanceds_sss.Hd = UnitConvertUtil.FormatDistToStrWithUnit(this.Hd, rawdistanceds_sss.DistUnit);
+            rawdistanceds_sss.Vd = UnitConvertUtil.FormatDistToStrWithUnit(this.Vd, rawdistanceds_sss.DistUnit);
+            // Ppm and Psm are passed through unchanged.
+            rawdistanceds_sss.Ppm = this.Ppm;
+            rawdistanceds_sss.Psm = this.Psm;
+            rawdistanceds_sss.Code = this.Code.Trim();
+            // Divides by 1000 to turn thousandths into units. For example, 1500 becomes 1.5.
+            rawdistanceds_sss.PrismHeight = UnitConvertUtil.FormatDistToStrWithUnit(((float) this.PrismHeight) / 1000f, rawdistanceds_sss.DistUnit);
+            rawdistanceds_sss.Vort = UnitConvertUtil.FormatAngleToStrWithUnit(UnitConvertUtil.TransformVAWith0Postion(this.Vort, v0Flag), rawdistanceds_sss.AngUnit);
+            rawdistanceds_sss.Hor = UnitConvertUtil.FormatAngleToStrWithUnit((double) this.Hor, rawdistanceds_sss.AngUnit);
+            return rawdistanceds_sss;
+        }
+    }
+}

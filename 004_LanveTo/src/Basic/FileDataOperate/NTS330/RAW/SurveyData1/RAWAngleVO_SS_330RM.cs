@@ -1,0 +1,123 @@
+namespace LanveTo.Basic.FileDataOperate.NTS330.RAW.SurveyData1
+{
+    using System;
+    using LanveTo.Basic.FileDataOperate.RTS820RM;
+    using LanveTo.Basic.SurveyData.Topcon.Data.SurveySight;
+
+    /// <summary>
+    /// Angle-only sighting record for a layout that has no unit bytes. Its display is always in
+    /// meters and degrees.
+    /// </summary>
+    public class RAWAngleVO_SS_330RM : IDataVO
+    {
+        /// <summary>
+        /// Size of one record in bytes (0x40 = 64).
+        /// </summary>
+        public static int ItemSize = 0x40;
+        private int state;
+        private string pointName;
+        private string code;
+        private int vort;
+        private int hor;
+        /// <summary>
+        /// A float already in meters, unlike the short thousandths form used where units are
+        /// stored.
+        /// </summary>
+        private float prismHeight;
+
+        public string Code
+        {
+            get
+            {
+                return this.code;
+            }
+            set
+            {
+                this.code = value;
+            }
+        }
+
+        public int Hor
+        {
+            get
+            {
+                return this.hor;
+            }
+            set
+            {
+                this.hor = value;
+            }
+        }
+
+        public string PointName
+        {
+            get
+            {
+                return this.pointName;
+            }
+            set
+            {
+                this.pointName = value;
+            }
+        }
+
+        public float PrismHeight
+        {
+            get
+            {
+                return this.prismHeight;
+            }
+            set
+            {
+                this.prismHeight = value;
+            }
+        }
+
+        public int State
+        {
+            get
+            {
+                return this.state;
+            }
+            set
+            {
+                this.state = value;
+            }
+        }
+
+        public int Vort
+        {
+            get
+            {
+                return this.vort;
+            }
+            set
+            {
+                this.vort = value;
+            }
+        }
+
+        /// <summary>
+        /// The vertical angle goes through the zero-position transform. The horizontal angle does
+        /// not.
+        /// </summary>
+        public RAWAngleDO_SS DisplayVO(VA0Enum v0Flag)
+        {
+            RAWAngleDO_SS rawangleds_sss = new RAWAngleDO_SS();
+            rawangleds_sss.Flag = LanveTo.Basic.FileDataOperate.RTS820RM.PointType.SurveySightPoint;
+            rawangleds_sss.PointName = this.PointName.Trim();
+            rawangleds_sss.TypeFlag = LanveTo.Basic.FileDataOperate.RTS820RM.DataType.AngleType;
+            rawangleds_sss.Code = this.Code.Trim();
+            // Fixed units, because this record carries no unit codes. They must be set before the
+            // formatting calls read them.
+            rawangleds_sss.AngUnit = AngUnitEnum.Degree;
+            rawangleds_sss.DistUnit = DistUnitEnum.Meter;
+            // Used as is, with no division by 1000, because the value is already a float in
+            // meters.
+            rawangleds_sss.PrismHeight = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHeight, rawangleds_sss.DistUnit);
+            rawangleds_sss.Vort = UnitConvertUtil.FormatAngleToStrWithUnit(UnitConvertUtil.TransformVAWith0Postion(this.Vort, v0Flag), rawangleds_sss.AngUnit);
+            rawangleds_sss.Hor = UnitConvertUtil.FormatAngleToStrWithUnit((double) this.Hor, rawangleds_sss.AngUnit);
+            return rawangleds_sss;
+        }
+    }
+}

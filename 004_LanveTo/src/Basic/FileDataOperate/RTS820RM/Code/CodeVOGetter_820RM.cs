@@ -1,0 +1,14 @@
+namespace LanveTo.Basic.FileDataOperate.RTS820RM.Code
+{
+    public class CodeVOGetter_820RM : IDataVOGetter
+    {
+        /// <summary>
+        /// Ignores the bytes and always names the same record type. This string must stay in step
+        /// with that class's namespace and name.
+        /// </summary>
+        public string GetCurrentDataVO(byte[] bytes)
+        {
+            return "LanveTo.Basic.FileDataOperate.RTS820RM.Code.CodeVO_820RM";
+        }
+    }
+}

@@ -1,0 +1,121 @@
+using LanveTo.Basic.FileData.RAW;
+using LanveTo.Basic.FileDataOperate;
+
+
+namespace LanveTo.Basic.SurveyData.RTS310.SurveySight
+{
+    /// <summary>
+    /// Foresight record with coordinates. It also keeps the angles, ppm and psm, which ToString
+    /// leaves out.
+    /// </summary>
+    public class RAWCoordinateDO_SS:IDataDO
+    {
+        PointType flag;
+        DataType typeFlag;
+        string pointName;
+        string code;
+        double n;
+        double e;
+        double z;
+        double hor;
+        double vort;
+        short ppm;
+        short psm;
+        double prismHeight;
+        DistUnitEnum distUnit;
+        AngUnitEnum angUnit;
+
+        public PointType Flag
+        {
+            get { return flag; }
+            set { flag = value; }
+        }
+
+        public string PointName
+        {
+            get { return pointName; }
+            set { pointName = value; }
+        }
+
+        public DataType TypeFlag
+        {
+            get { return typeFlag; }
+            set { typeFlag = value; }
+        }
+
+        public double N
+        {
+            get { return n; }
+            set { n = value; }
+        }
+
+        public double E
+        {
+            get { return e; }
+            set { e = value; }
+        }
+
+        public double Z
+        {
+            get { return z; }
+            set { z = value; }
+        }
+
+        public double Hor
+        {
+            get { return hor; }
+            set { hor = value; }
+        }
+
+        public double Vort
+        {
+            get { return vort; }
+            set { vort = value; }
+        }
+
+        public short Ppm
+        {
+            get { return ppm; }
+            set { ppm = value; }
+        }
+
+        public short Psm
+        {
+            get { return psm; }
+            set { psm = value; }
+        }
+
+        public string Code
+        {
+            get { return code; }
+            set { code = value; }
+        }
+
+        public double PrismHeight
+        {
+            get { return prismHeight; }
+            set { prismHeight = value; }
+        }
+
+        public DistUnitEnum DistUnit
+        {
+            get { return distUnit; }
+            set { distUnit = value; }
+        }
+
+
+        public AngUnitEnum AngUnit
+        {
+            get { return angUnit; }
+            set { angUnit = value; }
+        }
+
+        public override string ToString()
+        {
+            // The "XYZ" line is E, N, Z with three decimals each, matching the station record. The
+            // vertical and horizontal angles are not printed.
+            return "SS      " + this.PointName + "," + this.PrismHeight.ToString("0.000") + "," + this.Code + "\n" +
+                "XYZ     " + this.E.ToString("0.000") + "," + this.N.ToString("0.000") + "," + this.Z.ToString("0.000") + "\n";
+        }
+    }
+}
