@@ -45,7 +45,7 @@ namespace NTS330
         {
             ComboboxItem degItem = new ComboboxItem();
             degItem.Text = Config.LanguageMap.GetValue("Degree", "none");
-            degItem.Value = AngUnitEnum.Deg;
+            degItem.Value = AngUnitEnum.Degree;
             AngUnit_CB.Items.Add(degItem);
 
             ComboboxItem gonItem = new ComboboxItem();

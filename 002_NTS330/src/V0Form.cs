@@ -12,7 +12,7 @@ namespace NTS330
         /// <summary>
         /// Stays V0 when the dialog is cancelled; only OK changes it.
         /// </summary>
-        public VA0Enum v0Flag = VA0Enum.V0;
+        public VA0Enum v0Flag = VA0Enum.LEVEL_ZERO;
 
         public V0Form()
         {
@@ -45,11 +45,11 @@ namespace NTS330
             int index = V0_ComboBox.SelectedIndex;
             if (index == 0)
             {
-                v0Flag = VA0Enum.VA0;
+                v0Flag = VA0Enum.ZENITH_ZERO;
             }
             else if (index == 1)
             {
-                v0Flag = VA0Enum.V0;
+                v0Flag = VA0Enum.LEVEL_ZERO;
             }
             DialogResult = DialogResult.OK;
             Close();

@@ -12,6 +12,8 @@ namespace RTS820
         [STAThread]
         static void Main()
         {
+            BindExceptionHandler();
+
             //初始化配置文件
             Config.AppInit("Config.xml");
 

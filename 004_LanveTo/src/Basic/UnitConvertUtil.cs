@@ -43,7 +43,7 @@ namespace LanveTo.Basic
         public static int TransformVAWith0Postion(int angle, VA0Enum va0)
         {
             // va0 表示 V值是天顶零方向还是针零方向
-            if (va0 == VA0Enum.ALTITUDE_ZERO)
+            if (va0 == VA0Enum.ZENITH_ZERO)
             {
                 // Altitude zero reverses direction and shifts by 90 degrees, e.g. an input of 1
                 // degree (36000) becomes 12960000 - 36000 + 3240000, wrapped back to 89 degrees.

@@ -83,7 +83,7 @@ namespace LanveTo.CommonWin
                 // The typed azimuth is read as degrees and goes through the Second10 unit before
                 // radians. bs_N, bs_E and bs_Z keep their earlier values.
                 az = UnitConvertUtil.Second10ToRadian(
-                    UnitConvertUtil.ConvertStrToSecond10(AZ_TextBox.Text, FileDataOperate.AngUnitEnum.Degree));
+                    UnitConvertUtil.ConvertStrToSecond10(AZ_TextBox.Text, Basic.FileDataOperate.AngUnitEnum.Degree));
             }
             else
             {

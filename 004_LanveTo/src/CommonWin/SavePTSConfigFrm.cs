@@ -19,7 +19,7 @@ namespace LanveTo.CommonWin
             SetControlsText();
         }
 
-        public FileDataOperate.DistUnitEnum _DistUnit;
+        public Basic.FileDataOperate.DistUnitEnum _DistUnit;
 
         public string _CoordOrder;
 
@@ -28,12 +28,12 @@ namespace LanveTo.CommonWin
             ComboboxItem item1 = new ComboboxItem();
             item1.Text = Config.LanguageMap.GetValue("Meter", "none");
             // Value must stay a DistUnitEnum because OK casts it back without a check.
-            item1.Value = FileDataOperate.DistUnitEnum.Meter;
+            item1.Value = Basic.FileDataOperate.DistUnitEnum.Meter;
             DistUnit_CB.Items.Add(item1);
 
             ComboboxItem item2 = new ComboboxItem();
             item2.Text = Config.LanguageMap.GetValue("Feet", "none");
-            item2.Value = FileDataOperate.DistUnitEnum.Feet;
+            item2.Value = Basic.FileDataOperate.DistUnitEnum.Feet;
             DistUnit_CB.Items.Add(item2);
 
             // Meter is preselected, so with the DropDownList style OK always finds a selected
@@ -65,7 +65,7 @@ namespace LanveTo.CommonWin
         private void OK_Btn_Click(object sender, EventArgs e)
         {
             ComboboxItem direction = DistUnit_CB.SelectedItem as ComboboxItem;
-            _DistUnit = (FileDataOperate.DistUnitEnum)direction.Value;
+            _DistUnit = (Basic.FileDataOperate.DistUnitEnum)direction.Value;
             _CoordOrder = CoordOrder_ComboBox.SelectedItem as string;
             DialogResult = DialogResult.OK;
             Close();

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using LanveTo.Basic.FileDataOperate.NTS310.RAW;
 using LanveTo.Basic.FileDataOperate.NTS330.RAW;
-using LanveTo.Basic.FileDataOperate.CRD;
 using LanveTo.Basic.SurveyData.RTS310;
 using LanveTo.Basic.FileDataOperate.NTS310.RAW.Station;
 using LanveTo.Basic.FileDataOperate.NTS310.RAW.BackSight;
@@ -196,7 +195,7 @@ namespace LanveTo.Basic.FileDataOperate
             int miao = ff % 100;
 
             ang =du + fen / (60.0) + miao / (3600.0);//转成度
-            ang = ang * NTS310.HAL.HalignVO_310.PI / 180.0;//转成弧度
+            ang = ang * UnitConvertUtil.PI / 180.0;//转成弧度
             return ang;
         }
         #endregion
@@ -383,7 +382,7 @@ namespace LanveTo.Basic.FileDataOperate
         /// </summary>
         /// <param name="list"></param>
         /// <returns></returns>
-        public static List<IDataDO> ConvertVO2DO(List<IDataVO> list)
+        public static List<IDataDO> ConvertVO2DO(List<IDataVO> list, VA0Enum v0Flag)
         {
             List<IDataDO> dolist = new List<IDataDO>();
             foreach (IDataVO @do in list)
@@ -435,7 +434,7 @@ namespace LanveTo.Basic.FileDataOperate
                 if (@do is RAWAngleVO_BS_330RM)
                 {
                     RAWAngleVO_BS_330RM dose = @do as RAWAngleVO_BS_330RM;
-                    dolist.Add(dose.DisplayVO());
+                    dolist.Add(dose.DisplayVO(v0Flag));
                 }
                 if (@do is RAWCoordinateVO_BS_330RM)
                 {
@@ -445,12 +444,12 @@ namespace LanveTo.Basic.FileDataOperate
                 if (@do is RAWDistanceVO_BS_330RM)
                 {
                     RAWDistanceVO_BS_330RM dose = @do as RAWDistanceVO_BS_330RM;
-                    dolist.Add(dose.DisplayVO());
+                    dolist.Add(dose.DisplayVO(v0Flag));
                 }
                 if (@do is RAWAngleVO_SS_330RM)
                 {
                     RAWAngleVO_SS_330RM dose = @do as RAWAngleVO_SS_330RM;
-                    dolist.Add(dose.DisplayVO());
+                    dolist.Add(dose.DisplayVO(v0Flag));
                 }
                 if (@do is RAWCoordinateVO_SS_330RM)
                 {
@@ -460,7 +459,7 @@ namespace LanveTo.Basic.FileDataOperate
                 if (@do is RAWDistanceVO_SS_330RM)
                 {
                     RAWDistanceVO_SS_330RM dose = @do as RAWDistanceVO_SS_330RM;
-                    dolist.Add(dose.DisplayVO());
+                    dolist.Add(dose.DisplayVO(v0Flag));
                 }
                 #endregion
             }

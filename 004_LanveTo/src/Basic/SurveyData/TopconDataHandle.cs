@@ -459,7 +459,7 @@ namespace LanveTo.Basic.SurveyData
             SideEnum side = SideEnum.SIDE_I;
             if (v0Flag == VA0Enum.LEVEL_ZERO)
             {
-                if (angle < ConvertHelper.lC90 || angle > ConvertHelper.lC270)
+                if (angle < UnitConvertUtil.lC90 || angle > UnitConvertUtil.lC270)
                 {
                     side = SideEnum.SIDE_I;
                 }
@@ -470,7 +470,7 @@ namespace LanveTo.Basic.SurveyData
             }
             else if (v0Flag == VA0Enum.ZENITH_ZERO)
             {
-                if (angle < ConvertHelper.lC180)
+                if (angle < UnitConvertUtil.lC180)
                 {
                     side = SideEnum.SIDE_I;
                 }
@@ -494,16 +494,16 @@ namespace LanveTo.Basic.SurveyData
             SideEnum sideang = GetSideByAng(v0Flag, measureAng);
             if (sidesta != sideang)
             {
-                if (measureAng >= ConvertHelper.lC180)
+                if (measureAng >= UnitConvertUtil.lC180)
                 {
-                    measureAng = measureAng - ConvertHelper.lC180;
+                    measureAng = measureAng - UnitConvertUtil.lC180;
                 }
                 else
                 {
-                    measureAng = measureAng + ConvertHelper.lC180;
+                    measureAng = measureAng + UnitConvertUtil.lC180;
                 }
             }
-            az = measureAng / (ConvertHelper.lC180 + 0.0) * ConvertHelper.PI;
+            az = measureAng / (UnitConvertUtil.lC180 + 0.0) * UnitConvertUtil.PI;
             return az;
         }
 
@@ -578,19 +578,19 @@ namespace LanveTo.Basic.SurveyData
                     vo.PointName = distSS.PointName;
                     if (angleBS != null)
                     {
-                        vala = ConvertHelper.ConvertStrToSecond10(angleBS.Hor.ToString("0.0000"), angleBS.AngUnit);
+                        vala = UnitConvertUtil.ConvertStrToSecond10(angleBS.Hor.ToString("0.0000"), angleBS.AngUnit);
                     }
                     else if (distBS != null)
                     {
-                        vala = ConvertHelper.ConvertStrToSecond10(distBS.Hor.ToString("0.0000"), angleBS.AngUnit);
+                        vala = UnitConvertUtil.ConvertStrToSecond10(distBS.Hor.ToString("0.0000"), angleBS.AngUnit);
                     }
                     else if (nezBS != null)
                     {
-                        vala = ConvertHelper.ConvertStrToSecond10(nezBS.Hor.ToString("0.0000"), angleBS.AngUnit);
+                        vala = UnitConvertUtil.ConvertStrToSecond10(nezBS.Hor.ToString("0.0000"), angleBS.AngUnit);
                     }
                     // Both the distance and coordinate branches above, and this line, read
                     // angleBS, so a run with no angle backsight throws here.
-                    double azimuth = GetAzimuth(v0Flag, vala, ConvertHelper.ConvertStrToSecond10(angleBS.Hor.ToString("0.0000"), angleBS.AngUnit));
+                    double azimuth = GetAzimuth(v0Flag, vala, UnitConvertUtil.ConvertStrToSecond10(angleBS.Hor.ToString("0.0000"), angleBS.AngUnit));
                     // Plane polar step: N adds Hd times the cosine of the azimuth, E adds the
                     // sine.
                     vo.N = (stationDO.N + distSS.Hd * Math.Cos(azimuth)).ToString("0.000");

@@ -4,9 +4,6 @@ using System.Collections.Generic;
 using System.Data.SqlTypes;
 
 using PelroVia.Utils;
-using PelroVia.SystemProxy;
-using PelroVia.Data;
-using PelroVia.Profile;
 
 using LanveTo.Basic.FileDataOperate.RTS820RM.RAW;
 using LanveTo.Basic.FileDataOperate.RTS820RM.JSI;

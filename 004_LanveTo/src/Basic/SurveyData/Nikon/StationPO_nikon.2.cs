@@ -3,7 +3,7 @@ namespace LanveTo.Basic.SurveyData.Nikon
     /// <summary>
     /// 测站点的数据格式，尼康编码
     /// </summary>
-    internal class StationPO_nikon
+    internal partial class StationPO_nikon
     {
         //测站点名称
         private string stationPointName;

@@ -3,7 +3,7 @@ namespace LanveTo.Basic.SurveyData.Nikon
     /// <summary>
     /// 设站点数据，对应K类型
     /// </summary>
-    class StationPO_nikon
+    partial class StationPO_nikon
     {
         string pointName;
         string backSightName;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using LanveTo.Basic.SurveyData.Discriminator;
 
 namespace LanveTo.Basic.SurveyData.SDR33
 {

@@ -157,9 +157,9 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
 
             string rsStr = null;
 
-            // ENU writes the values in the order N, E, Z; any other order swaps the first two to
+            // NEZ writes the values in the order N, E, Z; any other order swaps the first two to
             // E, N.
-            if (tto.CoordOrder == CoordOrderEnum.ENU)
+            if (tto.CoordOrder == CoordOrderEnum.NEZ)
                 rsStr = "02KI" + string.Format("{0,16}", this.Name.Trim()) + string.Format("{0,-16}", n_adjusted) +
                 string.Format("{0,-16}", e_adjusted) + string.Format("{0,-16}", z_adjusted) + string.Format("{0,16}", inst_ht) +
                 "\r\n" + "07KI" + string.Format("{0,16}", this.Name.Trim()) + string.Format("{0,16}", this.BsName.Trim()) +

@@ -1,4 +1,3 @@
-using LanveTo.Basic.FileData.RAW;
 using LanveTo.Basic.FileDataOperate;
 
 namespace LanveTo.Basic.SurveyData.RTS310.SurveySight

@@ -1,4 +1,3 @@
-using LanveTo.Basic.FileData.RAW;
 using LanveTo.Basic.FileDataOperate;
 
 

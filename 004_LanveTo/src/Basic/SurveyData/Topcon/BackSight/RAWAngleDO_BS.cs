@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using LanveTo.Basic.FileDataOperate;
-using LanveTo.Basic.SurveyData.Topcon.NE;
 
 namespace LanveTo.Basic.SurveyData.Topcon.BackSight
 {

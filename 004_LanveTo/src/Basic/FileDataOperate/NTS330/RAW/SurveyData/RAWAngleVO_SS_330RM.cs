@@ -130,9 +130,9 @@ namespace LanveTo.Basic.FileDataOperate.NTS330.RAW.SurveyData
         public RAWAngleDO_SS DisplayVO(VA0Enum v0Flag)
         {
             RAWAngleDO_SS rawangleds_sss = new RAWAngleDO_SS();
-            rawangleds_sss.Flag = LanveTo.Basic.FileDataOperate.RTS820RM.PointType.SurveySightPoint;
+            rawangleds_sss.Flag = LanveTo.Basic.FileDataOperate.PointType.SurveySightPoint;
             rawangleds_sss.PointName = this.PointName.Trim();
-            rawangleds_sss.TypeFlag = LanveTo.Basic.FileDataOperate.RTS820RM.DataType.AngleType;
+            rawangleds_sss.TypeFlag = LanveTo.Basic.FileDataOperate.DataType.AngleType;
             rawangleds_sss.Code = this.Code.Trim();
             // Units must be set before any value is formatted, because every Format call below
             // reads them from the display record.
@@ -141,7 +141,7 @@ namespace LanveTo.Basic.FileDataOperate.NTS330.RAW.SurveyData
             // Divides by 1000 to undo the thousandths encoding. For example, 1500 becomes 1.5.
             rawangleds_sss.PrismHeight = UnitConvertUtil.FormatDistToStrWithUnit(((float) this.PrismHeight) / 1000f, rawangleds_sss.DistUnit);
             rawangleds_sss.Vort = UnitConvertUtil.FormatAngleToStrWithUnit(UnitConvertUtil.TransformVAWith0Postion(this.Vort, v0Flag), rawangleds_sss.AngUnit);
-            rawangleds_sss.Hor = UnitConvertUtil.FormatAngleToStrWithUnit((double) this.Hor, rawangleds_sss.AngUnit);
+            rawangleds_sss.Hor = UnitConvertUtil.FormatAngleToStrWithUnit(this.Hor, rawangleds_sss.AngUnit);
             return rawangleds_sss;
         }
     }

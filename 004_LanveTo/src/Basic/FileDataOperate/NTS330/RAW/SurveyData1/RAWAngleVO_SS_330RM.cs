@@ -104,9 +104,9 @@ namespace LanveTo.Basic.FileDataOperate.NTS330.RAW.SurveyData1
         public RAWAngleDO_SS DisplayVO(VA0Enum v0Flag)
         {
             RAWAngleDO_SS rawangleds_sss = new RAWAngleDO_SS();
-            rawangleds_sss.Flag = LanveTo.Basic.FileDataOperate.RTS820RM.PointType.SurveySightPoint;
+            rawangleds_sss.Flag = LanveTo.Basic.FileDataOperate.PointType.SurveySightPoint;
             rawangleds_sss.PointName = this.PointName.Trim();
-            rawangleds_sss.TypeFlag = LanveTo.Basic.FileDataOperate.RTS820RM.DataType.AngleType;
+            rawangleds_sss.TypeFlag = LanveTo.Basic.FileDataOperate.DataType.AngleType;
             rawangleds_sss.Code = this.Code.Trim();
             // Fixed units, because this record carries no unit codes. They must be set before the
             // formatting calls read them.
@@ -116,7 +116,7 @@ namespace LanveTo.Basic.FileDataOperate.NTS330.RAW.SurveyData1
             // meters.
             rawangleds_sss.PrismHeight = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHeight, rawangleds_sss.DistUnit);
             rawangleds_sss.Vort = UnitConvertUtil.FormatAngleToStrWithUnit(UnitConvertUtil.TransformVAWith0Postion(this.Vort, v0Flag), rawangleds_sss.AngUnit);
-            rawangleds_sss.Hor = UnitConvertUtil.FormatAngleToStrWithUnit((double) this.Hor, rawangleds_sss.AngUnit);
+            rawangleds_sss.Hor = UnitConvertUtil.FormatAngleToStrWithUnit(this.Hor, rawangleds_sss.AngUnit);
             return rawangleds_sss;
         }
     }

@@ -185,8 +185,8 @@ namespace LanveTo.Basic.FileDataOperate.NTS330.RAW.SurveyData1
             rawcoordinateds_sss.Code = this.Code.Trim();
             // No division by 1000, because the float already holds meters.
             rawcoordinateds_sss.PrismHeight = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHeight, rawcoordinateds_sss.DistUnit);
-            rawcoordinateds_sss.Hor = UnitConvertUtil.FormatAngleToStrWithUnit((double) this.Hor, rawcoordinateds_sss.AngUnit);
-            rawcoordinateds_sss.Vort = UnitConvertUtil.FormatAngleToStrWithUnit((double) this.Vort, rawcoordinateds_sss.AngUnit);
+            rawcoordinateds_sss.Hor = UnitConvertUtil.FormatAngleToStrWithUnit(this.Hor, rawcoordinateds_sss.AngUnit);
+            rawcoordinateds_sss.Vort = UnitConvertUtil.FormatAngleToStrWithUnit(this.Vort, rawcoordinateds_sss.AngUnit);
             return rawcoordinateds_sss;
         }
     }

@@ -185,7 +185,7 @@ namespace LanveTo.Basic.FileDataOperate.NTS330.RAW.SurveyData1
             // No scaling is applied, because the height is already a float in meters.
             rawdistanceds_sss.PrismHeight = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHeight, rawdistanceds_sss.DistUnit);
             rawdistanceds_sss.Vort = UnitConvertUtil.FormatAngleToStrWithUnit(UnitConvertUtil.TransformVAWith0Postion(this.Vort, v0Flag), rawdistanceds_sss.AngUnit);
-            rawdistanceds_sss.Hor = UnitConvertUtil.FormatAngleToStrWithUnit((double) this.Hor, rawdistanceds_sss.AngUnit);
+            rawdistanceds_sss.Hor = UnitConvertUtil.FormatAngleToStrWithUnit(this.Hor, rawdistanceds_sss.AngUnit);
             return rawdistanceds_sss;
         }
     }
