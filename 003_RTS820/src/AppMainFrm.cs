@@ -26,6 +26,43 @@ namespace RTS820
             Open_MenuItem.Text = map.GetValue("Open_MenuItem", "");
             SaveAs_MenuItem.Text = map.GetValue("SaveAs_MenuItem", "");
             Exit_MenuItem.Text = map.GetValue("Exit_MenuItem", "");
+            RTS820_Menu.Text = map.GetValue("RTS820_Menu", "");
+            RawAllavo_MenuItem.Text = map.GetValue("RawAllavo_MenuItem", "");
+            RawSDR33_MenuItem.Text = map.GetValue("RawSDR33_MenuItem", "");
+            RawTopcon_MenuItem.Text = map.GetValue("RawTopcon_MenuItem", "");
+            CoordAllavo_MenuItem.Text = map.GetValue("CoordAllavo_MenuItem", "");
+            CoordSDR33_MenuItem.Text = map.GetValue("CoordSDR33_MenuItem", "");
+            CoordTopcon_MenuItem.Text = map.GetValue("CoordTopcon_MenuItem", "");
+            NewJob_MenuItem.Text = map.GetValue("NewJob_MenuItem", "");
+            TidyRaw_MenuItem.Text = map.GetValue("TidyRaw_MenuItem", "");
+            TidyCoord_MenuItem.Text = map.GetValue("TidyCoord_MenuItem", "");
+            RTSRoad_MenuItem.Text = map.GetValue("RTSRoad_MenuItem", "");
+            NTS330_Menu.Text = map.GetValue("NTS330_Menu", "");
+            NTS330Raw_MenuItem.Text = map.GetValue("NTS330Raw_MenuItem", "");
+            ReadPoints_MenuItem.Text = map.GetValue("ReadPoints_MenuItem", "");
+            WritePoints_MenuItem.Text = map.GetValue("WritePoints_MenuItem", "");
+            Codes_MenuItem.Text = map.GetValue("Codes_MenuItem", "");
+            NTSRoad_MenuItem.Text = map.GetValue("NTSRoad_MenuItem", "");
+            NTS310_Menu.Text = map.GetValue("NTS310_Menu", "");
+            NTS310Raw_MenuItem.Text = map.GetValue("NTS310Raw_MenuItem", "");
+            Topcon_Menu.Text = map.GetValue("Topcon_Menu", "");
+            ToCFG_MenuItem.Text = map.GetValue("ToCFG_MenuItem", "");
+            ToZJC_MenuItem.Text = map.GetValue("ToZJC_MenuItem", "");
+            ToOther1_MenuItem.Text = map.GetValue("ToOther1_MenuItem", "");
+            ExchangeHV_MenuItem.Text = map.GetValue("ExchangeHV_MenuItem", "");
+            Level2Zenith_MenuItem.Text = map.GetValue("Level2Zenith_MenuItem", "");
+            TopconCoord_MenuItem.Text = map.GetValue("TopconCoord_MenuItem", "");
+            TopconCoordComputed_MenuItem.Text = map.GetValue("TopconCoordComputed_MenuItem", "");
+            TopconCoordCalc_MenuItem.Text = map.GetValue("TopconCoordCalc_MenuItem", "");
+            ChangeCoordSys_MenuItem.Text = map.GetValue("ChangeCoordSys_MenuItem", "");
+            GTS300_MenuItem.Text = map.GetValue("GTS300_MenuItem", "");
+            Nikon_Menu.Text = map.GetValue("Nikon_Menu", "");
+            NikonCoord_MenuItem.Text = map.GetValue("NikonCoord_MenuItem", "");
+            Nikon2Topcon_MenuItem.Text = map.GetValue("Nikon2Topcon_MenuItem", "");
+            Coord_Menu.Text = map.GetValue("Coord_Menu", "");
+            ConvertFormat_MenuItem.Text = map.GetValue("ConvertFormat_MenuItem", "");
+            ExportDXF_MenuItem.Text = map.GetValue("ExportDXF_MenuItem", "");
+            ExportCASS_MenuItem.Text = map.GetValue("ExportCASS_MenuItem", "");
         }
 
         #region 公共
@@ -123,6 +160,142 @@ namespace RTS820
         private void Exit_MenuItem_Click(object sender, EventArgs e)
         {
             Close();
+        }
+        #endregion
+
+        #region RTS820
+        private void RawAllavo_MenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void RawSDR33_MenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void RawTopcon_MenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void CoordAllavo_MenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void CoordSDR33_MenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void CoordTopcon_MenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void NewJob_MenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void TidyRaw_MenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void TidyCoord_MenuItem_Click(object sender, EventArgs e)
+        {
+        }
+        #endregion
+
+        #region NTS330 / NTS310
+        private void NTS330Raw_MenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void ReadPoints_MenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void WritePoints_MenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void Codes_MenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void NTS310Raw_MenuItem_Click(object sender, EventArgs e)
+        {
+        }
+        #endregion
+
+        #region Topcon
+        private void ToCFG_MenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void ToZJC_MenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void ToOther1_MenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void ExchangeHV_MenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void Level2Zenith_MenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void TopconCoord_MenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void TopconCoordComputed_MenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void TopconCoordCalc_MenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void ChangeCoordSys_MenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void GTS300_MenuItem_Click(object sender, EventArgs e)
+        {
+        }
+        #endregion
+
+        #region Nikon
+        private void NikonCoord_MenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void Nikon2Topcon_MenuItem_Click(object sender, EventArgs e)
+        {
+        }
+        #endregion
+
+        #region 坐标
+        private void ConvertFormat_MenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void ExportDXF_MenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void ExportCASS_MenuItem_Click(object sender, EventArgs e)
+        {
+        }
+        #endregion
+
+        #region 道路
+        private void RTSRoad_MenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void NTSRoad_MenuItem_Click(object sender, EventArgs e)
+        {
         }
         #endregion
     }
