@@ -4,6 +4,9 @@ using PelroVia.Utils;
 using RTS820;
 using Xunit;
 
+// The program keeps its texts, the range reader and the road editors in static state.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     public class StartTests

@@ -68,6 +68,11 @@ namespace RTS820
         #region 公共
 
         /// <summary>
+        /// 仪器文件记录的字节位置表，在程序目录下
+        /// </summary>
+        public static readonly string PositionMapFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PositionMap.xml");
+
+        /// <summary>
         /// 文本框的行，去掉空行
         /// </summary>
         public static List<string> GetLines(string text)
