@@ -227,6 +227,7 @@ namespace LanveTo.Road.RTS {
                         // still needed to read the Uid.
                         DeleteAHalItemFromList(uid);
                         halDataTable.Rows.Remove(currentHorDataRow);
+                        currentHorDataRow = null;
                     }
                     else {
                         MessageBox.Show(Config.LanguageMap.GetValue("StartDelHint", ""));
@@ -537,6 +538,7 @@ namespace LanveTo.Road.RTS {
                     string uid = currentVclDataRow["Uid"] as string;
                     DeleteAVclItemFromList(uid);
                     vclDataTable.Rows.Remove(currentVclDataRow);
+                    currentVclDataRow = null;
                 }
             }
             else {

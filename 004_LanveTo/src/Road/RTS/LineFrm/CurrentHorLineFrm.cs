@@ -64,6 +64,7 @@ namespace LanveTo.Road.RTS.LineFrm {
                     this.PtRadBtn.Enabled = false;
                     this.LineAzimuthTextBox.Text = updataHorTemp.StraightAzimuth;
                     this.LineLengthTextBox.Text = updataHorTemp.StraightLength;
+                    this.SetThePanelVisible(HalLineItemEnum.Straight);
                     break;
                 case HalLineItemEnum.Arc:
                     this.currentLineType = HalLineItemEnum.Arc;
@@ -74,6 +75,7 @@ namespace LanveTo.Road.RTS.LineFrm {
                     this.PtRadBtn.Enabled = false;
                     this.ArcRadiusTextBox.Text = updataHorTemp.ArcRadius;
                     this.ArcLenghtTextBox.Text = updataHorTemp.ArcLength;
+                    this.SetThePanelVisible(HalLineItemEnum.Arc);
                     break;
                 case HalLineItemEnum.Spiral:
                     this.currentLineType = HalLineItemEnum.Spiral;
@@ -84,6 +86,7 @@ namespace LanveTo.Road.RTS.LineFrm {
                     this.PtRadBtn.Enabled = false;
                     this.SpRadTextBox.Text = updataHorTemp.SpRadius;
                     this.SpLenTextBox.Text = updataHorTemp.SpLength;
+                    this.SetThePanelVisible(HalLineItemEnum.Spiral);
                     break;
                 case HalLineItemEnum.Pt:
                     this.currentLineType = HalLineItemEnum.Pt;
@@ -125,8 +128,8 @@ namespace LanveTo.Road.RTS.LineFrm {
             ArcLenghtLabel.Text = Config.LanguageMap.GetValue("ArcLength", "");
             ArcRadiusLabel.Text = Config.LanguageMap.GetValue("ArcRad", "");
             SpiralRadBtn.Text = Config.LanguageMap.GetValue("Spiral", "");
-            SpLenLabel.Text = Config.LanguageMap.GetValue("SpRad", "");
-            SpRadLabel.Text = Config.LanguageMap.GetValue("SpLen", "");
+            SpLenLabel.Text = Config.LanguageMap.GetValue("SpLen", "");
+            SpRadLabel.Text = Config.LanguageMap.GetValue("SpRad", "");
             PtRadBtn.Text = Config.LanguageMap.GetValue("Pt", "");
             PtELabel.Text = Config.LanguageMap.GetValue("PtE", "");
             PtNLabel.Text = Config.LanguageMap.GetValue("PtN", "");
@@ -145,7 +148,7 @@ namespace LanveTo.Road.RTS.LineFrm {
         /// <summary>
         /// Setting StartRadBtn.Checked raises CheckedChanged, which is wired to StartRadBtn_Click.
         /// In the start case, that event shows the Start panel and sets currentLineType to Start.
-        /// Otherwise the field keeps its initial value of Straight.
+        /// Otherwise Straight is checked, and its panel is shown here.
         /// </summary>
         private void SetStartOrOther(bool isStart) {
             if (isStart) {
@@ -153,6 +156,7 @@ namespace LanveTo.Road.RTS.LineFrm {
                 this.SetTheRadiusEnable(HalLineItemEnum.Start);
             } else {
                 this.SetTheRadiusChosed(HalLineItemEnum.Straight);
+                this.SetThePanelVisible(HalLineItemEnum.Straight);
                 // When a non-start element is added, the start point cannot be chosen, and the
                 // four other types are all available.
                 this.StartRadBtn.Enabled = false;
