@@ -8,6 +8,8 @@ using System.Windows.Forms;
 using LanveTo.Road.NTS.LineFrm;
 using PelroVia.Assist;
 using PelroVia.Utils;
+using VclLineFrm = LanveTo.Road.RTS.LineFrm.ValLineFrm;
+using VclLineItemDO = LanveTo.Road.RTS.LineFrm.ValLineItemDO;
 
 #endregion
 

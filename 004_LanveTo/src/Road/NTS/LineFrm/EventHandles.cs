@@ -1,3 +1,5 @@
+using VclLineItemDO = LanveTo.Road.RTS.LineFrm.ValLineItemDO;
+
 namespace LanveTo.Road.NTS.LineFrm
 {
     /// <summary>
