@@ -297,10 +297,36 @@ namespace RTS820
         #region 道路
         private void RTSRoad_MenuItem_Click(object sender, EventArgs e)
         {
+            RunJob(() =>
+            {
+                using (LanveTo.Road.RTS.LineEditFrm editor = new LanveTo.Road.RTS.LineEditFrm())
+                {
+                    // 编辑器调用 SendDataHandle 前不判空，须先订阅再显示
+                    editor.SendDataHandle += data => RoadDataSent(editor, data);
+                    editor.ShowDialog(this);
+                }
+            });
         }
 
         private void NTSRoad_MenuItem_Click(object sender, EventArgs e)
         {
+            RunJob(() =>
+            {
+                using (LanveTo.Road.NTS.LineEditFrm editor = new LanveTo.Road.NTS.LineEditFrm())
+                {
+                    editor.SendDataHandle += data => RoadDataSent(editor, data);
+                    editor.ShowDialog(this);
+                }
+            });
+        }
+
+        /// <summary>
+        /// 定线编辑器发来的文本放进文本框，关闭编辑器
+        /// </summary>
+        void RoadDataSent(Form editor, string data)
+        {
+            ShowLines(GetLines(data));
+            editor.Close();
         }
         #endregion
     }
