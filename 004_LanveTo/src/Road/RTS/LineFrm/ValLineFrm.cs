@@ -59,8 +59,6 @@ namespace LanveTo.Road.RTS.LineFrm
             MileLabel.Text = Config.LanguageMap.GetValue<string, string>("Mileage", "");
             HeightLabel.Text = Config.LanguageMap.GetValue<string, string>("Height", "");
             LengthLabel.Text = Config.LanguageMap.GetValue<string, string>("Length", "");
-            OKBtn.Text = Config.LanguageMap.GetValue<string, string>("OK_Btn", "");
-            CancelBtn.Text = Config.LanguageMap.GetValue<string, string>("Cancel_Btn", "");
         }
         #endregion 
 
