@@ -742,11 +742,10 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM
 		/// <returns></returns>
 		public static int GetTotalMilliseconds()
 		{
-			// Counts whole seconds from 1900-01-01 in local time, despite the method name. The
-			// result is cast to int, which fits until the count passes 2^31-1 seconds, about 68
-			// years after 1900, so current dates go past that range.
+			// Counts whole seconds from 1900-01-01 in local time, despite the method name. Current
+			// counts pass 2^31-1, so the int holds them as an unsigned 32-bit count (up to 2036).
 			double td = DateTime.Now.Subtract(DateTime.Parse("1900-1-1 00:00:00")).TotalSeconds;
-			return (int)td;
+			return (int)(uint)td;
 		}
 
 		/// <summary>
@@ -756,10 +755,10 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM
 		/// <returns></returns>
 		public static string GetDateTimeString(int timeSpan)
 		{
-			// This is the reverse of GetTotalMilliseconds: timeSpan is taken as seconds after
-			// 1900-01-01.
+			// This is the reverse of GetTotalMilliseconds: timeSpan's 32 bits are taken as unsigned
+			// seconds after 1900-01-01.
 			DateTime dt = new DateTime(1900, 1, 1);
-			dt = dt.AddSeconds(timeSpan);
+			dt = dt.AddSeconds((uint)timeSpan);
 			return dt.ToString("yyyy-MM-dd HH:mm:ss");
 		}
 
@@ -1142,7 +1141,7 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM
 						// PrismHt is stored in millimetres; 1500 / 1000.0 gives 1.5 m before unit
 						// formatting. The 1000.0 keeps the division floating-point.
 						prisStr = "03NM" + UnitConvertUtil.FormatDistToStrWithUnit(tmpVO.PrismHt / 1000.0, to
-							.DistUnit);
+							.DistUnit).ToString("0.000");
 						preVal = newVal;
 					}
 					curStr = tmpVO.ToSDR33StringDisplay(to);
@@ -1154,7 +1153,7 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM
 					{
 						newVal = tmpVO.PrismHt;
 						prisStr = "03NM" + UnitConvertUtil.FormatDistToStrWithUnit(tmpVO.PrismHt / 1000.0, to
-							.DistUnit);
+							.DistUnit).ToString("0.000");
 						preVal = newVal;
 					}
 					curStr = tmpVO.ToSDR33StringDisplay(to);
@@ -1170,7 +1169,7 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM
 					{
 						newVal = tmpVO.PrismHt;
 						prisStr = "03NM" + UnitConvertUtil.FormatDistToStrWithUnit(tmpVO.PrismHt / 1000.0, to
-							.DistUnit);
+							.DistUnit).ToString("0.000");
 						preVal = newVal;
 					}
 					curStr = tmpVO.ToSDR33StringDisplay(to);
