@@ -2,6 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
+using LanveTo.Basic.FileDataOperate;
+using LanveTo.Basic.FileDataOperate.RTS820RM;
+using LanveTo.Basic.FileDataOperate.RTS820RM.JSI;
+using LanveTo.Basic.FileDataOperate.RTS820RM.RAW;
 using PelroVia.Assist;
 using PelroVia.Utils;
 
@@ -171,38 +175,206 @@ namespace RTS820
         #region RTS820
         private void RawAllavo_MenuItem_Click(object sender, EventArgs e)
         {
+            ShowRTS820Raw(RTS820RMDataType.Allavo);
         }
 
         private void RawSDR33_MenuItem_Click(object sender, EventArgs e)
         {
+            ShowRTS820Raw(RTS820RMDataType.SDR33);
         }
 
         private void RawTopcon_MenuItem_Click(object sender, EventArgs e)
         {
+            ShowRTS820Raw(RTS820RMDataType.Topcon);
         }
 
         private void CoordAllavo_MenuItem_Click(object sender, EventArgs e)
         {
+            ShowRTS820Coord(RTS820RMDataType.Allavo);
         }
 
         private void CoordSDR33_MenuItem_Click(object sender, EventArgs e)
         {
+            ShowRTS820Coord(RTS820RMDataType.SDR33);
         }
 
         private void CoordTopcon_MenuItem_Click(object sender, EventArgs e)
         {
+            ShowRTS820Coord(RTS820RMDataType.Topcon);
         }
 
         private void NewJob_MenuItem_Click(object sender, EventArgs e)
         {
+            RunJob(() =>
+            {
+                using (NTS330.JobUnitSelectForm form = new NTS330.JobUnitSelectForm())
+                using (FolderBrowserDialog dialog = new FolderBrowserDialog())
+                {
+                    if (form.ShowDialog(this) == DialogResult.OK && dialog.ShowDialog(this) == DialogResult.OK)
+                    {
+                        string path = WriteRTS820Job(dialog.SelectedPath, form._JobName, form._AngUnitEnum, form._DistUnitEnum);
+                        MessageBox.Show(this, Config.LanguageMap.GetValue("JobWrittenHint", "") + path, Text);
+                    }
+                }
+            });
         }
 
         private void TidyRaw_MenuItem_Click(object sender, EventArgs e)
         {
+            RunJob(() => ShowLines(TidyRTS820Raw(Data_TextBox.Text)));
         }
 
         private void TidyCoord_MenuItem_Click(object sender, EventArgs e)
         {
+            RunJob(() => ShowLines(TidyRTS820Coord(Data_TextBox.Text)));
+        }
+
+        /// <summary>
+        /// 选择 .raw 文件，按所选格式显示原始数据
+        /// </summary>
+        void ShowRTS820Raw(RTS820RMDataType type)
+        {
+            RunJob(() =>
+            {
+                string path = AskOpenFile("*.raw|*.raw|*.*|*.*");
+                if (path != null)
+                {
+                    ShowLines(RTS820RawText(path, type));
+                }
+            });
+        }
+
+        /// <summary>
+        /// 选择 .raw 文件和距离单位，按所选格式显示坐标
+        /// </summary>
+        void ShowRTS820Coord(RTS820RMDataType type)
+        {
+            RunJob(() =>
+            {
+                string path = AskOpenFile("*.raw|*.raw|*.*|*.*");
+                if (path == null)
+                {
+                    return;
+                }
+                using (LanveTo.CommonWin.UnitSelectForm form = new LanveTo.CommonWin.UnitSelectForm(2))
+                {
+                    if (form.ShowDialog(this) == DialogResult.OK)
+                    {
+                        ShowLines(RTS820CoordText(path, type, form._DistUnitEnum));
+                    }
+                }
+            });
+        }
+
+        /// <summary>
+        /// 读取 .raw 文件及同目录的 jsi.jsi；没有作业文件时抛出带提示的异常
+        /// </summary>
+        static List<IDataVO> ReadRTS820Raw(string rawFile, out JSIVO_820RM jsi)
+        {
+            ReadSurveyDataHandle reader = new ReadSurveyDataHandle(PositionMapFile);
+            string jsiFile = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(rawFile)), ConversionOperate_RTS820RM.JSIFILENAME + ConversionOperate_RTS820RM.JSIFILEEXTNAME);
+            List<IDataVO> jsiList = reader.ReadData(jsiFile, new JSIVOGetter_820RM(), JSIVO_820RM.ItemSize);
+            if (jsiList == null || jsiList.Count == 0)
+            {
+                throw new FileNotFoundException(Config.LanguageMap.GetValue("NoJsiHint", "") + jsiFile);
+            }
+            jsi = (JSIVO_820RM)jsiList[0];
+            return reader.ReadData(rawFile, new RAWDataVOGetter_820RM(), RAW_RAW_820RM.ItemSize);
+        }
+
+        /// <summary>
+        /// 原始数据转为所选格式的文本行：文件头，然后是有效记录
+        /// </summary>
+        public static List<string> RTS820RawText(string rawFile, RTS820RMDataType type)
+        {
+            JSIVO_820RM jsi;
+            List<IDataVO> valid = ConversionOperate_RTS820RM.GetValidData(ReadRTS820Raw(rawFile, out jsi));
+            List<string> lines;
+            switch (type)
+            {
+                case RTS820RMDataType.Allavo:
+                    lines = ConversionOperate_RTS820RM.GenerateAllavoRawDataHeadString(jsi);
+                    lines.AddRange(ConversionOperate_RTS820RM.TraverseAllavoRawData(valid, jsi));
+                    break;
+                case RTS820RMDataType.SDR33:
+                    lines = ConversionOperate_RTS820RM.GenerateSDR33RawDataHeadString(jsi);
+                    lines.AddRange(ConversionOperate_RTS820RM.TraverseSDR33RawData(valid, jsi));
+                    break;
+                default:
+                    lines = ConversionOperate_RTS820RM.GenerateTopconRawDataHeadString(jsi);
+                    lines.AddRange(ConversionOperate_RTS820RM.TraverseTopconRawData(valid, jsi));
+                    break;
+            }
+            // 一条记录可含多行，拆成文本框的行
+            return GetLines(string.Join("\n", lines));
+        }
+
+        /// <summary>
+        /// 原始数据中的坐标按所选格式和距离单位转为文本行
+        /// </summary>
+        public static List<string> RTS820CoordText(string rawFile, RTS820RMDataType type, DistUnitEnum distUnit)
+        {
+            JSIVO_820RM jsi;
+            List<IDataVO> all = ReadRTS820Raw(rawFile, out jsi);
+            CoordOrderEnum order = ConversionOperate_RTS820RM.GetCoordOrder(jsi);
+            List<string> lines = new List<string>();
+            foreach (RAW_NEZ_820RM nez in ConversionOperate_RTS820RM.GetCoordinateData(all))
+            {
+                switch (type)
+                {
+                    case RTS820RMDataType.Allavo:
+                        lines.Add(ConversionOperate_RTS820RM.DisplayAllavoCoordinateData(nez, order, distUnit));
+                        break;
+                    case RTS820RMDataType.SDR33:
+                        lines.Add(ConversionOperate_RTS820RM.DisplaySDR33CoordinateData(nez, order, distUnit));
+                        break;
+                    default:
+                        lines.Add(ConversionOperate_RTS820RM.DisplayTopconCoordinateData(nez, order, distUnit));
+                        break;
+                }
+            }
+            return lines;
+        }
+
+        /// <summary>
+        /// 在文件夹中新建作业文件 jsi.jsi，返回其路径
+        /// </summary>
+        public static string WriteRTS820Job(string folder, string jobName, AngUnitEnum angUnit, DistUnitEnum distUnit)
+        {
+            JSIVO_820RM jsi = new JSIVO_820RM();
+            jsi.JobName = jobName;
+            // 枚举的顺序即 GetAngUnit / GetDistUnit 读取的代码 0/1/2
+            jsi.AngUnit = (byte)angUnit;
+            jsi.DistUnit = (byte)distUnit;
+            jsi.TimeStamp = ConversionOperate_RTS820RM.GetTotalMilliseconds();
+            string path = Path.Combine(folder, ConversionOperate_RTS820RM.JSIFILENAME + ConversionOperate_RTS820RM.JSIFILEEXTNAME);
+            new WriteSurveyDataHandle(PositionMapFile).Write(new List<IDataVO> { jsi }, JSIVO_820RM.ItemSize, path, 0);
+            return path;
+        }
+
+        /// <summary>
+        /// 整理下载的原始数据文本：有逗号按 Allavo，否则按 SDR33
+        /// </summary>
+        public static List<string> TidyRTS820Raw(string text)
+        {
+            if (LanveTo.Basic.SurveyData.CheckDataTypeRTS820.GetRAWType(text) == LanveTo.Basic.SurveyData.TS2PCDataEnum_820.RAW_nikon)
+            {
+                // 没有测站行时得到 null，即没有行
+                return LanveTo.Basic.SurveyData.Nikon.NikonDataHandle.RawData(text) ?? new List<string>();
+            }
+            return LanveTo.Basic.SurveyData.SDR33.SDR33DataHandle.RawData(text);
+        }
+
+        /// <summary>
+        /// 整理下载的坐标文本：有逗号按 Allavo，否则按 SDR33
+        /// </summary>
+        public static List<string> TidyRTS820Coord(string text)
+        {
+            if (LanveTo.Basic.SurveyData.CheckDataTypeRTS820.GetCoordType(text) == LanveTo.Basic.SurveyData.TS2PCDataEnum_820.Coord_nikon)
+            {
+                return LanveTo.Basic.SurveyData.Nikon.NikonDataHandle.CoordData(text);
+            }
+            return LanveTo.Basic.SurveyData.SDR33.SDR33DataHandle.CoordData(text);
         }
         #endregion
 
