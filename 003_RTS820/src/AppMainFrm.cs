@@ -1,7 +1,19 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Text;
 using System.Windows.Forms;
+using LanveTo.Basic;
+using LanveTo.Basic.CoordinateDataOp.Conversion;
+using LanveTo.Basic.FileDataOperate;
+using LanveTo.Basic.FileDataOperate.NTS310;
+using LanveTo.Basic.FileDataOperate.NTS310.RAW;
+using LanveTo.Basic.FileDataOperate.NTS330RM;
+using LanveTo.Basic.FileDataOperate.NTS330RM.Code;
+using LanveTo.Basic.FileDataOperate.NTS330RM.PTS;
+using LanveTo.Basic.FileDataOperate.NTS330RM.RAW;
+using LanveTo.CommonWin;
+using NTS330;
 using PelroVia.Assist;
 using PelroVia.Utils;
 
@@ -209,22 +221,166 @@ namespace RTS820
         #region NTS330 / NTS310
         private void NTS330Raw_MenuItem_Click(object sender, EventArgs e)
         {
+            RunJob(() =>
+            {
+                string path = AskOpenFile("*.raw|*.raw|*.*|*.*");
+                if (path == null)
+                {
+                    return;
+                }
+                using (V0Form form = new V0Form())
+                {
+                    if (form.ShowDialog(this) == DialogResult.OK)
+                    {
+                        ShowLines(NTS330RawLines(path, form.v0Flag));
+                    }
+                }
+            });
         }
 
         private void ReadPoints_MenuItem_Click(object sender, EventArgs e)
         {
+            RunJob(() =>
+            {
+                string path = AskOpenFile("*.pts|*.pts|*.*|*.*");
+                if (path == null)
+                {
+                    return;
+                }
+                using (SavePTSConfigFrm form = new SavePTSConfigFrm())
+                {
+                    if (form.ShowDialog(this) == DialogResult.OK)
+                    {
+                        ShowLines(ReadPointsLines(path, form._DistUnit, form._CoordOrder));
+                    }
+                }
+            });
         }
 
         private void WritePoints_MenuItem_Click(object sender, EventArgs e)
         {
+            RunJob(() =>
+            {
+                using (WritePTSConfigFrm form = new WritePTSConfigFrm())
+                {
+                    if (form.ShowDialog(this) != DialogResult.OK)
+                    {
+                        return;
+                    }
+                    string path = AskSaveFile("*.pts|*.pts");
+                    if (path != null)
+                    {
+                        WritePointsFile(path, form.unit, form.coordOrder, GetLines(Data_TextBox.Text));
+                    }
+                }
+            });
         }
 
         private void Codes_MenuItem_Click(object sender, EventArgs e)
         {
+            RunJob(() =>
+            {
+                string path = AskOpenFile("*.*|*.*");
+                if (path != null)
+                {
+                    ShowLines(CodesLines(path));
+                }
+            });
         }
 
         private void NTS310Raw_MenuItem_Click(object sender, EventArgs e)
         {
+            RunJob(() =>
+            {
+                string path = AskOpenFile("*.raw|*.raw|*.*|*.*");
+                if (path != null)
+                {
+                    ShowLines(NTS310RawLines(path));
+                }
+            });
+        }
+
+        /// <summary>
+        /// NTS330 原始数据文件转为 Topcon 文本行
+        /// </summary>
+        public static List<string> NTS330RawLines(string path, VA0Enum v0Flag)
+        {
+            ReadSurveyDataHandle reader = new ReadSurveyDataHandle(PositionMapFile);
+            List<IDataVO> list = reader.ReadData(path, new RAWDataVOGetter_330RM(), LanveTo.Basic.FileDataOperate.NTS330.RAW.Station.RAWCoordVO_STN_330RM.ItemSize);
+            return RecordLines(ConversionOperate_NTS330RM.ConvertVO2DO(list, v0Flag));
+        }
+
+        /// <summary>
+        /// NTS330 点文件按所选单位和列顺序转为坐标行
+        /// </summary>
+        public static List<string> ReadPointsLines(string path, DistUnitEnum unit, string order)
+        {
+            ReadSurveyDataHandle reader = new ReadSurveyDataHandle(PositionMapFile);
+            List<CoordVO> coords = new List<CoordVO>();
+            foreach (PointsVO_330RM point in reader.ReadData(path, new PointsVOGetter_330RM(), PointsVO_330RM.ItemSize))
+            {
+                CoordVO coord = new CoordVO();
+                coord.PointName = point.PointName.Trim();
+                coord.N = UnitConvertUtil.FormatDistToStrWithUnit(point.N, unit).ToString("0.000");
+                coord.E = UnitConvertUtil.FormatDistToStrWithUnit(point.E, unit).ToString("0.000");
+                coord.Z = UnitConvertUtil.FormatDistToStrWithUnit(point.Z, unit).ToString("0.000");
+                coord.Code = point.Code.Trim();
+                coords.Add(coord);
+            }
+            return CoordConverHandle.ConverList2Strings(order, coords);
+        }
+
+        /// <summary>
+        /// 坐标行（unit 为 "m" 或 "ft"）写成 NTS330 点文件，坐标以米保存
+        /// </summary>
+        public static void WritePointsFile(string path, string unit, string order, List<string> lines)
+        {
+            DistUnitEnum distUnit = ConversionOperate.DistStr2DistEnum(unit);
+            List<IDataVO> points = new List<IDataVO>();
+            foreach (CoordVO coord in CoordConverHandle.ConverStrings2List(order, lines))
+            {
+                PointsVO_330RM point = new PointsVO_330RM();
+                point.PointName = coord.PointName;
+                point.Code = coord.Code;
+                point.N = UnitConvertUtil.ConvertStrToM(coord.N, distUnit);
+                point.E = UnitConvertUtil.ConvertStrToM(coord.E, distUnit);
+                point.Z = UnitConvertUtil.ConvertStrToM(coord.Z, distUnit);
+                point.DistUnit = ConversionOperate_NTS330RM.DistEnum2DistFlag(distUnit);
+                points.Add(point);
+            }
+            new WriteSurveyDataHandle(PositionMapFile).Write(points, PointsVO_330RM.ItemSize, path, 0);
+        }
+
+        /// <summary>
+        /// NTS330 编码文件转为编码行
+        /// </summary>
+        public static List<string> CodesLines(string path)
+        {
+            ReadSurveyDataHandle reader = new ReadSurveyDataHandle(PositionMapFile);
+            return RecordLines(reader.ReadData(path, new CodeVOGetter_330RM(), CodeVO_330RM.ItemSize));
+        }
+
+        /// <summary>
+        /// NTS310 原始数据文件转为 Topcon 文本行
+        /// </summary>
+        public static List<string> NTS310RawLines(string path)
+        {
+            ReadSurveyDataHandle reader = new ReadSurveyDataHandle(PositionMapFile);
+            List<IDataVO> list = reader.ReadData(path, new RAWDataVOGetter_310(), LanveTo.Basic.FileDataOperate.NTS310.RAW.Station.RAWCoordVO_STN_310.ItemSize);
+            return RecordLines(ConversionOperate_NTS310.ConvertVO2DO(list));
+        }
+
+        /// <summary>
+        /// 各条记录的 ToString() 拼起来再分成行
+        /// </summary>
+        static List<string> RecordLines<T>(IEnumerable<T> records)
+        {
+            StringBuilder text = new StringBuilder();
+            foreach (T record in records)
+            {
+                text.Append(record.ToString());
+            }
+            return GetLines(text.ToString());
         }
         #endregion
 
