@@ -582,15 +582,13 @@ namespace LanveTo.Basic.SurveyData
                     }
                     else if (distBS != null)
                     {
-                        vala = UnitConvertUtil.ConvertStrToSecond10(distBS.Hor.ToString("0.0000"), angleBS.AngUnit);
+                        vala = UnitConvertUtil.ConvertStrToSecond10(distBS.Hor.ToString("0.0000"), AngUnitEnum.Degree);
                     }
                     else if (nezBS != null)
                     {
-                        vala = UnitConvertUtil.ConvertStrToSecond10(nezBS.Hor.ToString("0.0000"), angleBS.AngUnit);
+                        vala = UnitConvertUtil.ConvertStrToSecond10(nezBS.Hor.ToString("0.0000"), AngUnitEnum.Degree);
                     }
-                    // Both the distance and coordinate branches above, and this line, read
-                    // angleBS, so a run with no angle backsight throws here.
-                    double azimuth = GetAzimuth(v0Flag, vala, UnitConvertUtil.ConvertStrToSecond10(angleBS.Hor.ToString("0.0000"), angleBS.AngUnit));
+                    double azimuth = GetAzimuth(v0Flag, vala, UnitConvertUtil.ConvertStrToSecond10(distSS.Hor.ToString("0.0000"), distSS.AngUnit));
                     // Plane polar step: N adds Hd times the cosine of the azimuth, E adds the
                     // sine.
                     vo.N = (stationDO.N + distSS.Hd * Math.Cos(azimuth)).ToString("0.000");

@@ -153,6 +153,7 @@ namespace LanveTo.Basic.SurveyData.Topcon
                     stndata.Bkb_e = NumberParse.ParseDouble(arData[0]);
                     stndata.Bkb_n = NumberParse.ParseDouble(arData[1]);
                     stndata.Bkb_z = NumberParse.ParseDouble(arData[2]);
+                    stndata.IsBKBCoord = true;
                 }
             }
             #endregion 测站数据
@@ -1249,13 +1250,13 @@ namespace LanveTo.Basic.SurveyData.Topcon
                     }
                     else if (distBS != null)
                     {
-                        backAng = UnitConvertUtil.ConvertStrToSecond10(distBS.Hor.ToString("0.0000"), angleBS.AngUnit);
+                        backAng = UnitConvertUtil.ConvertStrToSecond10(distBS.Hor.ToString("0.0000"), AngUnitEnum.Degree);
                     }
                     else if (nezBS != null)
                     {
-                        backAng = UnitConvertUtil.ConvertStrToSecond10(nezBS.Hor.ToString("0.0000"), angleBS.AngUnit);
+                        backAng = UnitConvertUtil.ConvertStrToSecond10(nezBS.Hor.ToString("0.0000"), AngUnitEnum.Degree);
                     }
-                    double rad = GetAzimuth(v0Flag, backAng, UnitConvertUtil.ConvertStrToSecond10(angleBS.Hor.ToString("0.0000"), angleBS.AngUnit));
+                    double rad = GetAzimuth(v0Flag, backAng, UnitConvertUtil.ConvertStrToSecond10(distDO_SS.Hor.ToString("0.0000"), distDO_SS.AngUnit));
                     nezDO.N = (stationDO.STN_N + distDO_SS.Hd * System.Math.Cos(rad)).ToString("0.000");
                     nezDO.E = (stationDO.STN_E + distDO_SS.Hd * System.Math.Sin(rad)).ToString("0.000");
                     // Height uses the same rule as RAW2NEZ: station Z plus Vd plus instrument
