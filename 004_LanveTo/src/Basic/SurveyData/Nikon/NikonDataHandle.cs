@@ -215,12 +215,11 @@ namespace LanveTo.Basic.SurveyData.Nikon
         }
 
         /// <summary>
-        /// Lines that keep a trailing "\r" still parse, because the "\r" only ends up in the last
-        /// field, which is never read.
+        /// Line endings are normalized first, so "\r\n" text leaves no "\r" in the last field.
         /// </summary>
         private static List<INikonDataDO> String2DO_Nikon(String contentStr)
         {
-            String[] strList = contentStr.Split('\n');
+            String[] strList = StringUtil.EnterOperateN(contentStr).Split('\n');
             List<INikonDataDO> result = new List<INikonDataDO>();
             foreach (String s in strList)
             {
