@@ -2,8 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
+using LanveTo.Basic.CoordinateData.Conversion2Other;
+using LanveTo.Basic.CoordinateDataOp.Conversion;
+using LanveTo.Basic.CoordinateDataOp.Export;
+using LanveTo.Basic.FileDataOperate;
+using LanveTo.Basic.SurveyData.Nikon;
+using LanveTo.Basic.SurveyData.Topcon;
+using LanveTo.CommonWin;
+using NTS330;
 using PelroVia.Assist;
 using PelroVia.Utils;
+using TopconDataHandle = LanveTo.Basic.SurveyData.Topcon.TopconDataHandle;
 
 namespace RTS820
 {
@@ -231,66 +240,185 @@ namespace RTS820
         #region Topcon
         private void ToCFG_MenuItem_Click(object sender, EventArgs e)
         {
+            RunJob(() => Data_TextBox.Text = TopconResult(TopconDataHandle.RAW2CFG(GetLines(Data_TextBox.Text))));
         }
 
         private void ToZJC_MenuItem_Click(object sender, EventArgs e)
         {
+            RunJob(() => Data_TextBox.Text = TopconResult(TopconDataHandle.RAW2ZJC(GetLines(Data_TextBox.Text))));
         }
 
         private void ToOther1_MenuItem_Click(object sender, EventArgs e)
         {
+            RunJob(() => Data_TextBox.Text = TopconResult(TopconDataHandle.RAW2Other1(GetLines(Data_TextBox.Text))));
         }
 
         private void ExchangeHV_MenuItem_Click(object sender, EventArgs e)
         {
+            RunJob(() => ShowTopconRecords(TopconDataHandle.ExchangeHVAngle(GetLines(Data_TextBox.Text))));
         }
 
         private void Level2Zenith_MenuItem_Click(object sender, EventArgs e)
         {
+            RunJob(() => ShowTopconRecords(TopconDataHandle.ExchangeH02Z0Angle(GetLines(Data_TextBox.Text))));
         }
 
         private void TopconCoord_MenuItem_Click(object sender, EventArgs e)
         {
+            RunJob(() => Data_TextBox.Text = TopconResult(TopconDataHandle.RAW2NEZDirectly(GetLines(Data_TextBox.Text))));
         }
 
         private void TopconCoordComputed_MenuItem_Click(object sender, EventArgs e)
         {
+            RunJob(() => Data_TextBox.Text = TopconResult(TopconDataHandle.RAW2NEZ(GetLines(Data_TextBox.Text))));
         }
 
         private void TopconCoordCalc_MenuItem_Click(object sender, EventArgs e)
         {
+            RunJob(() =>
+            {
+                using (V0Form form = new V0Form())
+                {
+                    if (form.ShowDialog(this) == DialogResult.OK)
+                    {
+                        ShowLines(TopconCoordByCalc(Data_TextBox.Text, form.v0Flag));
+                    }
+                }
+            });
         }
 
         private void ChangeCoordSys_MenuItem_Click(object sender, EventArgs e)
         {
+            RunJob(() =>
+            {
+                using (NEZSwitchForm form = new NEZSwitchForm())
+                {
+                    if (form.ShowDialog(this) == DialogResult.OK)
+                    {
+                        Data_TextBox.Text = TopconResult(TopconDataHandle.SwitchNEZWithDifferentCoordSys(
+                            GetLines(Data_TextBox.Text), form.stn_N, form.stn_E, form.stn_Z, form.az));
+                    }
+                }
+            });
         }
 
         private void GTS300_MenuItem_Click(object sender, EventArgs e)
         {
+            RunJob(() => Data_TextBox.Text = TopconToGTS300(Data_TextBox.Text));
+        }
+
+        /// <summary>
+        /// 解析计算坐标：垂直角零位置同时交给解析（它读全局的 _VA0Enum 来分平距和高差）
+        /// </summary>
+        public static List<string> TopconCoordByCalc(string text, VA0Enum v0Flag)
+        {
+            TopconDataHandle._VA0Enum = v0Flag;
+            return TopconResult(TopconDataHandle.RAW2NEZByCalculate(GetLines(text), v0Flag, "PointName,N,E,Z,Code"));
+        }
+
+        /// <summary>
+        /// GTS300 报文，每个报文以回车换行结束，依次连起来
+        /// </summary>
+        public static string TopconToGTS300(string text)
+        {
+            List<ITopconDataDO> list = TopconDataHandle.StringList2DOList(GetLines(text));
+            TopconResult(TopconDataHandle.RAW2GTS300(list));
+            return string.Concat(TopconDataHandle.GenerateGTS300FormatHandle(list));
+        }
+
+        /// <summary>
+        /// 记录的文本（记录内以 "\n" 分行）按行放回文本框
+        /// </summary>
+        void ShowTopconRecords(List<string> records)
+        {
+            ShowLines(GetLines(string.Join("\n", TopconResult(records))));
+        }
+
+        /// <summary>
+        /// 转换结果为 null 表示文本里没有可用的记录，作为输入错误提示
+        /// </summary>
+        static T TopconResult<T>(T result) where T : class
+        {
+            if (result == null)
+            {
+                throw new InvalidDataException(Config.LanguageMap.GetValue("TopconNoDataHint", ""));
+            }
+            return result;
         }
         #endregion
 
         #region Nikon
         private void NikonCoord_MenuItem_Click(object sender, EventArgs e)
         {
+            RunJob(() =>
+            {
+                using (V0Form form = new V0Form())
+                {
+                    if (form.ShowDialog(this) == DialogResult.OK)
+                    {
+                        Data_TextBox.Text = NikonDataHandle.NikonRAW2NEZHandle(string.Join("\r\n", GetLines(Data_TextBox.Text)), form.v0Flag);
+                    }
+                }
+            });
         }
 
         private void Nikon2Topcon_MenuItem_Click(object sender, EventArgs e)
         {
+            RunJob(() =>
+            {
+                using (V0Form form = new V0Form())
+                {
+                    if (form.ShowDialog(this) == DialogResult.OK)
+                    {
+                        Data_TextBox.Text = NikonDataHandle.GenerateTopconData(string.Join("\r\n", GetLines(Data_TextBox.Text)), form.v0Flag);
+                    }
+                }
+            });
         }
         #endregion
 
         #region 坐标
         private void ConvertFormat_MenuItem_Click(object sender, EventArgs e)
         {
+            RunJob(() =>
+            {
+                using (CoordConverFrm form = new CoordConverFrm())
+                {
+                    if (form.ShowDialog(this) == DialogResult.OK)
+                    {
+                        ShowLines(CoordConverHandle.ConverList2Strings(form.toStr,
+                            CoordConverHandle.ConverStrings2List(form.fromStr, GetLines(Data_TextBox.Text))));
+                    }
+                }
+            });
         }
 
         private void ExportDXF_MenuItem_Click(object sender, EventArgs e)
         {
+            RunJob(() =>
+            {
+                using (CoordData2DXFFrm form = new CoordData2DXFFrm())
+                {
+                    if (form.ShowDialog(this) == DialogResult.OK)
+                    {
+                        new CoordData2DXF().Conver2DXF(form.fromStr, GetLines(Data_TextBox.Text));
+                    }
+                }
+            });
         }
 
         private void ExportCASS_MenuItem_Click(object sender, EventArgs e)
         {
+            RunJob(() =>
+            {
+                using (CoordData2CASSFrm form = new CoordData2CASSFrm())
+                {
+                    if (form.ShowDialog(this) == DialogResult.OK)
+                    {
+                        new CoordData2CASS().Conver2CASS(form.fromStr, GetLines(Data_TextBox.Text));
+                    }
+                }
+            });
         }
         #endregion
 
