@@ -645,7 +645,8 @@ namespace RTS820
         public static string TopconToGTS300(string text)
         {
             List<ITopconDataDO> list = TopconDataHandle.StringList2DOList(GetLines(text));
-            TopconResult(TopconDataHandle.RAW2GTS300(list));
+            // RAW2GTS300 gives null only for an empty list, which the packets cannot be made from
+            TopconResult(list.Count > 0 ? list : null);
             return string.Concat(TopconDataHandle.GenerateGTS300FormatHandle(list));
         }
 
