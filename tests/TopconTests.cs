@@ -86,12 +86,14 @@ namespace Tests
                 string.Concat(records));
         }
 
-        // Level zero to zenith zero: zenith = 90 - level, in DD.MMSS; -10 is read as 350.
+        // Level zero to zenith zero: zenith = 90 - level, in DD.MMSS; 350 is read as -10, and a
+        // negative level keeps its seconds.
         [Theory]
         [InlineData("90.0000", "0.0000")]
         [InlineData("0.0000", "90.0000")]
         [InlineData("30.1530", "59.4430")]
         [InlineData("350.0000", "100.0000")]
+        [InlineData("-2.1005", "92.1005")]
         public void LevelZeroToZenithZeroTurnsEveryVerticalAngle(string level, string zenith)
         {
             List<string> records = TopconDataHandle.ExchangeH02Z0Angle(Lines(
@@ -126,9 +128,24 @@ namespace Tests
                 TopconDataHandle.RAW2NEZ(Lines(Raw)));
         }
 
+        // Level zero: P1, 0°45' below level over 300 m, drops by 300 sin 0°45' = 3.927.
+        [Fact]
+        public void CoordinatesWithComputedPointsTakeNegativeLevelAngles()
+        {
+            List<string> lines = Lines(Station + "SS      P1,1.500,PC\r\nSD      90.0000,-0.4500,300.000\r\n");
+            TopconDataHandle._VA0Enum = VA0Enum.LEVEL_ZERO;
+            Assert.Equal(
+                "S1,1000.000,2000.000,50.000,SC\r\n" +
+                "B1,1010.000,2000.000,50.000,\r\n" +
+                "P1,1000.000,2299.974,46.073,PC\r\n",
+                TopconDataHandle.RAW2NEZ(lines));
+        }
+
         // Each point takes its own direction, whatever kind of backsight (angle, distance or
-        // coordinates, all at 0 degrees) came before; the dialog's zenith zero also reaches the
-        // parser, which splits P1's slope into Hd 10, Vd 0 only with zenith zero.
+        // coordinates, all at 0 degrees) came before; P4 at 270 degrees is in face I like the
+        // backsight (their zenith angles tell the face), so it is not turned. The dialog's zenith
+        // zero reaches the parser, which splits P1's slope into Hd 10, Vd 0 only with zenith zero,
+        // for this run only.
         [Theory]
         [InlineData("HV      0.0000,90.0000")]
         [InlineData("SD      0.0000,90.0000,10.000")]
@@ -137,9 +154,10 @@ namespace Tests
         {
             TopconDataHandle._VA0Enum = VA0Enum.LEVEL_ZERO;
             List<string> result = AppMainFrm.TopconCoordByCalc(
-                Station + "BS      B1,1.500,BC\r\n" + backsight + "\r\n" + Points, VA0Enum.ZENITH_ZERO);
-            Assert.Equal(VA0Enum.ZENITH_ZERO, TopconDataHandle._VA0Enum);
-            Assert.Equal(new[] { "P1,1000.000,2010.000,50.000,PC", "P2,1017.321,2000.000,60.500,PC" }, result);
+                Station + "BS      B1,1.500,BC\r\n" + backsight + "\r\n" + Points + "SS      P4,1.500,PC\r\nSD      270.0000,90.0000,10.000\r\n",
+                VA0Enum.ZENITH_ZERO);
+            Assert.Equal(VA0Enum.LEVEL_ZERO, TopconDataHandle._VA0Enum);
+            Assert.Equal(new[] { "P1,1000.000,2010.000,50.000,PC", "P2,1017.321,2000.000,60.500,PC", "P4,1000.000,1990.000,50.000,PC" }, result);
         }
 
         // The station goes to N 500, E 600, Z 10 and its backsight azimuth 0 to 90 degrees: every
@@ -165,7 +183,7 @@ namespace Tests
                 "_'S1_(SC_)1.500" +
                 "_+B1_ <0900000+000000000000d000_*BC_,1.500" +
                 "_+P1_ ?+00010000m0900000+0900000d+00010000t00+00+00000_*PC_,1.500" +
-                "_+P2_ ?+00020000m0600000+0000000d+00017320t00+00+00000_*PC_,1.000" +
+                "_+P2_ ?+00020000m0600000+0000000d+00017321t00+00+00000_*PC_,1.000" +
                 "_+P3_ U+00001005000+00002005000+00000051000m+0000000d000_*QC_,1.500";
             Assert.Equal(136 * 2 + 3, packets.Length);
             Assert.Equal("\u0004\r\n", packets.Substring(272));
@@ -178,6 +196,17 @@ namespace Tests
                 sent += packet.Substring(1, 128);
             }
             Assert.Equal(payload + "  ", sent);
+        }
+
+        // Angles and distances are rounded, not cut; a grid northing past 2^31 thousandths fits.
+        [Fact]
+        public void GTS300RoundsValuesAndHoldsLargeCoordinates()
+        {
+            string packets = AppMainFrm.TopconToGTS300(
+                "SS      P1,1.500,PC\r\nHV      143.0510,12.3456\r\n" +
+                "SS      P2,1.500,PC\r\nXYZ     500000.000,3380200.000,51.000\r\n");
+            Assert.Contains("_+P1_ <0123456+1430510", packets);
+            Assert.Contains("_+P2_ U+03380200000+00500000000+00000051000m", packets);
         }
     }
 }

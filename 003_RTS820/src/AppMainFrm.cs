@@ -631,12 +631,20 @@ namespace RTS820
         }
 
         /// <summary>
-        /// 解析计算坐标：垂直角零位置同时交给解析（它读全局的 _VA0Enum 来分平距和高差）
+        /// 解析计算坐标：垂直角零位置同时交给解析（它读全局的 _VA0Enum 来分平距和高差），只用于这一次，之后复原
         /// </summary>
         public static List<string> TopconCoordByCalc(string text, VA0Enum v0Flag)
         {
+            VA0Enum va0 = TopconDataHandle._VA0Enum;
             TopconDataHandle._VA0Enum = v0Flag;
-            return TopconResult(TopconDataHandle.RAW2NEZByCalculate(GetLines(text), v0Flag, "PointName,N,E,Z,Code"));
+            try
+            {
+                return TopconResult(TopconDataHandle.RAW2NEZByCalculate(GetLines(text), v0Flag, "PointName,N,E,Z,Code"));
+            }
+            finally
+            {
+                TopconDataHandle._VA0Enum = va0;
+            }
         }
 
         /// <summary>

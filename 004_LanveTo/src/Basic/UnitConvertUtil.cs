@@ -45,7 +45,7 @@ namespace LanveTo.Basic
             // va0 表示 V值是天顶零方向还是针零方向
             if (va0 == VA0Enum.ZENITH_ZERO)
             {
-                // Altitude zero reverses direction and shifts by 90 degrees, e.g. an input of 1
+                // Zenith zero reverses direction and shifts by 90 degrees, e.g. an input of 1
                 // degree (36000) becomes 12960000 - 36000 + 3240000, wrapped back to 89 degrees.
                 angle = lC360 - angle;
                 angle += lC90;
@@ -195,7 +195,7 @@ namespace LanveTo.Basic
                 case AngUnitEnum.Degree:
                     liValue = (int)dValue;
                     // 到秒即可
-                    itmp2 = (int)((dValue - liValue + 0.00001) * 10000);
+                    itmp2 = (int)((dValue - liValue + Math.Sign(dValue) * 0.00001) * 10000);
                     // For 12.3015: 12*3600 + 30*60 + 15 = 45015 seconds, which becomes 450150
                     // counts.
                     liValue = liValue * 3600 + (itmp2 / 100 * 60) + itmp2 % 100;
@@ -234,7 +234,7 @@ namespace LanveTo.Basic
                 case AngUnitEnum.Degree:
                     liValue = (int)angData;
                     // 到秒即可
-                    itmp2 = (int)((angData - liValue + 0.00001) * 10000);
+                    itmp2 = (int)((angData - liValue + Math.Sign(angData) * 0.00001) * 10000);
                     liValue = liValue * 3600 + (itmp2 / 100 * 60) + itmp2 % 100;
                     liValue = liValue * 10;
                     break;

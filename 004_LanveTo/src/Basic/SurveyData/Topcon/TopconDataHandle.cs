@@ -792,7 +792,7 @@ namespace LanveTo.Basic.SurveyData.Topcon
         /// <returns></returns>
         private static string GenerateAngle(double angle)
         {
-            return (((int)(angle * 10000)).ToString("D7"));
+            return (((int)System.Math.Round(angle * 10000)).ToString("D7"));
         }
 
         /// <summary>
@@ -802,7 +802,7 @@ namespace LanveTo.Basic.SurveyData.Topcon
         /// <returns></returns>
         private static string GenerateDistance(double dist)
         {
-            return (((int)(dist * 1000)).ToString("D8"));
+            return (((int)System.Math.Round(dist * 1000)).ToString("D8"));
         }
 
         /// <summary>
@@ -816,13 +816,13 @@ namespace LanveTo.Basic.SurveyData.Topcon
             if (data >= 0)
             {
                 sb.Append("+");
-                int tmp = (int)(data * 1000);
+                long tmp = (long)System.Math.Round(data * 1000);
                 sb.Append(tmp.ToString("D11"));
             }
             else
             {
                 sb.Append("-");
-                int tmp = (int)(System.Math.Abs(data) * 1000);
+                long tmp = (long)System.Math.Round(System.Math.Abs(data) * 1000);
                 sb.Append(tmp.ToString("D11"));
             }
             return sb.ToString();
@@ -1143,13 +1143,14 @@ namespace LanveTo.Basic.SurveyData.Topcon
         /// 转换角度为方位角
         /// </summary>
         /// <param name="v0Flag"></param>
-        /// <param name="stationAng"></param>
+        /// <param name="stationAng">后视的垂直角</param>
+        /// <param name="measureVAng">碎部点的垂直角</param>
         /// <param name="measureAng"></param>
         /// <returns></returns>
-        private static double GetAzimuth(VA0Enum v0Flag, int stationAng, int measureAng)
+        private static double GetAzimuth(VA0Enum v0Flag, int stationAng, int measureVAng, int measureAng)
         {
             SideEnum sideS = GetSideByAng(v0Flag, stationAng);
-            SideEnum sideT = GetSideByAng(v0Flag, measureAng);
+            SideEnum sideT = GetSideByAng(v0Flag, measureVAng);
             if (sideS != sideT)
             {//不在一个象限
                 if (measureAng >= UnitConvertUtil.lC180)
@@ -1246,17 +1247,18 @@ namespace LanveTo.Basic.SurveyData.Topcon
                     nezDO.PointName = distDO_SS.PointName;
                     if (angleBS != null)
                     {
-                        backAng = UnitConvertUtil.ConvertStrToSecond10(angleBS.Hor.ToString("0.0000"), angleBS.AngUnit);
+                        backAng = UnitConvertUtil.ConvertStrToSecond10(angleBS.Vort.ToString("0.0000"), angleBS.AngUnit);
                     }
                     else if (distBS != null)
                     {
-                        backAng = UnitConvertUtil.ConvertStrToSecond10(distBS.Hor.ToString("0.0000"), AngUnitEnum.Degree);
+                        backAng = UnitConvertUtil.ConvertStrToSecond10(distBS.Vort.ToString("0.0000"), AngUnitEnum.Degree);
                     }
                     else if (nezBS != null)
                     {
-                        backAng = UnitConvertUtil.ConvertStrToSecond10(nezBS.Hor.ToString("0.0000"), AngUnitEnum.Degree);
+                        backAng = UnitConvertUtil.ConvertStrToSecond10(nezBS.Vort.ToString("0.0000"), AngUnitEnum.Degree);
                     }
-                    double rad = GetAzimuth(v0Flag, backAng, UnitConvertUtil.ConvertStrToSecond10(distDO_SS.Hor.ToString("0.0000"), distDO_SS.AngUnit));
+                    double rad = GetAzimuth(v0Flag, backAng, UnitConvertUtil.ConvertStrToSecond10(distDO_SS.Vort.ToString("0.0000"), distDO_SS.AngUnit),
+                        UnitConvertUtil.ConvertStrToSecond10(distDO_SS.Hor.ToString("0.0000"), distDO_SS.AngUnit));
                     nezDO.N = (stationDO.STN_N + distDO_SS.Hd * System.Math.Cos(rad)).ToString("0.000");
                     nezDO.E = (stationDO.STN_E + distDO_SS.Hd * System.Math.Sin(rad)).ToString("0.000");
                     // Height uses the same rule as RAW2NEZ: station Z plus Vd plus instrument
