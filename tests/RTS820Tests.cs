@@ -186,6 +186,9 @@ namespace Tests
             Assert.StartsWith("DATE    ", lines[2]);
             DateTime created = DateTime.ParseExact(lines[2].Substring(8), "yyyy-MM-dd HH:mm:ss", null);
             Assert.InRange((DateTime.Now - created).TotalMinutes, -1, 1);
+            // its instrument info is blank: the SDR33 instrument line is padded to 49 columns
+            Assert.Equal("01KI1  0000   0000".PadRight(49) + "11     0.000     0.000     0.000",
+                AppMainFrm.RTS820RawText(raw, RTS820RMDataType.SDR33)[2]);
         }
 
         [Fact]

@@ -954,10 +954,9 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM
 			retStrL.Add(aa10);
 
 			string aa01 = "01" + "KI" + "1 " + GetBrandStr(jsi) + " " + GetModelStr(jsi) + " " + GetSerialNumStr(jsi) + " " + GetBrandStr(jsi) + " " + GetModelStr(jsi) + " " + GetSerialNumStr(jsi) + "                    ";
-			// Remove(49) throws if the string is shorter than 49 characters. The trailing 20
-			// spaces make sure it is long enough, so the instrument text is padded or cut to
-			// exactly 49 columns before the VA digit.
-			aa01 = aa01.Remove(49);
+			// The line is padded to 49 columns and cut there, so the instrument text takes exactly
+			// 49 columns before the VA digit, even with a blank brand and serial.
+			aa01 = aa01.PadRight(49).Substring(0, 49);
 
 			aa01 += "1";
 			// The VA zero digit is 1, 2 or 3 for Va0Flag 0, 1 or 2. Any other flag reuses the last

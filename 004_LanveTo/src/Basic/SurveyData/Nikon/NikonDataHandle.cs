@@ -134,16 +134,14 @@ namespace LanveTo.Basic.SurveyData.Nikon
                     break;
                 //棱镜站
                 case "CP":
-                    // CP reads its fields one place further right than SS, because its third field
-                    // is skipped here.
                     vo = new SurveyPointDO_Nikon()
                     {
                         PointName = components[1],//点名
-                        PrismHeight = components[3],//仪器高
-                        SightDist = components[4],//平距
-                        HorAngle = components[5],//水平角
-                        VorAngle = components[6],//垂直角
-                        Code = components[8],//编码
+                        PrismHeight = components[2],//仪器高
+                        SightDist = components[3],//平距
+                        HorAngle = components[4],//水平角
+                        VorAngle = components[5],//垂直角
+                        Code = components[7],//编码
                     };
                     break;
                 //碎部测量

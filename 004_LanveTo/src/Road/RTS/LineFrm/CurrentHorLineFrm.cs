@@ -95,7 +95,7 @@ namespace LanveTo.Road.RTS.LineFrm {
                     this.ArcRadBtn.Enabled = false;
                     this.SpiralRadBtn.Enabled = false;
                     this.PtRadBtn.Checked = true;
-                    // The Pt case shows its panel explicitly. Setting Checked here raises no Click
+                    // Like every case, Pt shows its panel itself: setting Checked raises no Click
                     // event, so PtBtn_Click does not run.
                     this.SetThePanelVisible(HalLineItemEnum.Pt);
                     this.PtETextBox.Text = updataHorTemp.PtE;
