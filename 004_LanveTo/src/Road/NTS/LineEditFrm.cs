@@ -707,6 +707,13 @@ namespace LanveTo.Road.NTS
             // With no start row left, the next Add asks for a start point again.
             isStartExist = false;
             HAL_DataGridView.DataSource = InitHalDataTable();
+            // Rebinding generates the columns anew, so sorting is turned off and the captions set
+            // again as in the constructor.
+            for (int i = 0; i < HAL_DataGridView.Columns.Count; i++)
+            {
+                HAL_DataGridView.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
+            }
+            ModifyDataGridViewFieldName(HorLineItemEnum.Start);
         }
 
         /// <summary>
@@ -719,6 +726,11 @@ namespace LanveTo.Road.NTS
             vclDataTable = null;
             currentVclDataRow = null;
             VclDataGridView.DataSource = InitVclDataTable();
+            for (int i = 0; i < VclDataGridView.Columns.Count; i++)
+            {
+                VclDataGridView.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
+            }
+            ModifyDataGridViewFieldName();
         }
 
         #endregion

@@ -668,6 +668,12 @@ namespace LanveTo.Road.RTS {
             // Cleared along with the data, so the next Add starts with a Start item again.
             isStartExist = false;
             HAL_DataGridView.DataSource = InitHalDataTable();
+            // Rebinding generates the columns anew, so sorting is blocked and the headers renamed
+            // again as in the constructor.
+            for (int i = 0; i < HAL_DataGridView.Columns.Count; i++) {
+                HAL_DataGridView.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
+            }
+            ModifyDataGridViewFieldName(LineFrm.HalLineItemEnum.Start);
         }
 
         private void VclClearBtn_Click(object sender, EventArgs e) {
@@ -677,6 +683,10 @@ namespace LanveTo.Road.RTS {
             vclDataTable = null;
             currentVclDataRow = null;
             VclDataGridView.DataSource = InitVclDataTable();
+            for (int i = 0; i < VclDataGridView.Columns.Count; i++) {
+                VclDataGridView.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
+            }
+            ModifyDataGridViewFieldName();
         }
 
         #region Events
