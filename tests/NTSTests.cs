@@ -76,16 +76,15 @@ namespace Tests
         }
 
         [Fact]
-        public void NTS330RawStopsAtAnUnknownRecordType()
+        public void NTS330RawTellsOfAnUnknownRecordType()
         {
-            // The getter gives no class for type 9; reading ends there and keeps what came before.
+            // The getter gives no class for type 9; the job fails instead of keeping what came before.
             string path = Write("u.raw", 64,
                 Station330(),
                 new N330.Station.RAWCoordVO_STN_330RM { State = State(9, 0), PointName = "X", Code = "X" },
                 new N330.SurveyData1.RAWCoordinateVO_SS_330RM { State = State(1, 1), PointName = "P2", Code = "PC2" });
 
-            Assert.Equal(new[] { "STN     ST1,5.085,OCC", "XYZ     6561.680,3280.840,164.042" },
-                AppMainFrm.NTS330RawLines(path, VA0Enum.LEVEL_ZERO));
+            Assert.ThrowsAny<Exception>(() => AppMainFrm.NTS330RawLines(path, VA0Enum.LEVEL_ZERO));
         }
 
         [Fact]

@@ -276,6 +276,35 @@ namespace Tests
         }
 
         [Theory]
+        [InlineData(RTS820RMDataType.Allavo, "CO,C&R correction: ON")]
+        [InlineData(RTS820RMDataType.SDR33, "13NMC&R correction: ON")]
+        public void CAndRFlagTwoIsOnInTheHead(RTS820RMDataType type, string line)
+        {
+            JSIVO_820RM jsi = new JSIVO_820RM { JobName = "JOB1", InstInfo = "SURVEYOR123456V2.01 ", CrCorrFlag = 2 };
+            Assert.Contains(line, type == RTS820RMDataType.Allavo
+                ? ConversionOperate_RTS820RM.GenerateAllavoRawDataHeadString(jsi)
+                : ConversionOperate_RTS820RM.GenerateSDR33RawDataHeadString(jsi));
+        }
+
+        [Theory]
+        [InlineData(RTS820RMDataType.Allavo, "CO,Pt:")]
+        [InlineData(RTS820RMDataType.SDR33, "13NMPt:")]
+        public void StakeOutLinesGiveTheDeltas(RTS820RMDataType type, string prefix)
+        {
+            List<IDataVO> records = new List<IDataVO>
+            {
+                new RAW_OCC_820RM { State = 0x04000001, Name = "ST1", BsName = "BS1" },
+                new RAW_SCS_820RM { State = 0x06000001, Name = "S1", Code = "", N = 1010, E = 2020, Z = 101, Dn = 0.012, De = -0.034, Dz = 0.056 },
+                new RAW_SXS_820RM { State = 0x05070001, Name = "S2", Code = "", N = 1020, E = 2030, Z = 102, Dn = 0.012, De = -0.034, Dz = 0.056 },
+            };
+            List<string> lines = type == RTS820RMDataType.Allavo
+                ? ConversionOperate_RTS820RM.TraverseAllavoRawData(records, new JSIVO_820RM())
+                : ConversionOperate_RTS820RM.TraverseSDR33RawData(records, new JSIVO_820RM());
+            Assert.Equal(new[] { prefix + "S1 SO deltas N:0.012E:-0.034Z:0.056", prefix + "S2 SO deltas N:0.012E:-0.034Z:0.056" },
+                lines.Select(l => l.Split('\r')[0]).Where(l => l.StartsWith(prefix)));
+        }
+
+        [Theory]
         [InlineData("Dist", 1, "Feet")]
         [InlineData("Dist", 2, "Meter")]
         [InlineData("Ang", 2, "Mil")]

@@ -41,7 +41,8 @@ namespace LanveTo.Basic.FileDataOperate
             long wfLen = wfi.Length;
             BinaryReader reader = new BinaryReader(wfi.OpenRead());
             Int64 reLen = wfLen / itemSize;
-            // Any failure ends reading quietly and returns the records parsed so far.
+            // A failure (a record no getter or map entry names, a bad conversion) goes to the
+            // caller; the file is closed either way.
             try
             {
                 for (int i = 0; i < reLen; i++)
@@ -57,8 +58,10 @@ namespace LanveTo.Basic.FileDataOperate
                     }
                 }
             }
-            catch (Exception) { }
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
             return result;
         }
 

@@ -59,24 +59,34 @@ namespace LanveTo.Basic.FileDataOperate
                 itemList.Add(itemByteArr);
             }
             BinaryWriter writer = null;
-            //追加
-            if (append)
+            try
             {
-                // OpenWrite keeps the existing content and the seek moves to its end; Create
-                // empties the file instead.
-                writer = new BinaryWriter(File.OpenWrite(fileName));
-                writer.Seek(0, SeekOrigin.End);
+                //追加
+                if (append)
+                {
+                    // OpenWrite keeps the existing content and the seek moves to its end; Create
+                    // empties the file instead.
+                    writer = new BinaryWriter(File.OpenWrite(fileName));
+                    writer.Seek(0, SeekOrigin.End);
+                }
+                else
+                {
+                    writer = new BinaryWriter(File.Create(fileName));
+                    writer.Seek(0, SeekOrigin.Begin);
+                }
+                foreach (Byte[] itemArr in itemList)
+                {
+                    writer.Write(itemArr);
+                }
             }
-            else
+            finally
             {
-                writer = new BinaryWriter(File.Create(fileName));
-                writer.Seek(0, SeekOrigin.Begin);
+                // The file is closed even when a write or seek fails.
+                if (writer != null)
+                {
+                    writer.Close();
+                }
             }
-            foreach (Byte[] itemArr in itemList)
-            {
-                writer.Write(itemArr);
-            }
-            writer.Close();
         }
 
         public void Write(List<IDataVO> dataList, int itemLen, String fileName, byte strfillChar)

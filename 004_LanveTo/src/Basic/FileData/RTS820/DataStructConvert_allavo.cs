@@ -106,7 +106,8 @@ namespace LanveTo.Basic.FileData.RTS820
                     {
                         // An "SS" line needs at least six commas after its three-character prefix.
                         // The sixth field is dropped, and everything after it is appended as it
-                        // stands. The output moves hor before vort, and insHeight before backAz.
+                        // stands. The slope distance (read into code), hor and vort keep their
+                        // order; insHeight is moved before backAz.
                         temp = temp.Remove(0, 3);
                         string pointName = temp.Substring(0, temp.IndexOf(","));
                         temp = temp.Remove(0, pointName.Length + 1);

@@ -780,7 +780,7 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM
 			retStrL.Add("CO" + "," + "Instrument: " + GetBrandStr(jsi) + " " + GetModelStr(jsi) + " " + GetSerialNumStr(jsi));
 			// Each raw flag from the jsi indexes a label array directly. A value outside the
 			// array's range throws IndexOutOfRangeException, whereas the Get*Unit methods fall
-			// back to defaults instead.
+			// back to defaults instead. C&R flag 2 is on too, as in the SDR33 "10NM" line.
 			retStrL.Add("CO" + "," + "Dist Units: " + _DistUnitStrAll[jsi.DistUnit]);
 			retStrL.Add("CO" + "," + "Angle Units: " + _AnglUnitStrAll[jsi.AngUnit]);
 			retStrL.Add("CO" + "," + "Zero azimuth: " + _ZeroAzimuthStrAll[jsi.Az0Flag]);
@@ -788,7 +788,7 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM
 			retStrL.Add("CO" + "," + "Coord Order: " + _CoordOrderStrAll[jsi.CorrdOrder]);
 			retStrL.Add("CO" + "," + "HA Raw data: " + _HARAWStrAll[jsi.HaFlag]);
 			retStrL.Add("CO" + "," + "Projection correction: " + _ONOFFStrAll[jsi.SeaLecCorrFlag]);
-			retStrL.Add("CO" + "," + "C&R correction: " + _ONOFFStrAll[jsi.CrCorrFlag]);
+			retStrL.Add("CO" + "," + "C&R correction: " + _ONOFFStrAll[jsi.CrCorrFlag == 2 ? 1 : jsi.CrCorrFlag]);
 			// Tilt correction is always written as ON. No setting is read for it.
 			retStrL.Add("CO" + "," + "Tilt Correction: " + _ONOFFStrAll[1]);
 			// The job name is left-padded to 8 characters, so "<JOB>" lines up for short names.
@@ -986,7 +986,7 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM
 			retStrL.Add("13" + "NM" + "Zero azimuth" + ": " + _ZeroAzimuthStrAll[jsi.Az0Flag]);
 			retStrL.Add("13" + "NM" + "Zero VA" + ": " + _ZeroVAStrAll[jsi.Va0Flag]);
 			retStrL.Add("13" + "NM" + "Projection correction" + ": " + _ONOFFStrAll[jsi.SeaLecCorrFlag]);
-			retStrL.Add("13" + "NM" + "C&R correction" + ": " + _ONOFFStrAll[jsi.CrCorrFlag]);
+			retStrL.Add("13" + "NM" + "C&R correction" + ": " + _ONOFFStrAll[jsi.CrCorrFlag == 2 ? 1 : jsi.CrCorrFlag]);
 			retStrL.Add("13" + "NM" + "Coord Order" + ": " + _CoordOrderStrAll[jsi.CorrdOrder]);
 			retStrL.Add("13" + "NM" + "Client" + ": ");
 			retStrL.Add("13" + "NM" + "Description" + ": ");

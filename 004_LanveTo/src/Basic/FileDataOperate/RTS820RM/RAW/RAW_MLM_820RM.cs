@@ -89,11 +89,10 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
             // The azimuth uses three decimals here, not four as in the other angle fields.
             string az_adjusted = UnitConvertUtil.FormatAngleToStrWithUnit(this.Az, tto.AngUnit).ToString("0.000");
 
-            // The doubled percent signs are written as "%%", because this is plain concatenation
-            // and not a format string. Lines end with a bare "\n".
+            // Lines end with a bare "\n".
             string rs_str = "CO,RDM Fr)" + this.Name1.Trim() + " To)" + this.Name2.Trim() +
                 " rSD:" + sd_adjusted + " rVD:" + vd_adjusted + " rHD:" + hd_adjusted + "\nCO,    rAZ:" + az_adjusted +
-                " rV%%:" + this.V.ToString("0.000") + "%% rGD:" + this.Gd.ToString("0.000") + ":1\n";
+                " rV%:" + this.V.ToString("0.000") + "% rGD:" + this.Gd.ToString("0.000") + ":1\n";
 
             return rs_str;     
         }
@@ -109,7 +108,7 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
             // output.
             string rs_str = "13NM,RDM Fr)" + this.Name1 + " To)" + this.Name2 +
                 " rSD:" + sd_adjusted + " rVD:" + vd_adjusted + " rHD:" + hd_adjusted + "\n13NM,    rAZ:" + az_adjusted +
-                " rV%%:" + this.V.ToString("0.000") + "%% rGD:" + this.Gd.ToString("0.000") + ":1\n";
+                " rV%:" + this.V.ToString("0.000") + "% rGD:" + this.Gd.ToString("0.000") + ":1\n";
 
             return rs_str;        
         }

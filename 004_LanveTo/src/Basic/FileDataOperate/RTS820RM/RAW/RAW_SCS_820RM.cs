@@ -3,7 +3,7 @@ using System;
 namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
 {
     /// <summary>
-    /// A stake-out result record. Only N, E and Z are written; the Dn, De and Dz deltas are held
+    /// A stake-out result record. Only the Dn, De and Dz deltas are written; N, E and Z are held
     /// but not written.
     /// </summary>
     public class RAW_SCS_820RM : IDataVO
@@ -92,9 +92,9 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
 
         public string ToAllavoStringDisplay(TransferTO tto) 
         {
-            string n_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.N, tto.DistUnit).ToString("0.000");
-            string e_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.E, tto.DistUnit).ToString("0.000");
-            string z_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.Z, tto.DistUnit).ToString("0.000");
+            string n_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.Dn, tto.DistUnit).ToString("0.000");
+            string e_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.De, tto.DistUnit).ToString("0.000");
+            string z_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.Dz, tto.DistUnit).ToString("0.000");
 
             // No separator comes before "E:" and "Z:", so the values run straight on from the
             // previous number.
@@ -106,9 +106,9 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
 
         public string ToSDR33StringDisplay(TransferTO tto) 
         {
-            string n_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.N, tto.DistUnit).ToString("0.000");
-            string e_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.E, tto.DistUnit).ToString("0.000");
-            string z_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.Z, tto.DistUnit).ToString("0.000");
+            string n_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.Dn, tto.DistUnit).ToString("0.000");
+            string e_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.De, tto.DistUnit).ToString("0.000");
+            string z_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.Dz, tto.DistUnit).ToString("0.000");
 
             string rsStr = "13NMPt:" + this.Name.Trim() + " SO deltas N:" + n_adjusted +
                 "E:" + e_adjusted + "Z:" + z_adjusted;

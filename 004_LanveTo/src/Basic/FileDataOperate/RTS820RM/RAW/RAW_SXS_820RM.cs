@@ -138,9 +138,9 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
             string inst_ht = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHt / 1000d, tto.DistUnit).ToString("0.000");
             string timeString = ConversionOperate_RTS820RM.GetDateTimeString(this.TimeStamp);
 
-            string n_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.N, tto.DistUnit).ToString("0.000");
-            string e_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.E, tto.DistUnit).ToString("0.000");
-            string z_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.Z, tto.DistUnit).ToString("0.000");
+            string n_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.Dn, tto.DistUnit).ToString("0.000");
+            string e_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.De, tto.DistUnit).ToString("0.000");
+            string z_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.Dz, tto.DistUnit).ToString("0.000");
 
             // The second line follows the RAW_RAW 0x80000 layout, with an empty field after the
             // name.
@@ -159,9 +159,9 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
             string inst_ht = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHt / 1000d, tto.DistUnit).ToString("0.000");
             string timeString = ConversionOperate_RTS820RM.GetDateTimeString(this.TimeStamp);
 
-            string n_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.N, tto.DistUnit).ToString("0.000");
-            string e_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.E, tto.DistUnit).ToString("0.000");
-            string z_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.Z, tto.DistUnit).ToString("0.000");
+            string n_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.Dn, tto.DistUnit).ToString("0.000");
+            string e_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.De, tto.DistUnit).ToString("0.000");
+            string z_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.Dz, tto.DistUnit).ToString("0.000");
 
             string faceString = null;
 
