@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using LanveTo.Basic.FileDataOperate;
 using PelroVia.Assist;
 using RTS820;
@@ -84,6 +85,27 @@ namespace Tests
                 "SS      P2,1.000,PC\nSD      60.0000,0.0000,20.000\n" +
                 "SS      P3,1.500,QC\nXYZ     2005.000,1005.000,51.000\n",
                 string.Concat(records));
+        }
+
+        // Under a culture with a decimal comma the records still write dots, so their fields stay
+        // apart (whole numbers in, which that culture reads as written).
+        [Fact]
+        public void ExchangeHVWritesDotsUnderACommaCulture()
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal(
+                    "SS      P1,2.000,PC\nSD      45.0000,90.0000,10.000\n" +
+                    "SS      P3,2.000,QC\nXYZ     2005.000,1005.000,51.000\n",
+                    string.Concat(TopconDataHandle.ExchangeHVAngle(Lines(
+                        "SS      P1,2,PC\r\nSD      90,45,10\r\nSS      P3,2,QC\r\nXYZ     2005,1005,51\r\n"))));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         // Level zero to zenith zero: zenith = 90 - level, in DD.MMSS; 350 is read as -10, and a

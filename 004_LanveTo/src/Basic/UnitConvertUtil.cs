@@ -333,7 +333,7 @@ namespace LanveTo.Basic
             // http://en.wikipedia.org/wiki/Atan2
             if (Math.Abs(N1 - N2) < 0.00005)
             {
-                if (E1 < E2)
+                if (E2 - E1 >= 0.00005)
                 {
                     az = 90 * lC1;
                 }

@@ -154,13 +154,13 @@ namespace LanveTo.Basic.SurveyData
         /// <summary>
         /// Walks the lines two at a time from each flag line, skipping lines that are not flags.
         /// Each flag must have a data line after it, or the i + 1 index throws; an empty list
-        /// throws on the first read.
+        /// gives an empty result.
         /// </summary>
         private static List<ITopconDataDO> StringList2DOList(List<string> dataList)
         {
             List<ITopconDataDO> res = new List<ITopconDataDO>();
             int i = 0;
-            do
+            while (i < dataList.Count)
             {
                 if (IsDataFlag(dataList[i]))
                 {
@@ -176,7 +176,7 @@ namespace LanveTo.Basic.SurveyData
                 {
                     i += 1;
                 }
-            } while (i < dataList.Count);
+            }
 
             return res;
         }
@@ -483,15 +483,15 @@ namespace LanveTo.Basic.SurveyData
         }
 
         /// <summary>
-        /// When the two angles fall on different faces, the measured angle is turned by 180 to
-        /// bring it onto the station's face, then converted to radians. For example, 180 in lC
-        /// units becomes PI.
+        /// When the backsight's and the point's vertical angles fall on different faces, the
+        /// measured angle is turned by 180 to bring it onto the station's face, then converted to
+        /// radians. For example, 180 in lC units becomes PI.
         /// </summary>
-        private static double GetAzimuth(VA0Enum v0Flag, int stationAng, int measureAng)
+        private static double GetAzimuth(VA0Enum v0Flag, int stationAng, int measureVAng, int measureAng)
         {
             double az = 0.0;
             SideEnum sidesta = GetSideByAng(v0Flag, stationAng);
-            SideEnum sideang = GetSideByAng(v0Flag, measureAng);
+            SideEnum sideang = GetSideByAng(v0Flag, measureVAng);
             if (sidesta != sideang)
             {
                 if (measureAng >= UnitConvertUtil.lC180)
@@ -578,17 +578,18 @@ namespace LanveTo.Basic.SurveyData
                     vo.PointName = distSS.PointName;
                     if (angleBS != null)
                     {
-                        vala = UnitConvertUtil.ConvertStrToSecond10(angleBS.Hor.ToString("0.0000"), angleBS.AngUnit);
+                        vala = UnitConvertUtil.ConvertStrToSecond10(angleBS.Vort.ToString("0.0000"), angleBS.AngUnit);
                     }
                     else if (distBS != null)
                     {
-                        vala = UnitConvertUtil.ConvertStrToSecond10(distBS.Hor.ToString("0.0000"), AngUnitEnum.Degree);
+                        vala = UnitConvertUtil.ConvertStrToSecond10(distBS.Vort.ToString("0.0000"), AngUnitEnum.Degree);
                     }
                     else if (nezBS != null)
                     {
-                        vala = UnitConvertUtil.ConvertStrToSecond10(nezBS.Hor.ToString("0.0000"), AngUnitEnum.Degree);
+                        vala = UnitConvertUtil.ConvertStrToSecond10(nezBS.Vort.ToString("0.0000"), AngUnitEnum.Degree);
                     }
-                    double azimuth = GetAzimuth(v0Flag, vala, UnitConvertUtil.ConvertStrToSecond10(distSS.Hor.ToString("0.0000"), distSS.AngUnit));
+                    double azimuth = GetAzimuth(v0Flag, vala, UnitConvertUtil.ConvertStrToSecond10(distSS.Vort.ToString("0.0000"), distSS.AngUnit),
+                        UnitConvertUtil.ConvertStrToSecond10(distSS.Hor.ToString("0.0000"), distSS.AngUnit));
                     // Plane polar step: N adds Hd times the cosine of the azimuth, E adds the
                     // sine.
                     vo.N = (stationDO.N + distSS.Hd * Math.Cos(azimuth)).ToString("0.000");

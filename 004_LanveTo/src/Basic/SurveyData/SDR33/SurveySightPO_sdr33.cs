@@ -95,11 +95,11 @@ namespace LanveTo.Basic.SurveyData.SDR33
         //返回数据字符串形式
         public override string ToString()
         {
-            // Both stationPO and backSightPO must be set before this is called. Fields come out in
-            // a fixed order: station, backsight, azimuth, instrument height, point, prism height,
-            // slope distance, horizontal angle, vertical angle, code.
-            return stationPO.PointName+ "," + backSightPO.PointName + "," + backSightPO.Azimuth
-                + "," + stationPO.InstrumentHeight + "," + pointName + "," + prismHeight + ","
+            // Fields come out in a fixed order: station, backsight, azimuth, instrument height,
+            // point, prism height, slope distance, horizontal angle, vertical angle, code; the
+            // station and backsight columns stay empty before the first of those lines.
+            return stationPO?.PointName+ "," + backSightPO?.PointName + "," + backSightPO?.Azimuth
+                + "," + stationPO?.InstrumentHeight + "," + pointName + "," + prismHeight + ","
                 + sightDist + "," + horAngle + "," + vorAngle + "," + code;
         }
     }

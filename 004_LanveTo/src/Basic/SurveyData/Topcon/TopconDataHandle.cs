@@ -301,9 +301,7 @@ namespace LanveTo.Basic.SurveyData.Topcon
             List<ITopconDataDO> list = new List<ITopconDataDO>();
             List<string> itemBuffer = new List<string>();
             ITopconDataDO tmpDO;
-            // The do-while reads index 0 before it checks Count, so dataList must hold at least
-            // one line.
-            do
+            while (index < dataList.Count)
             {
                 if (IsStartDataFlag(dataList[index]))
                 {//判断是开始行
@@ -326,7 +324,7 @@ namespace LanveTo.Basic.SurveyData.Topcon
                     itemBuffer.Add(dataList[index]);
                 }
                 index++;
-            } while (index < dataList.Count);
+            }
 
             // The loop only flushes a group when the next start line arrives, so the last group is
             // built here.

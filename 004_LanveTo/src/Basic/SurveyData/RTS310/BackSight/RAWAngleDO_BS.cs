@@ -1,3 +1,4 @@
+using System.Globalization;
 using LanveTo.Basic.FileDataOperate;
 
 namespace LanveTo.Basic.SurveyData.RTS310.BackSight
@@ -76,8 +77,8 @@ namespace LanveTo.Basic.SurveyData.RTS310.BackSight
         {
             // The "HV" line is the vertical angle first, then the horizontal angle, each with four
             // decimals.
-            return "BS      " + this.PointName + "," + this.PrismHeight.ToString("0.000") + "," + this.Code + "\n" +
-                "HV      " + this.Vort.ToString("0.0000") + "," + this.Hor.ToString("0.0000") + "\n";
+            return "BS      " + this.PointName + "," + this.PrismHeight.ToString("0.000", CultureInfo.InvariantCulture) + "," + this.Code + "\n" +
+                "HV      " + this.Vort.ToString("0.0000", CultureInfo.InvariantCulture) + "," + this.Hor.ToString("0.0000", CultureInfo.InvariantCulture) + "\n";
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using LanveTo.Basic.FileDataOperate;
 
 
@@ -112,8 +113,8 @@ namespace LanveTo.Basic.SurveyData.RTS310.BackSight
         {
             // The layout matches the foresight coordinate record apart from the "BS" tag, and puts
             // E before N.
-            return "BS      " + this.PointName + "," + this.PrismHeight.ToString("0.000") + "," + this.Code + "\n" +
-                "XYZ     " + this.E.ToString("0.000") + "," + this.N.ToString("0.000") + "," + this.Z.ToString("0.000") + "\n";
+            return "BS      " + this.PointName + "," + this.PrismHeight.ToString("0.000", CultureInfo.InvariantCulture) + "," + this.Code + "\n" +
+                "XYZ     " + this.E.ToString("0.000", CultureInfo.InvariantCulture) + "," + this.N.ToString("0.000", CultureInfo.InvariantCulture) + "," + this.Z.ToString("0.000", CultureInfo.InvariantCulture) + "\n";
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using LanveTo.Basic.FileDataOperate;
 
 namespace LanveTo.Basic.SurveyData.RTS310.BackSight
@@ -114,8 +115,8 @@ namespace LanveTo.Basic.SurveyData.RTS310.BackSight
         /// </summary>
         public override string ToString()
         {
-            return "BS      " + this.PointName + "," + this.PrismHeight.ToString("0.000") + "," + this.Code + "\n" +
-                "SD      " + this.Vort.ToString("0.0000") + "," + this.Hor.ToString("0.0000") + "," + this.Sd.ToString("0.000") + "\n";
+            return "BS      " + this.PointName + "," + this.PrismHeight.ToString("0.000", CultureInfo.InvariantCulture) + "," + this.Code + "\n" +
+                "SD      " + this.Vort.ToString("0.0000", CultureInfo.InvariantCulture) + "," + this.Hor.ToString("0.0000", CultureInfo.InvariantCulture) + "," + this.Sd.ToString("0.000", CultureInfo.InvariantCulture) + "\n";
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using LanveTo.Basic.FileDataOperate;
 
 
@@ -69,8 +70,8 @@ namespace LanveTo.Basic.SurveyData.RTS310.Station
         {
             // The "XYZ" line puts E before N, which is different from the N, E order of the
             // fields. All values use three decimals, so E = 500 prints as "500.000".
-            return "STN     " + this.PointName + "," + this.InstrumentHeight.ToString("0.000") + "," + this.Code + "\n" +
-            "XYZ     " + this.E.ToString("0.000") + "," + this.N.ToString("0.000") + "," + this.Z.ToString("0.000") + "\n";
+            return "STN     " + this.PointName + "," + this.InstrumentHeight.ToString("0.000", CultureInfo.InvariantCulture) + "," + this.Code + "\n" +
+            "XYZ     " + this.E.ToString("0.000", CultureInfo.InvariantCulture) + "," + this.N.ToString("0.000", CultureInfo.InvariantCulture) + "," + this.Z.ToString("0.000", CultureInfo.InvariantCulture) + "\n";
 
         }
     }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using LanveTo.Basic.FileDataOperate;
 
 namespace LanveTo.Basic.SurveyData.RTS310.SurveySight
@@ -82,8 +83,8 @@ namespace LanveTo.Basic.SurveyData.RTS310.SurveySight
             // Emits two lines, an "SS" header with name, prism height and code, then an "HV" line
             // with vertical then horizontal angle. The tags are padded to eight characters before
             // the values.
-            return "SS      " + this.PointName + "," + this.PrismHeight.ToString("0.000") + "," + this.Code + "\n" +
-                "HV      " + this.Vort.ToString("0.0000") + "," + this.Hor.ToString("0.0000") + "\n";
+            return "SS      " + this.PointName + "," + this.PrismHeight.ToString("0.000", CultureInfo.InvariantCulture) + "," + this.Code + "\n" +
+                "HV      " + this.Vort.ToString("0.0000", CultureInfo.InvariantCulture) + "," + this.Hor.ToString("0.0000", CultureInfo.InvariantCulture) + "\n";
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using LanveTo.Basic.FileDataOperate;
 
 
@@ -113,8 +114,8 @@ namespace LanveTo.Basic.SurveyData.RTS310.SurveySight
         {
             // The "XYZ" line is E, N, Z with three decimals each, matching the station record. The
             // vertical and horizontal angles are not printed.
-            return "SS      " + this.PointName + "," + this.PrismHeight.ToString("0.000") + "," + this.Code + "\n" +
-                "XYZ     " + this.E.ToString("0.000") + "," + this.N.ToString("0.000") + "," + this.Z.ToString("0.000") + "\n";
+            return "SS      " + this.PointName + "," + this.PrismHeight.ToString("0.000", CultureInfo.InvariantCulture) + "," + this.Code + "\n" +
+                "XYZ     " + this.E.ToString("0.000", CultureInfo.InvariantCulture) + "," + this.N.ToString("0.000", CultureInfo.InvariantCulture) + "," + this.Z.ToString("0.000", CultureInfo.InvariantCulture) + "\n";
         }
     }
 }

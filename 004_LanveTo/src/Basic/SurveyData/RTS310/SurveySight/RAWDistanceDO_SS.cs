@@ -1,3 +1,4 @@
+using System.Globalization;
 using LanveTo.Basic.FileDataOperate;
 
 
@@ -112,8 +113,8 @@ namespace LanveTo.Basic.SurveyData.RTS310.SurveySight
         {
             // The "SD" line order is vertical angle, horizontal angle, then slope distance. It
             // uses the same precision as the backsight distance record.
-            return "SS      " + this.PointName + "," + this.PrismHeight.ToString("0.000") + "," + this.Code + "\n" +
-                "SD      " + this.Vort.ToString("0.0000") + "," + this.Hor.ToString("0.0000") + "," + this.Sd.ToString("0.000") + "\n";
+            return "SS      " + this.PointName + "," + this.PrismHeight.ToString("0.000", CultureInfo.InvariantCulture) + "," + this.Code + "\n" +
+                "SD      " + this.Vort.ToString("0.0000", CultureInfo.InvariantCulture) + "," + this.Hor.ToString("0.0000", CultureInfo.InvariantCulture) + "," + this.Sd.ToString("0.000", CultureInfo.InvariantCulture) + "\n";
         }
     }
 }

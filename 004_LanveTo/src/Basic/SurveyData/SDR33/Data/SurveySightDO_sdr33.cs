@@ -68,10 +68,9 @@ namespace LanveTo.Basic.SurveyData.SDR33.Data
         public override string ToString()
         {
             // Column order is: station, backsight, azimuth, instrument height, point, prism
-            // height, distance, horizontal angle, vertical angle, code. Both stationPO and
-            // backSightPO must be set before this is called; their fields are dereferenced
-            // directly.
-            return stationPO.PointName + "," + backSightPO.PointName + "," + backSightPO.Azimuth + "," + stationPO.InstrumentHeight + "," + pointName + "," + prismHeight + "," + sightDist + "," + horAngle + "," + vorAngle + "," + code;
+            // height, distance, horizontal angle, vertical angle, code. Before the first station
+            // or backsight line their columns are left empty.
+            return stationPO?.PointName + "," + backSightPO?.PointName + "," + backSightPO?.Azimuth + "," + stationPO?.InstrumentHeight + "," + pointName + "," + prismHeight + "," + sightDist + "," + horAngle + "," + vorAngle + "," + code;
         }
     }
 }

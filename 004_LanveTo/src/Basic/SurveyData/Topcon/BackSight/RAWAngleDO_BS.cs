@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Windows.Forms;
 using LanveTo.Basic.FileDataOperate;
 
@@ -102,8 +103,8 @@ namespace LanveTo.Basic.SurveyData.Topcon.BackSight
         }
 
         /// <summary>
-        /// Formatting uses the current culture, so the decimal separator may not be a dot on some
-        /// systems, which would clash with the comma field separators.
+        /// Numbers are written with a dot whatever the culture, so they never clash with the comma
+        /// field separators.
         /// </summary>
         public override string ToString()
         {
@@ -111,8 +112,8 @@ namespace LanveTo.Basic.SurveyData.Topcon.BackSight
             // decimals and code, then an "HV" line with vertical then horizontal angle to four
             // decimals. Each line ends with a bare "\n", and the leading spaces after each tag are
             // part of the output layout.
-            string ret = "BS      " + this.PointName + "," + this.PrismHeight.ToString("0.000") + "," + this.Code + "\n";
-            ret               += "HV      " + this.Vort.ToString("0.0000") + "," + this.Hor.ToString("0.0000") + "\n";
+            string ret = "BS      " + this.PointName + "," + this.PrismHeight.ToString("0.000", CultureInfo.InvariantCulture) + "," + this.Code + "\n";
+            ret               += "HV      " + this.Vort.ToString("0.0000", CultureInfo.InvariantCulture) + "," + this.Hor.ToString("0.0000", CultureInfo.InvariantCulture) + "\n";
             return ret;
         }
     }

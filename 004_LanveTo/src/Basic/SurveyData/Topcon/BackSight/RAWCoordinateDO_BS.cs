@@ -1,3 +1,4 @@
+using System.Globalization;
 using LanveTo.Basic.FileDataOperate;
 
 namespace LanveTo.Basic.SurveyData.Topcon.BackSight
@@ -202,9 +203,9 @@ namespace LanveTo.Basic.SurveyData.Topcon.BackSight
             // in E, N, Z order with three decimals each. Example: E=500, N=1000, Z=10 gives
             // "500.000,1000.000,10.000".
             return "BS      " + this.PointName + "," +
-                this.PrismHeight.ToString("0.000") + "," + this.Code +
-                "\nXYZ     " + this.E.ToString("0.000") + "," +
-                this.N.ToString("0.000") + "," + this.Z.ToString("0.000") + "\n";
+                this.PrismHeight.ToString("0.000", CultureInfo.InvariantCulture) + "," + this.Code +
+                "\nXYZ     " + this.E.ToString("0.000", CultureInfo.InvariantCulture) + "," +
+                this.N.ToString("0.000", CultureInfo.InvariantCulture) + "," + this.Z.ToString("0.000", CultureInfo.InvariantCulture) + "\n";
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using LanveTo.Basic.FileDataOperate;
 
 namespace LanveTo.Basic.SurveyData.Topcon.BackSight
@@ -199,9 +200,9 @@ namespace LanveTo.Basic.SurveyData.Topcon.BackSight
             // and slope distance. Angles get four decimals and the distance three, the same layout
             // as the SS distance record.
             return "BS      " + this.PointName + "," +
-                this.PrismHeight.ToString("0.000") + "," + this.Code +
-                "\nSD      " + this.Vort.ToString("0.0000") + "," +
-                this.Hor.ToString("0.0000") + "," + this.Sd.ToString("0.000") + "\n";
+                this.PrismHeight.ToString("0.000", CultureInfo.InvariantCulture) + "," + this.Code +
+                "\nSD      " + this.Vort.ToString("0.0000", CultureInfo.InvariantCulture) + "," +
+                this.Hor.ToString("0.0000", CultureInfo.InvariantCulture) + "," + this.Sd.ToString("0.000", CultureInfo.InvariantCulture) + "\n";
         }
     }
 }

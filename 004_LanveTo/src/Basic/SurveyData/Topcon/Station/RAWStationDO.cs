@@ -1,3 +1,4 @@
+using System.Globalization;
 using LanveTo.Basic.FileDataOperate;
 
 namespace LanveTo.Basic.SurveyData.Topcon.Station
@@ -121,9 +122,9 @@ namespace LanveTo.Basic.SurveyData.Topcon.Station
             // before N, so swapping the properties would change the output. Each coordinate gets
             // three decimals.
             return "STN     " + this.PointName + "," +
-                this.InstrumentHeight.ToString("0.000") + "," + this.Code + "\nXYZ     " +
-                this.E.ToString("0.000") + "," + this.N.ToString("0.000") +
-                "," + this.Z.ToString("0.000") + "\n";
+                this.InstrumentHeight.ToString("0.000", CultureInfo.InvariantCulture) + "," + this.Code + "\nXYZ     " +
+                this.E.ToString("0.000", CultureInfo.InvariantCulture) + "," + this.N.ToString("0.000", CultureInfo.InvariantCulture) +
+                "," + this.Z.ToString("0.000", CultureInfo.InvariantCulture) + "\n";
         }
     }
 }

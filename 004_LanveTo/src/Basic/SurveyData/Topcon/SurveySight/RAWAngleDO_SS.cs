@@ -1,3 +1,4 @@
+using System.Globalization;
 using LanveTo.Basic.FileDataOperate;
 
 namespace LanveTo.Basic.SurveyData.Topcon.SurveySight
@@ -134,9 +135,9 @@ namespace LanveTo.Basic.SurveyData.Topcon.SurveySight
             // horizontal angles. Angles get four decimals and the prism height three, e.g. 1.5
             // becomes "1.500". Both keywords are padded to eight characters.
             return "SS      " + this.PointName + "," +
-                this.PrismHeight.ToString("0.000") + "," + this.Code +
-                "\nHV      " + this.Vort.ToString("0.0000") + "," +
-                this.Hor.ToString("0.0000") + "\n";
+                this.PrismHeight.ToString("0.000", CultureInfo.InvariantCulture) + "," + this.Code +
+                "\nHV      " + this.Vort.ToString("0.0000", CultureInfo.InvariantCulture) + "," +
+                this.Hor.ToString("0.0000", CultureInfo.InvariantCulture) + "\n";
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using LanveTo.Basic.FileDataOperate;
 
 namespace LanveTo.Basic.SurveyData.Topcon.SurveySight
@@ -199,9 +200,9 @@ namespace LanveTo.Basic.SurveyData.Topcon.SurveySight
             // same layout as the station and BS coordinate records, so one reader can handle all
             // three.
             return "SS      " + this.PointName + "," +
-                this.PrismHeight.ToString("0.000") + "," + this.Code +
-                "\nXYZ     " + this.E.ToString("0.000") + "," +
-                this.N.ToString("0.000") + "," + this.Z.ToString("0.000") + "\n";
+                this.PrismHeight.ToString("0.000", CultureInfo.InvariantCulture) + "," + this.Code +
+                "\nXYZ     " + this.E.ToString("0.000", CultureInfo.InvariantCulture) + "," +
+                this.N.ToString("0.000", CultureInfo.InvariantCulture) + "," + this.Z.ToString("0.000", CultureInfo.InvariantCulture) + "\n";
         }
     }
 }

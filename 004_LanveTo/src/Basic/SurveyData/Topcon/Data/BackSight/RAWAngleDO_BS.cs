@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using LanveTo.Basic.FileDataOperate;
 
 namespace LanveTo.Basic.SurveyData.Topcon.Data.BackSight
@@ -71,7 +72,7 @@ namespace LanveTo.Basic.SurveyData.Topcon.Data.BackSight
         {
             // Angles keep four decimals and prism height three. For example, Vort 90 prints as
             // "90.0000". The two lines are joined with "\n" only, and a trailing "\n" is added.
-            return "BS      " + PointName + "," + PrismHeight.ToString("0.000") + "," + Code + "\n" + "HV      " + Hor.ToString("0.0000") + "," + Vort.ToString("0.0000") + "\n";
+            return "BS      " + PointName + "," + PrismHeight.ToString("0.000", CultureInfo.InvariantCulture) + "," + Code + "\n" + "HV      " + Hor.ToString("0.0000", CultureInfo.InvariantCulture) + "," + Vort.ToString("0.0000", CultureInfo.InvariantCulture) + "\n";
         }
 
         #endregion

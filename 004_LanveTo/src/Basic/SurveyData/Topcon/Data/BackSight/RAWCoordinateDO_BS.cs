@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using LanveTo.Basic.FileDataOperate;
 
 namespace LanveTo.Basic.SurveyData.Topcon.Data.BackSight
@@ -103,7 +104,7 @@ namespace LanveTo.Basic.SurveyData.Topcon.Data.BackSight
             // The XYZ line is written E, N, Z, which is not the N, E, Z property order. For
             // example, N=10, E=20, Z=3 prints as "XYZ     20.000,10.000,3.000". Hor, Vort, Ppm and
             // Psm are not printed.
-            return "BS      " + PointName + "," + PrismHeight.ToString("0.000") + "," + Code + "\n" + "XYZ     " + E.ToString("0.000") + "," + N.ToString("0.000") + "," + Z.ToString("0.000") + "\n";
+            return "BS      " + PointName + "," + PrismHeight.ToString("0.000", CultureInfo.InvariantCulture) + "," + Code + "\n" + "XYZ     " + E.ToString("0.000", CultureInfo.InvariantCulture) + "," + N.ToString("0.000", CultureInfo.InvariantCulture) + "," + Z.ToString("0.000", CultureInfo.InvariantCulture) + "\n";
         }
 
         #endregion

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using LanveTo.Basic.FileDataOperate;
 
 namespace LanveTo.Basic.SurveyData.Topcon.Data.BackSight
@@ -114,7 +115,7 @@ namespace LanveTo.Basic.SurveyData.Topcon.Data.BackSight
         {
             // Only Hor, Vort and Sd reach the SD line. Hd, Vd, Ppm and Psm are carried on the
             // object but not printed. Angles get four decimals and the distance gets three.
-            return "BS      " + PointName + "," + PrismHeight.ToString("0.000") + "," + Code + "\n" + "SD      " + Hor.ToString("0.0000") + "," + Vort.ToString("0.0000") + "," + Sd.ToString("0.000") + "\n";
+            return "BS      " + PointName + "," + PrismHeight.ToString("0.000", CultureInfo.InvariantCulture) + "," + Code + "\n" + "SD      " + Hor.ToString("0.0000", CultureInfo.InvariantCulture) + "," + Vort.ToString("0.0000", CultureInfo.InvariantCulture) + "," + Sd.ToString("0.000", CultureInfo.InvariantCulture) + "\n";
         }
         #endregion
     }

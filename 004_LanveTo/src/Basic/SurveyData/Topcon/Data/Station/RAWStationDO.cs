@@ -1,3 +1,4 @@
+using System.Globalization;
 using LanveTo.Basic.FileDataOperate;
 
 namespace LanveTo.Basic.SurveyData.Topcon.Data.Station
@@ -143,7 +144,7 @@ namespace LanveTo.Basic.SurveyData.Topcon.Data.Station
             // Prints an STN header with the station name, instrument height and code, followed by
             // an XYZ line in E, N, Z order. The backsight data and IsBKBCoord have no effect on
             // this text.
-            return "STN     " + STN_PointName + "," + InstrumentHeight.ToString("0.000") + "," + STN_Code + "\n" + "XYZ     " + STN_E.ToString("0.000") + "," + STN_N.ToString("0.000") + "," + STN_Z.ToString("0.000") + "\n";
+            return "STN     " + STN_PointName + "," + InstrumentHeight.ToString("0.000", CultureInfo.InvariantCulture) + "," + STN_Code + "\n" + "XYZ     " + STN_E.ToString("0.000", CultureInfo.InvariantCulture) + "," + STN_N.ToString("0.000", CultureInfo.InvariantCulture) + "," + STN_Z.ToString("0.000", CultureInfo.InvariantCulture) + "\n";
         }
 
         #endregion

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using LanveTo.Basic.FileDataOperate;
 
 namespace LanveTo.Basic.SurveyData.Topcon.Data.SurveySight
@@ -71,7 +72,7 @@ namespace LanveTo.Basic.SurveyData.Topcon.Data.SurveySight
             // Angles keep four decimals and prism height three. For example, Hor 12.34567 prints
             // as "12.3457" and a prism height of 1.5 prints as "1.500". A null PointName or Code
             // leaves that field empty between its commas.
-            return "SS      " + PointName + "," + PrismHeight.ToString("0.000") + "," + Code + "\n" + "HV      " + Hor.ToString("0.0000") + "," + Vort.ToString("0.0000") + "\n";
+            return "SS      " + PointName + "," + PrismHeight.ToString("0.000", CultureInfo.InvariantCulture) + "," + Code + "\n" + "HV      " + Hor.ToString("0.0000", CultureInfo.InvariantCulture) + "," + Vort.ToString("0.0000", CultureInfo.InvariantCulture) + "\n";
         }
 
         #endregion

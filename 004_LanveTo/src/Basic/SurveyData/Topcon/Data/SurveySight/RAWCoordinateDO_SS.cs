@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using LanveTo.Basic.FileDataOperate;
 
 namespace LanveTo.Basic.SurveyData.Topcon.Data.SurveySight
@@ -102,7 +103,7 @@ namespace LanveTo.Basic.SurveyData.Topcon.Data.SurveySight
             // The XYZ line is written easting first, then northing, then elevation, so N and E
             // change places compared with the property order. For example, E=500.1, N=3000.25,
             // Z=12 prints as "XYZ     500.100,3000.250,12.000".
-            return "SS      " + PointName + "," + PrismHeight.ToString("0.000") + "," + Code + "\n" + "XYZ     " + E.ToString("0.000") + "," + N.ToString("0.000") + "," + Z.ToString("0.000") + "\n";
+            return "SS      " + PointName + "," + PrismHeight.ToString("0.000", CultureInfo.InvariantCulture) + "," + Code + "\n" + "XYZ     " + E.ToString("0.000", CultureInfo.InvariantCulture) + "," + N.ToString("0.000", CultureInfo.InvariantCulture) + "," + Z.ToString("0.000", CultureInfo.InvariantCulture) + "\n";
         }
 
         #endregion

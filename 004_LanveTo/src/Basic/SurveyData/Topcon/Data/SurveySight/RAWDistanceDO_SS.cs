@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using LanveTo.Basic.FileDataOperate;
 
 
@@ -115,7 +116,7 @@ namespace LanveTo.Basic.SurveyData.Topcon.Data.SurveySight
             // The SD line carries horizontal angle, vertical angle, then slope distance, with four
             // decimals for the angles and three for the distance. For example, Sd 123.4 prints as
             // "123.400". Its value is not derived from Hd or Vd here.
-            return "SS      " + PointName + "," + PrismHeight.ToString("0.000") + "," + Code + "\n" + "SD      " + Hor.ToString("0.0000") + "," + Vort.ToString("0.0000") + "," + Sd.ToString("0.000") + "\n";
+            return "SS      " + PointName + "," + PrismHeight.ToString("0.000", CultureInfo.InvariantCulture) + "," + Code + "\n" + "SD      " + Hor.ToString("0.0000", CultureInfo.InvariantCulture) + "," + Vort.ToString("0.0000", CultureInfo.InvariantCulture) + "," + Sd.ToString("0.000", CultureInfo.InvariantCulture) + "\n";
         }
 
         #endregion
