@@ -72,36 +72,57 @@ namespace LanveTo.Basic.CoordinateData.Conversion2Other
             // panel1 is first in the form's control list, so it draws over the OK and Cancel
             // buttons it overlaps.
             panel1.Location = new System.Drawing.Point(x, y);
+            // The panel opens with nothing checked, so picking the label picked last still
+            // raises CheckedChanged.
+            foreach (RadioButton radio in panel1.Controls)
+            {
+                radio.Checked = false;
+            }
         }
 
         private void PointName_CheckedChanged(object sender, EventArgs e)
         {
-            currentButton.Text = PointName.Text;
-            panel1.Visible = false;                                //隐藏Panel
+            if (PointName.Checked)
+            {
+                currentButton.Text = PointName.Text;
+                panel1.Visible = false;                            //隐藏Panel
+            }
         }
 
         private void N_CheckedChanged(object sender, EventArgs e)
         {
-            currentButton.Text = N.Text;
-            panel1.Visible = false;                                //隐藏Panel
+            if (N.Checked)
+            {
+                currentButton.Text = N.Text;
+                panel1.Visible = false;                            //隐藏Panel
+            }
         }
 
         private void E_CheckedChanged(object sender, EventArgs e)
         {
-            currentButton.Text = E.Text;
-            panel1.Visible = false;                                //隐藏Panel
+            if (E.Checked)
+            {
+                currentButton.Text = E.Text;
+                panel1.Visible = false;                            //隐藏Panel
+            }
         }
 
         private void Z_CheckedChanged(object sender, EventArgs e)
         {
-            currentButton.Text = Z.Text;
-            panel1.Visible = false;                                //隐藏Panel
+            if (Z.Checked)
+            {
+                currentButton.Text = Z.Text;
+                panel1.Visible = false;                            //隐藏Panel
+            }
         }
 
         private void Code_CheckedChanged(object sender, EventArgs e)
         {
-            currentButton.Text = Code.Text;
-            panel1.Visible = false;                                //隐藏Panel
+            if (Code.Checked)
+            {
+                currentButton.Text = Code.Text;
+                panel1.Visible = false;                            //隐藏Panel
+            }
         }
 
         private void OK_Btn_Click(object sender, EventArgs e)

@@ -11,12 +11,12 @@ namespace LanveTo.Basic.CoordinateData.Conversion2Other
         /// Coordinates are kept as strings and written verbatim, so their decimal format reaches
         /// the file unchanged; no parsing or rounding happens here.
         /// </summary>
-        private string x;//第一个点北
-        private string y;//第一个点东
+        private string x;//第一个点东
+        private string y;//第一个点北
 
         private string z;//第一个点高程
-        private string x1;//第二个点北
-        private string y1;//第二个点东
+        private string x1;//第二个点东
+        private string y1;//第二个点北
         private string z1;//第二个点高程
         /// <summary>
         /// Must name a layer that GenerateLayers emitted, or the line lands on a layer absent from
@@ -43,7 +43,7 @@ namespace LanveTo.Basic.CoordinateData.Conversion2Other
         //5.435
 
         /// <summary>
-        /// 第二个点北
+        /// 第二个点东
         /// </summary>
         public string X1
         {
@@ -51,7 +51,7 @@ namespace LanveTo.Basic.CoordinateData.Conversion2Other
             set { x1 = value; }
         }
         /// <summary>
-        /// 第二个点东
+        /// 第二个点北
         /// </summary>
         public string Y1
         {
@@ -67,7 +67,7 @@ namespace LanveTo.Basic.CoordinateData.Conversion2Other
             set { z1 = value; }
         }
         /// <summary>
-        /// 第一个点北
+        /// 第一个点东
         /// </summary>
         public string X
         {
@@ -75,7 +75,7 @@ namespace LanveTo.Basic.CoordinateData.Conversion2Other
             set { x = value; }
         }
         /// <summary>
-        /// 第一个点东
+        /// 第一个点北
         /// </summary>
         public string Y
         {

@@ -127,40 +127,61 @@ namespace LanveTo.Basic.CoordinateDataOp.Conversion
             int x = this.currentButton.Location.X;
             int y = this.currentButton.Location.Y + 25;
             this.panel1.Location = new Point(x,y);
+            // The picker opens with nothing checked, so picking the field picked last still
+            // raises CheckedChanged.
+            foreach (RadioButton radio in this.panel1.Controls)
+            {
+                radio.Checked = false;
+            }
         }
 
         /// <summary>
         /// Copies the picked field name onto the slot that opened the picker, then hides the
-        /// picker.
+        /// picker; a radio being unchecked does nothing.
         /// </summary>
         private void PointName_CheckedChanged(object sender, EventArgs e)
         {
-            this.currentButton.Text = this.PointName.Text;
-            this.panel1.Visible = false;
+            if (this.PointName.Checked)
+            {
+                this.currentButton.Text = this.PointName.Text;
+                this.panel1.Visible = false;
+            }
         }
 
         private void N_CheckedChanged(object sender, EventArgs e)
         {
-            this.currentButton.Text = this.N.Text;
-            this.panel1.Visible = false;
+            if (this.N.Checked)
+            {
+                this.currentButton.Text = this.N.Text;
+                this.panel1.Visible = false;
+            }
         }
 
         private void E_CheckedChanged(object sender, EventArgs e)
         {
-            this.currentButton.Text = this.E.Text;
-            this.panel1.Visible = false;
+            if (this.E.Checked)
+            {
+                this.currentButton.Text = this.E.Text;
+                this.panel1.Visible = false;
+            }
         }
 
         private void Z_CheckedChanged(object sender, EventArgs e)
         {
-            this.currentButton.Text = this.Z.Text;
-            this.panel1.Visible = false;
+            if (this.Z.Checked)
+            {
+                this.currentButton.Text = this.Z.Text;
+                this.panel1.Visible = false;
+            }
         }
 
         private void Code_CheckedChanged(object sender, EventArgs e)
         {
-            this.currentButton.Text = this.Code.Text;
-            this.panel1.Visible = false;
+            if (this.Code.Checked)
+            {
+                this.currentButton.Text = this.Code.Text;
+                this.panel1.Visible = false;
+            }
         }
 
         private void OK_Btn_Click(object sender, EventArgs e)

@@ -70,14 +70,14 @@ namespace LanveTo.Basic.CoordinateDataOp.Export
                 int JudgeSame = 0;
                 for (int j = 0; j < i; j++)
                 {
-                    if (allPoint[i].Code == allPoint[j].Code)
+                    if (allPoint[i].Code.Trim() == allPoint[j].Code.Trim())
                     {
                         JudgeSame = 1;
                     }
                 }
                 // A code gets its three layers only on its first appearance. At i == 0 the inner
-                // loop never runs, so JudgeSame is already 0 there. Codes are compared untrimmed
-                // but written trimmed, so "A" and "A " get duplicate layer names.
+                // loop never runs, so JudgeSame is already 0 there. Codes are compared trimmed, as
+                // they are written, so "A" and "A " share one set of layers.
                 if (JudgeSame == 0 || i == 0)
                 {
                     // Each code yields three layers, <code>_line, <code>_point and
@@ -122,10 +122,9 @@ namespace LanveTo.Basic.CoordinateDataOp.Export
                 DXF_Str = DXF_Str + Environment.NewLine + "  0" + Environment.NewLine + "POINT" + Environment.NewLine + "  8" + Environment.NewLine;
                 DXF_Str = DXF_Str + allPoint[i].Code.Trim();
                 DXF_Str = DXF_Str + "_point";
-                // Group 10 is X and 20 is Y, so N is written as X and E as Y. Swapping these would
-                // mirror the drawing.
-                DXF_Str = DXF_Str + Environment.NewLine + " 10" + Environment.NewLine + allPoint[i].N;
-                DXF_Str = DXF_Str + Environment.NewLine + " 20" + Environment.NewLine + allPoint[i].E;
+                // Group 10 is X (east) and 20 is Y (north), so E is written as X and N as Y.
+                DXF_Str = DXF_Str + Environment.NewLine + " 10" + Environment.NewLine + allPoint[i].E;
+                DXF_Str = DXF_Str + Environment.NewLine + " 20" + Environment.NewLine + allPoint[i].N;
                 DXF_Str = DXF_Str + Environment.NewLine + " 30" + Environment.NewLine + allPoint[i].Z;
             }
 
@@ -134,11 +133,11 @@ namespace LanveTo.Basic.CoordinateDataOp.Export
                 DXF_Str = DXF_Str + Environment.NewLine + "  0" + Environment.NewLine + "TEXT" + Environment.NewLine + "  8" + Environment.NewLine;
                 DXF_Str = DXF_Str + allPoint[i].Code.Trim();
                 DXF_Str = DXF_Str + "_pointName";
-                DXF_Str = DXF_Str + Environment.NewLine + " 10" + Environment.NewLine + allPoint[i].N;
-                DXF_Str = DXF_Str + Environment.NewLine + " 20" + Environment.NewLine + allPoint[i].E;
+                DXF_Str = DXF_Str + Environment.NewLine + " 10" + Environment.NewLine + allPoint[i].E;
+                DXF_Str = DXF_Str + Environment.NewLine + " 20" + Environment.NewLine + allPoint[i].N;
                 DXF_Str = DXF_Str + Environment.NewLine + " 30" + Environment.NewLine + allPoint[i].Z;
-                // Group 40 is the text height, written here as 0.0.
-                DXF_Str = DXF_Str + Environment.NewLine + " 40" + Environment.NewLine + "0.0";
+                // Group 40 is the text height, written here as 1.0.
+                DXF_Str = DXF_Str + Environment.NewLine + " 40" + Environment.NewLine + "1.0";
                 // The label reads "PointName(code)", for example "P1(A)".
                 DXF_Str = DXF_Str + Environment.NewLine + "  1" + Environment.NewLine + allPoint[i].PointName;
                 DXF_Str = DXF_Str + "(";
@@ -150,18 +149,18 @@ namespace LanveTo.Basic.CoordinateDataOp.Export
             // split by another code are not connected, and a code appearing once gets no line.
             for (i = 1; i < allPoint.Count; i++)
             {
-                if (allPoint[i].Code == allPoint[i - 1].Code)
+                if (allPoint[i].Code.Trim() == allPoint[i - 1].Code.Trim())
                 {
                     DXF_Str = DXF_Str + Environment.NewLine + "  0" + Environment.NewLine + "LINE" + Environment.NewLine + "  8" + Environment.NewLine;
                     DXF_Str = DXF_Str + allPoint[i].Code.Trim();
                     DXF_Str = DXF_Str + "_line";
                     // Each line runs from the current point (10/20/30) back to the previous one
                     // (11/21/31).
-                    DXF_Str = DXF_Str + Environment.NewLine + " 10" + Environment.NewLine + allPoint[i].N;
-                    DXF_Str = DXF_Str + Environment.NewLine + " 20" + Environment.NewLine + allPoint[i].E;
+                    DXF_Str = DXF_Str + Environment.NewLine + " 10" + Environment.NewLine + allPoint[i].E;
+                    DXF_Str = DXF_Str + Environment.NewLine + " 20" + Environment.NewLine + allPoint[i].N;
                     DXF_Str = DXF_Str + Environment.NewLine + " 30" + Environment.NewLine + allPoint[i].Z;
-                    DXF_Str = DXF_Str + Environment.NewLine + " 11" + Environment.NewLine + allPoint[i - 1].N;
-                    DXF_Str = DXF_Str + Environment.NewLine + " 21" + Environment.NewLine + allPoint[i - 1].E;
+                    DXF_Str = DXF_Str + Environment.NewLine + " 11" + Environment.NewLine + allPoint[i - 1].E;
+                    DXF_Str = DXF_Str + Environment.NewLine + " 21" + Environment.NewLine + allPoint[i - 1].N;
                     DXF_Str = DXF_Str + Environment.NewLine + " 31" + Environment.NewLine + allPoint[i - 1].Z;
                 }
             }

@@ -64,8 +64,8 @@ namespace LanveTo.Basic.CoordinateData.Conversion2Other.DXF
             {
                 PointEntity pe = new PointEntity();
                 pe.LayerBelong = vo.Code.Trim() + "_point";
-                pe.X = vo.N;
-                pe.Y = vo.E;
+                pe.X = vo.E;
+                pe.Y = vo.N;
                 pe.Z = vo.Z;
                 pes.Add(pe);
             }
@@ -83,8 +83,8 @@ namespace LanveTo.Basic.CoordinateData.Conversion2Other.DXF
             {
                 TextEntity te = new TextEntity();
                 te.LayerBelong = vo.Code.Trim() + "_pointName";
-                te.X = vo.N;
-                te.Y = vo.E;
+                te.X = vo.E;
+                te.Y = vo.N;
                 te.Z = vo.Z;
                 // The label is placed exactly on the point with no offset, for example "P12(A)".
                 te.DisplayName = vo.PointName + "(" + vo.Code.Trim() + ")";
@@ -103,20 +103,20 @@ namespace LanveTo.Basic.CoordinateData.Conversion2Other.DXF
             // Fewer than two points give no lines.
             for (int i = 1; i < allPoint.Count; i++)
             {
-                // Codes are compared untrimmed here, but the layer name is trimmed. So "A"
-                // followed by "A " is not joined, even though both sit on the A_line layer.
-                if (allPoint[i].Code == allPoint[i - 1].Code)
+                // Codes are compared trimmed, as the layer name is, so "A" followed by "A " is
+                // joined on the A_line layer.
+                if (allPoint[i].Code.Trim() == allPoint[i - 1].Code.Trim())
                 {
                     LineEntity le = new LineEntity();
                     le.LayerBelong = allPoint[i].Code.Trim() + "_line";
                     // The start is the current point and the end is the previous one. Lines join
                     // only neighbors in input order, so a run of n points with the same code gives
                     // n-1 segments.
-                    le.X = allPoint[i].N;
-                    le.Y = allPoint[i].E;
+                    le.X = allPoint[i].E;
+                    le.Y = allPoint[i].N;
                     le.Z = allPoint[i].Z;
-                    le.X1 = allPoint[i - 1].N;
-                    le.Y1 = allPoint[i - 1].E;
+                    le.X1 = allPoint[i - 1].E;
+                    le.Y1 = allPoint[i - 1].N;
                     le.Z1 = allPoint[i - 1].Z;
                     les.Add(le);
                 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using LanveTo.Basic.CoordinateDataOp.Conversion;
 using PelroVia.Utils;
 
@@ -70,8 +71,8 @@ namespace LanveTo.Basic.CoordinateData.Conversion2Other.DXF
             {
                 PointEntity pe = new PointEntity();
                 pe.LayerBelong = "Point";
-                pe.X = vo.N;
-                pe.Y = vo.E;
+                pe.X = vo.E;
+                pe.Y = vo.N;
                 pe.Z = vo.Z;
                 pes.Add(pe);
             }
@@ -91,8 +92,8 @@ namespace LanveTo.Basic.CoordinateData.Conversion2Other.DXF
                 te.LayerBelong = "Code";
                 // The label is moved 0.02 in N so it does not sit on the marker. An unparsable N
                 // falls back to 0, which puts the label near N = 0.02 instead of beside the point.
-                te.X = (NumberParse.ParseDouble(vo.N, 0d) + 0.02).ToString();//相应增加，更正重叠
-                te.Y = vo.E;
+                te.X = vo.E;
+                te.Y = (double.TryParse(vo.N, NumberStyles.Float, CultureInfo.InvariantCulture, out double n) ? n + 0.02 : 0.02).ToString(CultureInfo.InvariantCulture);//相应增加，更正重叠
                 // Labels are flat at Z 0, unlike the markers, which keep the measured height.
                 te.Z = "0";
                 te.DisplayName = vo.Code.Trim();
@@ -106,8 +107,8 @@ namespace LanveTo.Basic.CoordinateData.Conversion2Other.DXF
             {
                 TextEntity te = new TextEntity();
                 te.LayerBelong = "PointName";
-                te.X = (NumberParse.ParseDouble(vo.N, 0d) + 0.02).ToString();//相应增加，更正重叠
-                te.Y = vo.E;
+                te.X = vo.E;
+                te.Y = (double.TryParse(vo.N, NumberStyles.Float, CultureInfo.InvariantCulture, out double n) ? n + 0.02 : 0.02).ToString(CultureInfo.InvariantCulture);//相应增加，更正重叠
                 te.Z = "0";
                 te.DisplayName = vo.PointName.Trim();
                 tes.Add(te);
@@ -117,8 +118,8 @@ namespace LanveTo.Basic.CoordinateData.Conversion2Other.DXF
             {
                 TextEntity te = new TextEntity();
                 te.LayerBelong = "Anno_N";
-                te.X = (NumberParse.ParseDouble(vo.N, 0d) + 0.02).ToString();//相应增加，更正重叠
-                te.Y = vo.E;
+                te.X = vo.E;
+                te.Y = (double.TryParse(vo.N, NumberStyles.Float, CultureInfo.InvariantCulture, out double n) ? n + 0.02 : 0.02).ToString(CultureInfo.InvariantCulture);//相应增加，更正重叠
                 te.Z = "0";
                 te.DisplayName = vo.N;
                 tes.Add(te);
@@ -128,8 +129,8 @@ namespace LanveTo.Basic.CoordinateData.Conversion2Other.DXF
             {
                 TextEntity te = new TextEntity();
                 te.LayerBelong = "Anno_E";
-                te.X = (NumberParse.ParseDouble(vo.N, 0d) + 0.02).ToString();//相应增加，更正重叠
-                te.Y = vo.E;
+                te.X = vo.E;
+                te.Y = (double.TryParse(vo.N, NumberStyles.Float, CultureInfo.InvariantCulture, out double n) ? n + 0.02 : 0.02).ToString(CultureInfo.InvariantCulture);//相应增加，更正重叠
                 te.Z = "0";
                 te.DisplayName = vo.E;
                 tes.Add(te);
@@ -139,8 +140,8 @@ namespace LanveTo.Basic.CoordinateData.Conversion2Other.DXF
             {
                 TextEntity te = new TextEntity();
                 te.LayerBelong = "Anno_Z";
-                te.X = (NumberParse.ParseDouble(vo.N, 0d) + 0.02).ToString();//相应增加，更正重叠
-                te.Y = vo.E;
+                te.X = vo.E;
+                te.Y = (double.TryParse(vo.N, NumberStyles.Float, CultureInfo.InvariantCulture, out double n) ? n + 0.02 : 0.02).ToString(CultureInfo.InvariantCulture);//相应增加，更正重叠
                 te.Z = "0";
                 te.DisplayName = vo.Z;
                 tes.Add(te);
