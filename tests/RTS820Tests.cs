@@ -214,7 +214,9 @@ namespace Tests
         [Fact]
         public void TidyRawOfSDR33TextGivesOneRowPerObservationWithItsStation()
         {
+            // An observation before any station or backsight line keeps their columns empty.
             string text = string.Join("\r\n",
+                "09F1" + R("ST0") + R("P0") + L("5.000") + L("90.0000") + L("10.0000") + L("X"),
                 "02KI" + R("ST1") + L("2000.000") + L("1000.000") + L("100.000") + R("1.500"),
                 "07KI" + R("ST1") + R("BS1") + L("123.4506") + L("45.3015"),
                 "03NM1.500",
@@ -223,6 +225,7 @@ namespace Tests
                 "09F2" + R("ST1") + R("P2") + L("20.500") + L("89.0000") + L("180.0000") + L("POLE"));
             Assert.Equal(new[]
             {
+                ",,,,P0,,5.000,10.0000,90.0000,X",
                 "ST1,BS1,123.4506,1.500,P1,1.500,12.345,91.1500,88.3000,TREE",
                 "ST1,BS1,123.4506,1.500,P2,1.800,20.500,180.0000,89.0000,POLE",
             }, AppMainFrm.TidyRTS820Raw(text));

@@ -63,14 +63,14 @@ namespace LanveTo.Basic.FileData.RTS820.Sdr33Type
         }
 
         /// <summary>
-        /// Both stationPO and backSightPO must be set before this is called, or it throws. The
-        /// output order is station, backsight, azimuth, instrument height, point, prism height,
-        /// distance, horizontal angle, vertical angle, code.
+        /// The output order is station, backsight, azimuth, instrument height, point, prism height,
+        /// distance, horizontal angle, vertical angle, code; the station and backsight columns
+        /// stay empty before the first of those lines.
         /// </summary>
         public override string ToString()
         {
-            return this.stationPO.PointName + "," + this.backSightPO.PointName + "," + this.backSightPO.Azimuth + "," +
-                this.stationPO.InstrumentHeight + "," + this.pointName + "," + this.prismHeight + "," + this.sightDist + "," +
+            return this.stationPO?.PointName + "," + this.backSightPO?.PointName + "," + this.backSightPO?.Azimuth + "," +
+                this.stationPO?.InstrumentHeight + "," + this.pointName + "," + this.prismHeight + "," + this.sightDist + "," +
                 this.horAngle + "," + this.vorAngle + "," + this.code;
         }
     }
