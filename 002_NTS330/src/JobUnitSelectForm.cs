@@ -53,10 +53,10 @@ namespace NTS330
             gonItem.Value = AngUnitEnum.Gon;
             AngUnit_CB.Items.Add(gonItem);
 
-            ComboboxItem mileItem = new ComboboxItem();
-            mileItem.Text = Config.LanguageMap.GetValue("Mil", "none");
-            mileItem.Value = AngUnitEnum.Mil;
-            AngUnit_CB.Items.Add(mileItem);
+            ComboboxItem milItem = new ComboboxItem();
+            milItem.Text = Config.LanguageMap.GetValue("Mil", "none");
+            milItem.Value = AngUnitEnum.Mil;
+            AngUnit_CB.Items.Add(milItem);
 
             // Preselecting the first item (degrees) keeps SelectedItem non-null, which the casts
             // in OK_Btn_Click rely on. The DropDownList style stops the user from clearing it.
@@ -70,10 +70,10 @@ namespace NTS330
             meterItem.Value = DistUnitEnum.Meter;
             DistUnit_CB.Items.Add(meterItem);
 
-            ComboboxItem singleFeetItem = new ComboboxItem();
-            singleFeetItem.Text = Config.LanguageMap.GetValue("Feet", "none");
-            singleFeetItem.Value = DistUnitEnum.Feet;
-            DistUnit_CB.Items.Add(singleFeetItem);
+            ComboboxItem feetItem = new ComboboxItem();
+            feetItem.Text = Config.LanguageMap.GetValue("Feet", "none");
+            feetItem.Value = DistUnitEnum.Feet;
+            DistUnit_CB.Items.Add(feetItem);
 
             DistUnit_CB.SelectedIndex = 0;
         }

@@ -10,7 +10,7 @@ namespace NTS330
     public partial class V0Form : Form
     {
         /// <summary>
-        /// Stays V0 when the dialog is cancelled; only OK changes it.
+        /// Stays LEVEL_ZERO when the dialog is cancelled; only OK changes it.
         /// </summary>
         public VA0Enum v0Flag = VA0Enum.LEVEL_ZERO;
 
@@ -40,8 +40,8 @@ namespace NTS330
 
         private void OK_Btn_Click(object sender, EventArgs e)
         {
-            // The mapping is by position: item 0 (Zenith0) gives VA0 and item 1 (Level0) gives V0.
-            // Reordering the Items.Add calls changes the result.
+            // The mapping is by position: item 0 (Zenith0) gives ZENITH_ZERO and item 1 (Level0)
+            // gives LEVEL_ZERO. Reordering the Items.Add calls changes the result.
             int index = V0_ComboBox.SelectedIndex;
             if (index == 0)
             {
