@@ -223,7 +223,7 @@ namespace RTS820
         {
             RunJob(() =>
             {
-                using (NTS330.JobUnitSelectForm form = new NTS330.JobUnitSelectForm())
+                using (JobUnitSelectForm form = new JobUnitSelectForm())
                 using (FolderBrowserDialog dialog = new FolderBrowserDialog())
                 {
                     if (form.ShowDialog(this) == DialogResult.OK && dialog.ShowDialog(this) == DialogResult.OK)
@@ -272,7 +272,7 @@ namespace RTS820
                 {
                     return;
                 }
-                using (LanveTo.CommonWin.UnitSelectForm form = new LanveTo.CommonWin.UnitSelectForm(2))
+                using (UnitSelectForm form = new UnitSelectForm(2))
                 {
                     if (form.ShowDialog(this) == DialogResult.OK)
                     {
@@ -376,7 +376,7 @@ namespace RTS820
             if (LanveTo.Basic.SurveyData.CheckDataTypeRTS820.GetRAWType(text) == LanveTo.Basic.SurveyData.TS2PCDataEnum_820.RAW_nikon)
             {
                 // 没有测站行时得到 null，即没有行
-                return LanveTo.Basic.SurveyData.Nikon.NikonDataHandle.RawData(text) ?? new List<string>();
+                return NikonDataHandle.RawData(text) ?? new List<string>();
             }
             return LanveTo.Basic.SurveyData.SDR33.SDR33DataHandle.RawData(text);
         }
@@ -388,7 +388,7 @@ namespace RTS820
         {
             if (LanveTo.Basic.SurveyData.CheckDataTypeRTS820.GetCoordType(text) == LanveTo.Basic.SurveyData.TS2PCDataEnum_820.Coord_nikon)
             {
-                return LanveTo.Basic.SurveyData.Nikon.NikonDataHandle.CoordData(text);
+                return NikonDataHandle.CoordData(text);
             }
             return LanveTo.Basic.SurveyData.SDR33.SDR33DataHandle.CoordData(text);
         }
