@@ -96,16 +96,16 @@ namespace LanveTo.Road.NTS.LineFrm {
         /// <summary>
         /// 选中该类型的单选按钮，只显示它的 panel；OK_Btn_Click 按 currentLineType 取值
         /// </summary>
-        private void SetTheLineType(HorLineItemEnum pc) {
-            this.currentLineType = pc;
-            this.StartRadBtn.Checked = pc == HorLineItemEnum.Start;
-            this.BeeLineRadBtn.Checked = pc == HorLineItemEnum.BeeLine;
-            this.ArcRadBtn.Checked = pc == HorLineItemEnum.Arc;
-            this.SpiralRadBtn.Checked = pc == HorLineItemEnum.Spiral;
-            this.StartPanel.Visible = pc == HorLineItemEnum.Start;
-            this.BeeLinePanel.Visible = pc == HorLineItemEnum.BeeLine;
-            this.ArcPanel.Visible = pc == HorLineItemEnum.Arc;
-            this.SpiralPanel.Visible = pc == HorLineItemEnum.Spiral;
+        private void SetTheLineType(HorLineItemEnum lineType) {
+            this.currentLineType = lineType;
+            this.StartRadBtn.Checked = lineType == HorLineItemEnum.Start;
+            this.BeeLineRadBtn.Checked = lineType == HorLineItemEnum.BeeLine;
+            this.ArcRadBtn.Checked = lineType == HorLineItemEnum.Arc;
+            this.SpiralRadBtn.Checked = lineType == HorLineItemEnum.Spiral;
+            this.StartPanel.Visible = lineType == HorLineItemEnum.Start;
+            this.BeeLinePanel.Visible = lineType == HorLineItemEnum.BeeLine;
+            this.ArcPanel.Visible = lineType == HorLineItemEnum.Arc;
+            this.SpiralPanel.Visible = lineType == HorLineItemEnum.Spiral;
         }
         #endregion
 

@@ -436,35 +436,35 @@ namespace LanveTo.Road.RTS.LineFrm {
         /// <summary>
         /// 设置线型单选按钮是否可用
         /// </summary>
-        /// <param name="pc"></param>
-        private void SetTheRadiusEnable(HalLineItemEnum pc) {
-            // The branches are separate ifs, not else-ifs, but only one can match because pc has a
+        /// <param name="lineType"></param>
+        private void SetTheRadiusEnable(HalLineItemEnum lineType) {
+            // The branches are separate ifs, not else-ifs, but only one can match because lineType has a
             // single value. In the shown code this method is only called with Start.
-            if (pc == HalLineItemEnum.Arc) {
+            if (lineType == HalLineItemEnum.Arc) {
                 this.ArcRadBtn.Enabled = true;
                 this.StraightRadBtn.Enabled = false;
                 this.SpiralRadBtn.Enabled = false;
                 this.PtRadBtn.Enabled = false;
                 this.StartRadBtn.Enabled = false;
-            } if (pc == HalLineItemEnum.Straight) {
+            } if (lineType == HalLineItemEnum.Straight) {
                 this.ArcRadBtn.Enabled = false;
                 this.StraightRadBtn.Enabled = true;
                 this.SpiralRadBtn.Enabled = false;
                 this.PtRadBtn.Enabled = false;
                 this.StartRadBtn.Enabled = false;
-            } if (pc == HalLineItemEnum.Spiral) {
+            } if (lineType == HalLineItemEnum.Spiral) {
                 this.ArcRadBtn.Enabled = false;
                 this.StraightRadBtn.Enabled = false;
                 this.SpiralRadBtn.Enabled = true;
                 this.PtRadBtn.Enabled = false;
                 this.StartRadBtn.Enabled = false;
-            } if (pc == HalLineItemEnum.Pt) {
+            } if (lineType == HalLineItemEnum.Pt) {
                 this.ArcRadBtn.Enabled = false;
                 this.StraightRadBtn.Enabled = false;
                 this.SpiralRadBtn.Enabled = false;
                 this.PtRadBtn.Enabled = true;
                 this.StartRadBtn.Enabled = false;
-            } if (pc == HalLineItemEnum.Start) {
+            } if (lineType == HalLineItemEnum.Start) {
                 this.ArcRadBtn.Enabled = false;
                 this.StraightRadBtn.Enabled = false;
                 this.SpiralRadBtn.Enabled = false;
@@ -476,36 +476,36 @@ namespace LanveTo.Road.RTS.LineFrm {
         /// <summary>
         /// 设置线型单选按钮是否选中
         /// </summary>
-        /// <param name="pc"></param>
-        private void SetTheRadiusChosed(HalLineItemEnum pc) {
-            // The branches are separate ifs, not else-ifs, but only one can match because pc has a
+        /// <param name="lineType"></param>
+        private void SetTheRadiusChosed(HalLineItemEnum lineType) {
+            // The branches are separate ifs, not else-ifs, but only one can match because lineType has a
             // single value. Unchecking StartRadBtn when it was checked also raises CheckedChanged
             // and so reruns StartRadBtn_Click.
-            if (pc == HalLineItemEnum.Arc) {
+            if (lineType == HalLineItemEnum.Arc) {
                 this.ArcRadBtn.Checked = true;
                 this.StraightRadBtn.Checked = false;
                 this.SpiralRadBtn.Checked = false;
                 this.PtRadBtn.Checked = false;
                 this.StartRadBtn.Checked = false;
-            } if (pc == HalLineItemEnum.Straight) {
+            } if (lineType == HalLineItemEnum.Straight) {
                 this.ArcRadBtn.Checked = false;
                 this.StraightRadBtn.Checked = true;
                 this.SpiralRadBtn.Checked = false;
                 this.PtRadBtn.Checked = false;
                 this.StartRadBtn.Checked = false;
-            } if (pc == HalLineItemEnum.Spiral) {
+            } if (lineType == HalLineItemEnum.Spiral) {
                 this.ArcRadBtn.Checked = false;
                 this.StraightRadBtn.Checked = false;
                 this.SpiralRadBtn.Checked = true;
                 this.PtRadBtn.Checked = false;
                 this.StartRadBtn.Checked = false;
-            } if (pc == HalLineItemEnum.Pt) {
+            } if (lineType == HalLineItemEnum.Pt) {
                 this.ArcRadBtn.Checked = false;
                 this.StraightRadBtn.Checked = false;
                 this.SpiralRadBtn.Checked = false;
                 this.PtRadBtn.Checked = true;
                 this.StartRadBtn.Checked = false;
-            } if (pc == HalLineItemEnum.Start) {
+            } if (lineType == HalLineItemEnum.Start) {
                 this.ArcRadBtn.Checked = false;
                 this.StraightRadBtn.Checked = false;
                 this.SpiralRadBtn.Checked = false;
@@ -517,8 +517,8 @@ namespace LanveTo.Road.RTS.LineFrm {
         /// <summary>
         /// 设置当前panel
         /// </summary>
-        /// <param name="pc"></param>
-        private void SetThePanelVisible(HalLineItemEnum pc) {
+        /// <param name="lineType"></param>
+        private void SetThePanelVisible(HalLineItemEnum lineType) {
             // Every panel is taken off the form before one is put back, because all five share the
             // same location and size and would otherwise overlap. Removing a panel that is not
             // currently on the form does nothing, so the order of these removals does not matter.
@@ -539,21 +539,21 @@ namespace LanveTo.Road.RTS.LineFrm {
             }            
             // This is the only place besides the constructors that sets currentLineType.
             // OK_Btn_Click reads it to decide which text boxes to validate, so the panel shown and
-            // the element type returned stay in step. Only one branch runs, since pc matches
+            // the element type returned stay in step. Only one branch runs, since lineType matches
             // exactly one value.
-            if (pc == HalLineItemEnum.Arc) {
+            if (lineType == HalLineItemEnum.Arc) {
                 this.currentLineType = HalLineItemEnum.Arc;
                 this.Controls.Add(this.ArcPanel);
-            } if (pc == HalLineItemEnum.Straight) {
+            } if (lineType == HalLineItemEnum.Straight) {
                 this.currentLineType = HalLineItemEnum.Straight;
                 this.Controls.Add(this.StraightPanel);
-            } if (pc == HalLineItemEnum.Spiral) {
+            } if (lineType == HalLineItemEnum.Spiral) {
                 this.currentLineType = HalLineItemEnum.Spiral;
                 this.Controls.Add(this.SpiralPanel);
-            } if (pc == HalLineItemEnum.Pt) {
+            } if (lineType == HalLineItemEnum.Pt) {
                 this.currentLineType = HalLineItemEnum.Pt;
                 this.Controls.Add(this.PtPanel);
-            } if (pc == HalLineItemEnum.Start) {
+            } if (lineType == HalLineItemEnum.Start) {
                 this.currentLineType = HalLineItemEnum.Start;
                 this.Controls.Add(this.StartPanel);
             }
