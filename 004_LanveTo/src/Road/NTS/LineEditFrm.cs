@@ -298,18 +298,18 @@ namespace LanveTo.Road.NTS
             if (updateHor!=null)
             {
                 string uid = updateHor.Uid;
-                HalLineItemDO deleteHor = null;
+                HalLineItemDO updateItem = null;
                 foreach (var item in halLineData)
                 {
                     if (item.Uid.Equals(uid))
                     {
-                        deleteHor = item;
+                        updateItem = item;
                         break;
                     }
                 }
-                if (deleteHor!=null)
+                if (updateItem!=null)
                 {
-                    int index = halLineData.IndexOf(deleteHor);
+                    int index = halLineData.IndexOf(updateItem);
                     halLineData.RemoveAt(index);
                     halLineData.Insert(index, updateHor);
                 }
@@ -610,18 +610,18 @@ namespace LanveTo.Road.NTS
             if (vorDO != null)
             {
                 string uid = vorDO.Uid;
-                VclLineItemDO deleteHor = null;
+                VclLineItemDO updateItem = null;
                 foreach (var item in vorList)
                 {
                     if (item.Uid.Equals(uid))
                     {
-                        deleteHor = item;
+                        updateItem = item;
                         break;
                     }
                 }
-                if (deleteHor != null)
+                if (updateItem != null)
                 {
-                    int index = vorList.IndexOf(deleteHor);
+                    int index = vorList.IndexOf(updateItem);
                     vorList.RemoveAt(index);
                     vorList.Insert(index, vorDO);
                 }
@@ -679,13 +679,13 @@ namespace LanveTo.Road.NTS
 
                 return;
             }
-            var mileAgeValue = new StringBuilder();
+            var sb = new StringBuilder();
             foreach (var item in vorList)
             {
-                mileAgeValue.Append(item.Mileage + "," + item.Height + "," + item.Length + "\n");
+                sb.Append(item.Mileage + "," + item.Height + "," + item.Length + "\n");
             }
 
-            SendDataHandle.Invoke(mileAgeValue.ToString());
+            SendDataHandle.Invoke(sb.ToString());
         }
 
         private void CancelBtn1_Click(object sender, EventArgs e)

@@ -512,14 +512,14 @@ namespace LanveTo.Road.RTS {
         }
 
         private void AddVclBtn_Click(object sender, EventArgs e) {
-            bool isNull = false;
-            // isNull is true when no vertical entry exists yet and is passed on to ValLineFrm.
+            bool isFirst = false;
+            // isFirst is true when no vertical entry exists yet and is passed on to ValLineFrm.
             if (vorList == null || vorList.Count == 0) {
-                isNull = true;
+                isFirst = true;
             }
-            else { isNull = false; }
+            else { isFirst = false; }
 
-            LineFrm.ValLineFrm valLineFrm = new LineFrm.ValLineFrm(isNull);
+            LineFrm.ValLineFrm valLineFrm = new LineFrm.ValLineFrm(isFirst);
             valLineFrm.AddVclData += new LineFrm.AddVclDataHandle(VorLineFrm_SendVclData);
             valLineFrm.ShowDialog();
         }
@@ -643,8 +643,8 @@ namespace LanveTo.Road.RTS {
             StringBuilder sb = new StringBuilder();
             // Lines are built from vorList, not from the table, as "mileage,height,length". For
             // example 100, 25.5 and 60 give "100,25.5,60".
-            foreach (LineFrm.ValLineItemDO ValItem in vorList) {
-                sb.Append(ValItem.Mileage + "," + ValItem.Height + "," + ValItem.Length + Environment.NewLine);
+            foreach (LineFrm.ValLineItemDO valItem in vorList) {
+                sb.Append(valItem.Mileage + "," + valItem.Height + "," + valItem.Length + Environment.NewLine);
             }
             SendDataHandle(sb.ToString());
         }
