@@ -638,15 +638,13 @@ namespace LanveTo.Road.NTS
         /// </summary>
         private VclLineItemDO Convert2VclDO(DataRow dr)
         {
-            var vorDO = new VclLineItemDO()
+            return new VclLineItemDO()
             {
                 Mileage = dr["Mileage"] as string,
                 Height = dr["Height"] as string,
                 Length = dr["Length"] as string,
                 Uid = dr["Uid"] as string
             };
-
-            return vorDO;
         }
 
         /// <summary>

@@ -313,8 +313,7 @@ namespace LanveTo.Road.RTS {
                 dr = halDataTable.NewRow();
             }
 
-            LineFrm.HalLineItemEnum horLineType = aHor.ItemFlag;
-            switch (horLineType) {
+            switch (aHor.ItemFlag) {
                 case LineFrm.HalLineItemEnum.Start:
                     dr["LineTypeString"] = Config.LanguageMap.GetValue("Start", "");
                     dr["data1"] = aHor.StartMileage;
