@@ -486,8 +486,8 @@ namespace LanveTo.Basic.SurveyData.Topcon
 
             // These values hold the last station's coordinates and are repeated on every backsight
             // distance line after that station. They are empty before the first station.
-            string n = "";
-            string e = "";
+            string stnE = "";
+            string stnN = "";
 
             foreach (ITopconDataDO iDataDO in list)
             {
@@ -503,8 +503,8 @@ namespace LanveTo.Basic.SurveyData.Topcon
                         + stationData.STN_N.ToString("0.000") + ","
                         + stationData.STN_Z.ToString("0.000") + ",\r\n";
                     sb.Append(data);
-                    n = stationData.STN_E.ToString("0.000");
-                    e = stationData.STN_N.ToString("0.000");
+                    stnE = stationData.STN_E.ToString("0.000");
+                    stnN = stationData.STN_N.ToString("0.000");
                 }
                 if (iDataDO is RAWDistanceDO_BS)
                 {//处理后视测距数据
@@ -519,8 +519,8 @@ namespace LanveTo.Basic.SurveyData.Topcon
                         + distData.Hor.ToString("0.0000") + ","
                         + distData.Vd.ToString("0.000") + ","
                         + distData.PrismHeight.ToString("0.000") + ","
-                        + n + ","
-                        + e + ",\r\n";
+                        + stnE + ","
+                        + stnN + ",\r\n";
                     sb.Append(data);
                 }
                 if (iDataDO is RAWDistanceDO_SS)
@@ -575,11 +575,11 @@ namespace LanveTo.Basic.SurveyData.Topcon
                 }
                 if (iDataDO is RAWAngleDO_BS)
                 {//处理后视测角数据
-                    RAWAngleDO_BS distData = iDataDO as RAWAngleDO_BS;
+                    RAWAngleDO_BS angData = iDataDO as RAWAngleDO_BS;
                     // An angle-only backsight has no distance, so its "J" line carries 0.000 in
                     // the distance field.
-                    string data = "Z," + station.Trim() + "," + distData.PointName.Trim() + "," + instrHeight.ToString("0.000") + "," + distData.Hor.ToString("0.0000") + "\r\n"
-                        + "J," + distData.PointName.Trim() + ",0.000," + distData.Vort.ToString("0.0000") + "," + distData.Hor.ToString("0.0000") + "," + distData.PrismHeight.ToString("0.000") + "\r\n";
+                    string data = "Z," + station.Trim() + "," + angData.PointName.Trim() + "," + instrHeight.ToString("0.000") + "," + angData.Hor.ToString("0.0000") + "\r\n"
+                        + "J," + angData.PointName.Trim() + ",0.000," + angData.Vort.ToString("0.0000") + "," + angData.Hor.ToString("0.0000") + "," + angData.PrismHeight.ToString("0.000") + "\r\n";
                     sb.Append(data);
                 }
                 if (iDataDO is RAWDistanceDO_SS)
