@@ -503,7 +503,7 @@ namespace LanveTo.Basic.SurveyData
                     measureAng = measureAng + UnitConvertUtil.lC180;
                 }
             }
-            az = measureAng / (UnitConvertUtil.lC180 + 0.0) * UnitConvertUtil.PI;
+            az = (double)measureAng / UnitConvertUtil.lC180 * UnitConvertUtil.PI;
             return az;
         }
 

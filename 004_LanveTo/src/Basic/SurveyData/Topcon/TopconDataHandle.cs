@@ -1160,7 +1160,7 @@ namespace LanveTo.Basic.SurveyData.Topcon
                     measureAng += UnitConvertUtil.lC180;
                 }
             }
-            return (((double)measureAng) / ((double)UnitConvertUtil.lC180)) * UnitConvertUtil.PI;
+            return (double)measureAng / UnitConvertUtil.lC180 * UnitConvertUtil.PI;
         }
 
         /// <summary>
