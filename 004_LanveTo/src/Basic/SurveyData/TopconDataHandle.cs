@@ -489,7 +489,6 @@ namespace LanveTo.Basic.SurveyData
         /// </summary>
         private static double GetAzimuth(VA0Enum v0Flag, int stationAng, int measureVAng, int measureAng)
         {
-            double az = 0.0;
             SideEnum sidesta = GetSideByAng(v0Flag, stationAng);
             SideEnum sideang = GetSideByAng(v0Flag, measureVAng);
             if (sidesta != sideang)
@@ -503,8 +502,7 @@ namespace LanveTo.Basic.SurveyData
                     measureAng = measureAng + UnitConvertUtil.lC180;
                 }
             }
-            az = (double)measureAng / UnitConvertUtil.lC180 * UnitConvertUtil.PI;
-            return az;
+            return (double)measureAng / UnitConvertUtil.lC180 * UnitConvertUtil.PI;
         }
 
         /// <summary>
@@ -601,8 +599,7 @@ namespace LanveTo.Basic.SurveyData
                 }
             }
             // coordOrder decides the field order of each output line.
-            List<string> res = CoordConverHandle.ConverList2Strings(coordOrder, voList);
-            return res;
+            return CoordConverHandle.ConverList2Strings(coordOrder, voList);
         }
     }
 }
