@@ -20,15 +20,15 @@ namespace LanveTo.Basic.SurveyData
         /// </summary>
         private static bool IsDataFlag(string item)
         {
-            bool blo = false;
+            bool isFlag = false;
 
-            string result = item.Substring(0, 8).Trim();
-            if (result == "STN" || result == "BS" || result == "SS")
+            string tag = item.Substring(0, 8).Trim();
+            if (tag == "STN" || tag == "BS" || tag == "SS")
             {
-                blo = true;
+                isFlag = true;
             }
 
-            return blo;
+            return isFlag;
         }
 
         /// <summary>
@@ -299,7 +299,7 @@ namespace LanveTo.Basic.SurveyData
         /// <summary>
         /// Each backsight writes a Z line (station, backsight, instrument height, horizontal angle)
         /// followed by a J line for the backsight observation; survey points become C lines. A
-        /// backsight before any station throws on sta_code.Trim().
+        /// backsight before any station throws on sta_name.Trim().
         /// </summary>
         public static string RAW2ZJC(List<string> dataList)
         {
@@ -309,20 +309,20 @@ namespace LanveTo.Basic.SurveyData
                 return null;
             }
             StringBuilder res = new StringBuilder();
-            string sta_code = null;
+            string sta_name = null;
             double sta_high = 0.0;
             foreach (ITopconDataDO item in list)
             {
                 if (item is RAWStationDO)
                 {
                     RAWStationDO sta = item as RAWStationDO;
-                    sta_code = sta.PointName;
+                    sta_name = sta.PointName;
                     sta_high = sta.InstrumentHeight;
                 }
                 if (item is RAWDistanceDO_BS)
                 {
                     RAWDistanceDO_BS bs = item as RAWDistanceDO_BS;
-                    var str = "Z," + sta_code.Trim() + "," + bs.PointName.Trim() + ","
+                    var str = "Z," + sta_name.Trim() + "," + bs.PointName.Trim() + ","
                         + sta_high.ToString("0.000") + "," + bs.Hor.ToString("0.0000")
                         + "\r\nJ," + bs.PointName.Trim() + "," + bs.Sd.ToString("0.000")
                         + "," + bs.Vort.ToString("0.0000") + "," + bs.Hor.ToString("0.0000")
@@ -332,7 +332,7 @@ namespace LanveTo.Basic.SurveyData
                 if (item is RAWAngleDO_BS)
                 {
                     RAWAngleDO_BS bs = item as RAWAngleDO_BS;
-                    var str = "Z," + sta_code.Trim() + "," + bs.PointName.Trim() + ","
+                    var str = "Z," + sta_name.Trim() + "," + bs.PointName.Trim() + ","
                         + sta_high.ToString("0.000") + "," + bs.Hor.ToString("0.0000")
                         + "\r\nJ," + bs.PointName.Trim() + ",0.000,"
                         + bs.Vort.ToString("0.0000") + "," + bs.Hor.ToString("0.0000")
@@ -364,34 +364,34 @@ namespace LanveTo.Basic.SurveyData
                 return null;
             }
             StringBuilder res = new StringBuilder();
-            string sta_code = null;
+            string sta_name = null;
             double sta_high = 0.0;
-            string ref_code = null;
-            double ref_data = 0.0;
+            string ref_name = null;
+            double ref_hor = 0.0;
             foreach (ITopconDataDO item in list)
             {
                 if (item is RAWStationDO)
                 {
                     RAWStationDO sta = item as RAWStationDO;
-                    sta_code = sta.PointName;
+                    sta_name = sta.PointName;
                     sta_high = sta.InstrumentHeight;
                 }
                 if (item is RAWDistanceDO_BS)
                 {
                     RAWDistanceDO_BS bs = item as RAWDistanceDO_BS;
-                    ref_code = bs.PointName;
-                    ref_data = bs.Hor;
+                    ref_name = bs.PointName;
+                    ref_hor = bs.Hor;
                 }
                 if (item is RAWAngleDO_BS)
                 {
                     RAWAngleDO_BS bs = item as RAWAngleDO_BS;
-                    ref_code = bs.PointName;
-                    ref_data = bs.Hor;
+                    ref_name = bs.PointName;
+                    ref_hor = bs.Hor;
                 }
                 if (item is RAWDistanceDO_SS)
                 {
                     RAWDistanceDO_SS ss = item as RAWDistanceDO_SS;
-                    var str = sta_code + "," + ref_code + "," + ref_data.ToString("0.0000")
+                    var str = sta_name + "," + ref_name + "," + ref_hor.ToString("0.0000")
                         + "," + sta_high.ToString("0.000") + "," + ss.PointName + "," + ss.PrismHeight.ToString("0.000")
                         + "," + ss.Sd.ToString("0.000") + "," + ss.Hor.ToString("0.0000")
                         + "," + ss.Vort.ToString("0.0000") + "," + ss.Code + "\r\n";
@@ -569,24 +569,24 @@ namespace LanveTo.Basic.SurveyData
                 // points.
                 if ((item is RAWDistanceDO_SS) & CalcCondition(stationDO, angleBS, distBS, nezBS))
                 {
-                    int vala = 0;
+                    int backAng = 0;
                     RAWDistanceDO_SS distSS = item as RAWDistanceDO_SS;
                     CoordVO vo = new CoordVO();
                     vo.Code = distSS.Code;
                     vo.PointName = distSS.PointName;
                     if (angleBS != null)
                     {
-                        vala = UnitConvertUtil.ConvertStrToSecond10(angleBS.Vort.ToString("0.0000"), angleBS.AngUnit);
+                        backAng = UnitConvertUtil.ConvertStrToSecond10(angleBS.Vort.ToString("0.0000"), angleBS.AngUnit);
                     }
                     else if (distBS != null)
                     {
-                        vala = UnitConvertUtil.ConvertStrToSecond10(distBS.Vort.ToString("0.0000"), AngUnitEnum.Degree);
+                        backAng = UnitConvertUtil.ConvertStrToSecond10(distBS.Vort.ToString("0.0000"), AngUnitEnum.Degree);
                     }
                     else if (nezBS != null)
                     {
-                        vala = UnitConvertUtil.ConvertStrToSecond10(nezBS.Vort.ToString("0.0000"), AngUnitEnum.Degree);
+                        backAng = UnitConvertUtil.ConvertStrToSecond10(nezBS.Vort.ToString("0.0000"), AngUnitEnum.Degree);
                     }
-                    double azimuth = GetAzimuth(v0Flag, vala, UnitConvertUtil.ConvertStrToSecond10(distSS.Vort.ToString("0.0000"), distSS.AngUnit),
+                    double azimuth = GetAzimuth(v0Flag, backAng, UnitConvertUtil.ConvertStrToSecond10(distSS.Vort.ToString("0.0000"), distSS.AngUnit),
                         UnitConvertUtil.ConvertStrToSecond10(distSS.Hor.ToString("0.0000"), distSS.AngUnit));
                     // Plane polar step: N adds Hd times the cosine of the azimuth, E adds the
                     // sine.
