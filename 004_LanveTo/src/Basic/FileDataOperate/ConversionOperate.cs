@@ -133,10 +133,10 @@ namespace LanveTo.Basic.FileDataOperate
                     result = MiaoChangToDu(ltmp);
                     break;
                 case AngUnitEnum.Gon:
-                    result = (ltmp / (float)3240);
+                    result = ltmp / 3240f;
                     break;
                 case AngUnitEnum.Mil:
-                    result = (float)(ltmp / (float)202.5);
+                    result = ltmp / 202.5f;
                     break;
             }
             return result;

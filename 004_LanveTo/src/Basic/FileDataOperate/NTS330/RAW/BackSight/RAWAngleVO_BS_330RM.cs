@@ -91,7 +91,7 @@ namespace LanveTo.Basic.FileDataOperate.NTS330.RAW.BackSight
             rawAngleDO.Hor = UnitConvertUtil.FormatAngleToStrWithUnit(Hor, rawAngleDO.AngUnit);
             // Prism height is stored as a whole number in thousandths, so 1500 is shown as 1.5 in
             // the record's distance unit.
-            rawAngleDO.PrismHeight = UnitConvertUtil.FormatDistToStrWithUnit((float)prismHeight/1000f, rawAngleDO.DistUnit);
+            rawAngleDO.PrismHeight = UnitConvertUtil.FormatDistToStrWithUnit(prismHeight/1000f, rawAngleDO.DistUnit);
             
             return rawAngleDO;
         }

@@ -139,7 +139,7 @@ namespace LanveTo.Basic.FileDataOperate.NTS330.RAW.Station
             rawstationdo.STN_Z = UnitConvertUtil.FormatDistToStrWithUnit(this.Z, rawstationdo.DistUnit);
             rawstationdo.STN_Code = this.Code.Trim();
             // Divides by 1000 to undo the thousandths encoding. For example, 1650 becomes 1.65.
-            rawstationdo.InstrumentHeight = UnitConvertUtil.FormatDistToStrWithUnit(((float) this.InstrumentHeight) / 1000f, rawstationdo.DistUnit);
+            rawstationdo.InstrumentHeight = UnitConvertUtil.FormatDistToStrWithUnit(this.InstrumentHeight / 1000f, rawstationdo.DistUnit);
             return rawstationdo;
         }
     }

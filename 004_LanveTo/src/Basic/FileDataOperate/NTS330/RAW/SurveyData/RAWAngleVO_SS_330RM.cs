@@ -139,7 +139,7 @@ namespace LanveTo.Basic.FileDataOperate.NTS330.RAW.SurveyData
             rawangleds_sss.AngUnit = ConversionOperate_NTS330RM.AngFlag2AngEnum(this.AngUnit);
             rawangleds_sss.DistUnit = ConversionOperate_NTS330RM.DistFlag2DistEnum(this.DistUnit);
             // Divides by 1000 to undo the thousandths encoding. For example, 1500 becomes 1.5.
-            rawangleds_sss.PrismHeight = UnitConvertUtil.FormatDistToStrWithUnit(((float) this.PrismHeight) / 1000f, rawangleds_sss.DistUnit);
+            rawangleds_sss.PrismHeight = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHeight / 1000f, rawangleds_sss.DistUnit);
             rawangleds_sss.Vort = UnitConvertUtil.FormatAngleToStrWithUnit(UnitConvertUtil.TransformVAWith0Postion(this.Vort, v0Flag), rawangleds_sss.AngUnit);
             rawangleds_sss.Hor = UnitConvertUtil.FormatAngleToStrWithUnit(this.Hor, rawangleds_sss.AngUnit);
             return rawangleds_sss;

@@ -211,7 +211,7 @@ namespace LanveTo.Basic.FileDataOperate.NTS330.RAW.SurveyData
             rawcoordinateds_sss.Psm = this.Psm;
             rawcoordinateds_sss.Code = this.Code.Trim();
             // Divides by 1000 to turn thousandths into units. For example, 1500 becomes 1.5.
-            rawcoordinateds_sss.PrismHeight = UnitConvertUtil.FormatDistToStrWithUnit(((float) this.PrismHeight) / 1000f, rawcoordinateds_sss.DistUnit);
+            rawcoordinateds_sss.PrismHeight = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHeight / 1000f, rawcoordinateds_sss.DistUnit);
             rawcoordinateds_sss.Hor = UnitConvertUtil.FormatAngleToStrWithUnit(this.Hor, rawcoordinateds_sss.AngUnit);
             rawcoordinateds_sss.Vort = UnitConvertUtil.FormatAngleToStrWithUnit(this.Vort, rawcoordinateds_sss.AngUnit);
             return rawcoordinateds_sss;

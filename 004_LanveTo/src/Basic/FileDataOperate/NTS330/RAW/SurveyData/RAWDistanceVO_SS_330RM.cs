@@ -210,7 +210,7 @@ namespace LanveTo.Basic.FileDataOperate.NTS330.RAW.SurveyData
             rawdistanceds_sss.Psm = this.Psm;
             rawdistanceds_sss.Code = this.Code.Trim();
             // Divides by 1000 to turn thousandths into units. For example, 1500 becomes 1.5.
-            rawdistanceds_sss.PrismHeight = UnitConvertUtil.FormatDistToStrWithUnit(((float) this.PrismHeight) / 1000f, rawdistanceds_sss.DistUnit);
+            rawdistanceds_sss.PrismHeight = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHeight / 1000f, rawdistanceds_sss.DistUnit);
             rawdistanceds_sss.Vort = UnitConvertUtil.FormatAngleToStrWithUnit(UnitConvertUtil.TransformVAWith0Postion(this.Vort, v0Flag), rawdistanceds_sss.AngUnit);
             rawdistanceds_sss.Hor = UnitConvertUtil.FormatAngleToStrWithUnit(this.Hor, rawdistanceds_sss.AngUnit);
             return rawdistanceds_sss;
