@@ -129,20 +129,20 @@ namespace LanveTo.Basic.FileDataOperate.NTS330.RAW.SurveyData
         /// </summary>
         public RAWAngleDO_SS DisplayVO(VA0Enum v0Flag)
         {
-            RAWAngleDO_SS rawangleds_sss = new RAWAngleDO_SS();
-            rawangleds_sss.Flag = LanveTo.Basic.FileDataOperate.PointType.SurveySightPoint;
-            rawangleds_sss.PointName = this.PointName.Trim();
-            rawangleds_sss.TypeFlag = LanveTo.Basic.FileDataOperate.DataType.AngleType;
-            rawangleds_sss.Code = this.Code.Trim();
+            RAWAngleDO_SS rawAngleDO = new RAWAngleDO_SS();
+            rawAngleDO.Flag = LanveTo.Basic.FileDataOperate.PointType.SurveySightPoint;
+            rawAngleDO.PointName = this.PointName.Trim();
+            rawAngleDO.TypeFlag = LanveTo.Basic.FileDataOperate.DataType.AngleType;
+            rawAngleDO.Code = this.Code.Trim();
             // Units must be set before any value is formatted, because every Format call below
             // reads them from the display record.
-            rawangleds_sss.AngUnit = ConversionOperate_NTS330RM.AngFlag2AngEnum(this.AngUnit);
-            rawangleds_sss.DistUnit = ConversionOperate_NTS330RM.DistFlag2DistEnum(this.DistUnit);
+            rawAngleDO.AngUnit = ConversionOperate_NTS330RM.AngFlag2AngEnum(this.AngUnit);
+            rawAngleDO.DistUnit = ConversionOperate_NTS330RM.DistFlag2DistEnum(this.DistUnit);
             // Divides by 1000 to undo the thousandths encoding. For example, 1500 becomes 1.5.
-            rawangleds_sss.PrismHeight = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHeight / 1000f, rawangleds_sss.DistUnit);
-            rawangleds_sss.Vort = UnitConvertUtil.FormatAngleToStrWithUnit(UnitConvertUtil.TransformVAWith0Postion(this.Vort, v0Flag), rawangleds_sss.AngUnit);
-            rawangleds_sss.Hor = UnitConvertUtil.FormatAngleToStrWithUnit(this.Hor, rawangleds_sss.AngUnit);
-            return rawangleds_sss;
+            rawAngleDO.PrismHeight = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHeight / 1000f, rawAngleDO.DistUnit);
+            rawAngleDO.Vort = UnitConvertUtil.FormatAngleToStrWithUnit(UnitConvertUtil.TransformVAWith0Postion(this.Vort, v0Flag), rawAngleDO.AngUnit);
+            rawAngleDO.Hor = UnitConvertUtil.FormatAngleToStrWithUnit(this.Hor, rawAngleDO.AngUnit);
+            return rawAngleDO;
         }
     }
 }

@@ -195,26 +195,26 @@ namespace LanveTo.Basic.FileDataOperate.NTS330.RAW.SurveyData
         /// </summary>
         public RAWCoordinateDO_SS DisplayVO()
         {
-            RAWCoordinateDO_SS rawcoordinateds_sss = new RAWCoordinateDO_SS();
-            rawcoordinateds_sss.Flag = PointType.SurveySightPoint;
-            rawcoordinateds_sss.PointName = this.PointName.Trim();
-            rawcoordinateds_sss.TypeFlag = DataType.CoordType;
+            RAWCoordinateDO_SS rawCoordDO = new RAWCoordinateDO_SS();
+            rawCoordDO.Flag = PointType.SurveySightPoint;
+            rawCoordDO.PointName = this.PointName.Trim();
+            rawCoordDO.TypeFlag = DataType.CoordType;
             // Both units must be set before the formatting calls below, because those calls read
             // the units from the display record.
-            rawcoordinateds_sss.DistUnit = ConversionOperate_NTS330RM.DistFlag2DistEnum(this.DistUnit);
-            rawcoordinateds_sss.AngUnit = ConversionOperate_NTS330RM.AngFlag2AngEnum(this.AngUnit);
-            rawcoordinateds_sss.N = UnitConvertUtil.FormatDistToStrWithUnit(this.N, rawcoordinateds_sss.DistUnit);
-            rawcoordinateds_sss.E = UnitConvertUtil.FormatDistToStrWithUnit(this.E, rawcoordinateds_sss.DistUnit);
-            rawcoordinateds_sss.Z = UnitConvertUtil.FormatDistToStrWithUnit(this.Z, rawcoordinateds_sss.DistUnit);
+            rawCoordDO.DistUnit = ConversionOperate_NTS330RM.DistFlag2DistEnum(this.DistUnit);
+            rawCoordDO.AngUnit = ConversionOperate_NTS330RM.AngFlag2AngEnum(this.AngUnit);
+            rawCoordDO.N = UnitConvertUtil.FormatDistToStrWithUnit(this.N, rawCoordDO.DistUnit);
+            rawCoordDO.E = UnitConvertUtil.FormatDistToStrWithUnit(this.E, rawCoordDO.DistUnit);
+            rawCoordDO.Z = UnitConvertUtil.FormatDistToStrWithUnit(this.Z, rawCoordDO.DistUnit);
             // Ppm and Psm are copied as raw shorts, with no unit conversion.
-            rawcoordinateds_sss.Ppm = this.Ppm;
-            rawcoordinateds_sss.Psm = this.Psm;
-            rawcoordinateds_sss.Code = this.Code.Trim();
+            rawCoordDO.Ppm = this.Ppm;
+            rawCoordDO.Psm = this.Psm;
+            rawCoordDO.Code = this.Code.Trim();
             // Divides by 1000 to turn thousandths into units. For example, 1500 becomes 1.5.
-            rawcoordinateds_sss.PrismHeight = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHeight / 1000f, rawcoordinateds_sss.DistUnit);
-            rawcoordinateds_sss.Hor = UnitConvertUtil.FormatAngleToStrWithUnit(this.Hor, rawcoordinateds_sss.AngUnit);
-            rawcoordinateds_sss.Vort = UnitConvertUtil.FormatAngleToStrWithUnit(this.Vort, rawcoordinateds_sss.AngUnit);
-            return rawcoordinateds_sss;
+            rawCoordDO.PrismHeight = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHeight / 1000f, rawCoordDO.DistUnit);
+            rawCoordDO.Hor = UnitConvertUtil.FormatAngleToStrWithUnit(this.Hor, rawCoordDO.AngUnit);
+            rawCoordDO.Vort = UnitConvertUtil.FormatAngleToStrWithUnit(this.Vort, rawCoordDO.AngUnit);
+            return rawCoordDO;
         }
     }
 }

@@ -195,25 +195,25 @@ namespace LanveTo.Basic.FileDataOperate.NTS330.RAW.SurveyData
         /// </summary>
         public RAWDistanceDO_SS DisplayVO(VA0Enum v0Flag)
         {
-            RAWDistanceDO_SS rawdistanceds_sss = new RAWDistanceDO_SS();
-            rawdistanceds_sss.Flag = PointType.SurveySightPoint;
-            rawdistanceds_sss.PointName = this.PointName.Trim();
-            rawdistanceds_sss.TypeFlag = DataType.DistType;
+            RAWDistanceDO_SS rawDistDO = new RAWDistanceDO_SS();
+            rawDistDO.Flag = PointType.SurveySightPoint;
+            rawDistDO.PointName = this.PointName.Trim();
+            rawDistDO.TypeFlag = DataType.DistType;
             // The units must be assigned first, because every formatting call below reads them.
-            rawdistanceds_sss.DistUnit = ConversionOperate_NTS330RM.DistFlag2DistEnum(this.DistUnit);
-            rawdistanceds_sss.AngUnit = ConversionOperate_NTS330RM.AngFlag2AngEnum(this.AngUnit);
-            rawdistanceds_sss.Sd = UnitConvertUtil.FormatDistToStrWithUnit(this.Sd, rawdistanceds_sss.DistUnit);
-            rawdistanceds_sss.Hd = UnitConvertUtil.FormatDistToStrWithUnit(this.Hd, rawdistanceds_sss.DistUnit);
-            rawdistanceds_sss.Vd = UnitConvertUtil.FormatDistToStrWithUnit(this.Vd, rawdistanceds_sss.DistUnit);
+            rawDistDO.DistUnit = ConversionOperate_NTS330RM.DistFlag2DistEnum(this.DistUnit);
+            rawDistDO.AngUnit = ConversionOperate_NTS330RM.AngFlag2AngEnum(this.AngUnit);
+            rawDistDO.Sd = UnitConvertUtil.FormatDistToStrWithUnit(this.Sd, rawDistDO.DistUnit);
+            rawDistDO.Hd = UnitConvertUtil.FormatDistToStrWithUnit(this.Hd, rawDistDO.DistUnit);
+            rawDistDO.Vd = UnitConvertUtil.FormatDistToStrWithUnit(this.Vd, rawDistDO.DistUnit);
             // Ppm and Psm are passed through unchanged.
-            rawdistanceds_sss.Ppm = this.Ppm;
-            rawdistanceds_sss.Psm = this.Psm;
-            rawdistanceds_sss.Code = this.Code.Trim();
+            rawDistDO.Ppm = this.Ppm;
+            rawDistDO.Psm = this.Psm;
+            rawDistDO.Code = this.Code.Trim();
             // Divides by 1000 to turn thousandths into units. For example, 1500 becomes 1.5.
-            rawdistanceds_sss.PrismHeight = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHeight / 1000f, rawdistanceds_sss.DistUnit);
-            rawdistanceds_sss.Vort = UnitConvertUtil.FormatAngleToStrWithUnit(UnitConvertUtil.TransformVAWith0Postion(this.Vort, v0Flag), rawdistanceds_sss.AngUnit);
-            rawdistanceds_sss.Hor = UnitConvertUtil.FormatAngleToStrWithUnit(this.Hor, rawdistanceds_sss.AngUnit);
-            return rawdistanceds_sss;
+            rawDistDO.PrismHeight = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHeight / 1000f, rawDistDO.DistUnit);
+            rawDistDO.Vort = UnitConvertUtil.FormatAngleToStrWithUnit(UnitConvertUtil.TransformVAWith0Postion(this.Vort, v0Flag), rawDistDO.AngUnit);
+            rawDistDO.Hor = UnitConvertUtil.FormatAngleToStrWithUnit(this.Hor, rawDistDO.AngUnit);
+            return rawDistDO;
         }
     }
 }

@@ -103,21 +103,21 @@ namespace LanveTo.Basic.FileDataOperate.NTS330.RAW.SurveyData1
         /// </summary>
         public RAWAngleDO_SS DisplayVO(VA0Enum v0Flag)
         {
-            RAWAngleDO_SS rawangleds_sss = new RAWAngleDO_SS();
-            rawangleds_sss.Flag = LanveTo.Basic.FileDataOperate.PointType.SurveySightPoint;
-            rawangleds_sss.PointName = this.PointName.Trim();
-            rawangleds_sss.TypeFlag = LanveTo.Basic.FileDataOperate.DataType.AngleType;
-            rawangleds_sss.Code = this.Code.Trim();
+            RAWAngleDO_SS rawAngleDO = new RAWAngleDO_SS();
+            rawAngleDO.Flag = LanveTo.Basic.FileDataOperate.PointType.SurveySightPoint;
+            rawAngleDO.PointName = this.PointName.Trim();
+            rawAngleDO.TypeFlag = LanveTo.Basic.FileDataOperate.DataType.AngleType;
+            rawAngleDO.Code = this.Code.Trim();
             // Fixed units, because this record carries no unit codes. They must be set before the
             // formatting calls read them.
-            rawangleds_sss.AngUnit = AngUnitEnum.Degree;
-            rawangleds_sss.DistUnit = DistUnitEnum.Meter;
+            rawAngleDO.AngUnit = AngUnitEnum.Degree;
+            rawAngleDO.DistUnit = DistUnitEnum.Meter;
             // Used as is, with no division by 1000, because the value is already a float in
             // meters.
-            rawangleds_sss.PrismHeight = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHeight, rawangleds_sss.DistUnit);
-            rawangleds_sss.Vort = UnitConvertUtil.FormatAngleToStrWithUnit(UnitConvertUtil.TransformVAWith0Postion(this.Vort, v0Flag), rawangleds_sss.AngUnit);
-            rawangleds_sss.Hor = UnitConvertUtil.FormatAngleToStrWithUnit(this.Hor, rawangleds_sss.AngUnit);
-            return rawangleds_sss;
+            rawAngleDO.PrismHeight = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHeight, rawAngleDO.DistUnit);
+            rawAngleDO.Vort = UnitConvertUtil.FormatAngleToStrWithUnit(UnitConvertUtil.TransformVAWith0Postion(this.Vort, v0Flag), rawAngleDO.AngUnit);
+            rawAngleDO.Hor = UnitConvertUtil.FormatAngleToStrWithUnit(this.Hor, rawAngleDO.AngUnit);
+            return rawAngleDO;
         }
     }
 }

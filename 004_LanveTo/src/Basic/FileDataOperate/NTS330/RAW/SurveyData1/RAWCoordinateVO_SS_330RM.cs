@@ -168,26 +168,26 @@ namespace LanveTo.Basic.FileDataOperate.NTS330.RAW.SurveyData1
         /// </summary>
         public RAWCoordinateDO_SS DisplayVO()
         {
-            RAWCoordinateDO_SS rawcoordinateds_sss = new RAWCoordinateDO_SS();
-            rawcoordinateds_sss.Flag = PointType.SurveySightPoint;
-            rawcoordinateds_sss.PointName = this.PointName.Trim();
-            rawcoordinateds_sss.TypeFlag = DataType.CoordType;
+            RAWCoordinateDO_SS rawCoordDO = new RAWCoordinateDO_SS();
+            rawCoordDO.Flag = PointType.SurveySightPoint;
+            rawCoordDO.PointName = this.PointName.Trim();
+            rawCoordDO.TypeFlag = DataType.CoordType;
             // Fixed units, because this record has no unit codes. They must be assigned before the
             // formatting calls below.
-            rawcoordinateds_sss.DistUnit = DistUnitEnum.Meter;
-            rawcoordinateds_sss.AngUnit = AngUnitEnum.Degree;
-            rawcoordinateds_sss.N = UnitConvertUtil.FormatDistToStrWithUnit(this.N, rawcoordinateds_sss.DistUnit);
-            rawcoordinateds_sss.E = UnitConvertUtil.FormatDistToStrWithUnit(this.E, rawcoordinateds_sss.DistUnit);
-            rawcoordinateds_sss.Z = UnitConvertUtil.FormatDistToStrWithUnit(this.Z, rawcoordinateds_sss.DistUnit);
+            rawCoordDO.DistUnit = DistUnitEnum.Meter;
+            rawCoordDO.AngUnit = AngUnitEnum.Degree;
+            rawCoordDO.N = UnitConvertUtil.FormatDistToStrWithUnit(this.N, rawCoordDO.DistUnit);
+            rawCoordDO.E = UnitConvertUtil.FormatDistToStrWithUnit(this.E, rawCoordDO.DistUnit);
+            rawCoordDO.Z = UnitConvertUtil.FormatDistToStrWithUnit(this.Z, rawCoordDO.DistUnit);
             // Ppm and Psm are copied unchanged.
-            rawcoordinateds_sss.Ppm = this.Ppm;
-            rawcoordinateds_sss.Psm = this.Psm;
-            rawcoordinateds_sss.Code = this.Code.Trim();
+            rawCoordDO.Ppm = this.Ppm;
+            rawCoordDO.Psm = this.Psm;
+            rawCoordDO.Code = this.Code.Trim();
             // No division by 1000, because the float already holds meters.
-            rawcoordinateds_sss.PrismHeight = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHeight, rawcoordinateds_sss.DistUnit);
-            rawcoordinateds_sss.Hor = UnitConvertUtil.FormatAngleToStrWithUnit(this.Hor, rawcoordinateds_sss.AngUnit);
-            rawcoordinateds_sss.Vort = UnitConvertUtil.FormatAngleToStrWithUnit(this.Vort, rawcoordinateds_sss.AngUnit);
-            return rawcoordinateds_sss;
+            rawCoordDO.PrismHeight = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHeight, rawCoordDO.DistUnit);
+            rawCoordDO.Hor = UnitConvertUtil.FormatAngleToStrWithUnit(this.Hor, rawCoordDO.AngUnit);
+            rawCoordDO.Vort = UnitConvertUtil.FormatAngleToStrWithUnit(this.Vort, rawCoordDO.AngUnit);
+            return rawCoordDO;
         }
     }
 }

@@ -168,25 +168,25 @@ namespace LanveTo.Basic.FileDataOperate.NTS330.RAW.SurveyData1
         /// </summary>
         public RAWDistanceDO_SS DisplayVO(VA0Enum v0Flag)
         {
-            RAWDistanceDO_SS rawdistanceds_sss = new RAWDistanceDO_SS();
-            rawdistanceds_sss.Flag = PointType.SurveySightPoint;
-            rawdistanceds_sss.PointName = this.PointName.Trim();
-            rawdistanceds_sss.TypeFlag = DataType.DistType;
+            RAWDistanceDO_SS rawDistDO = new RAWDistanceDO_SS();
+            rawDistDO.Flag = PointType.SurveySightPoint;
+            rawDistDO.PointName = this.PointName.Trim();
+            rawDistDO.TypeFlag = DataType.DistType;
             // Fixed units, because this record carries none. They must be set before formatting.
-            rawdistanceds_sss.DistUnit = DistUnitEnum.Meter;
-            rawdistanceds_sss.AngUnit = AngUnitEnum.Degree;
-            rawdistanceds_sss.Sd = UnitConvertUtil.FormatDistToStrWithUnit(this.Sd, rawdistanceds_sss.DistUnit);
-            rawdistanceds_sss.Hd = UnitConvertUtil.FormatDistToStrWithUnit(this.Hd, rawdistanceds_sss.DistUnit);
-            rawdistanceds_sss.Vd = UnitConvertUtil.FormatDistToStrWithUnit(this.Vd, rawdistanceds_sss.DistUnit);
+            rawDistDO.DistUnit = DistUnitEnum.Meter;
+            rawDistDO.AngUnit = AngUnitEnum.Degree;
+            rawDistDO.Sd = UnitConvertUtil.FormatDistToStrWithUnit(this.Sd, rawDistDO.DistUnit);
+            rawDistDO.Hd = UnitConvertUtil.FormatDistToStrWithUnit(this.Hd, rawDistDO.DistUnit);
+            rawDistDO.Vd = UnitConvertUtil.FormatDistToStrWithUnit(this.Vd, rawDistDO.DistUnit);
             // Ppm and Psm are passed through unchanged.
-            rawdistanceds_sss.Ppm = this.Ppm;
-            rawdistanceds_sss.Psm = this.Psm;
-            rawdistanceds_sss.Code = this.Code.Trim();
+            rawDistDO.Ppm = this.Ppm;
+            rawDistDO.Psm = this.Psm;
+            rawDistDO.Code = this.Code.Trim();
             // No scaling is applied, because the height is already a float in meters.
-            rawdistanceds_sss.PrismHeight = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHeight, rawdistanceds_sss.DistUnit);
-            rawdistanceds_sss.Vort = UnitConvertUtil.FormatAngleToStrWithUnit(UnitConvertUtil.TransformVAWith0Postion(this.Vort, v0Flag), rawdistanceds_sss.AngUnit);
-            rawdistanceds_sss.Hor = UnitConvertUtil.FormatAngleToStrWithUnit(this.Hor, rawdistanceds_sss.AngUnit);
-            return rawdistanceds_sss;
+            rawDistDO.PrismHeight = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHeight, rawDistDO.DistUnit);
+            rawDistDO.Vort = UnitConvertUtil.FormatAngleToStrWithUnit(UnitConvertUtil.TransformVAWith0Postion(this.Vort, v0Flag), rawDistDO.AngUnit);
+            rawDistDO.Hor = UnitConvertUtil.FormatAngleToStrWithUnit(this.Hor, rawDistDO.AngUnit);
+            return rawDistDO;
         }
     }
 }
