@@ -120,23 +120,23 @@ namespace LanveTo.Basic.FileDataOperate
             return resultType;
         }
         /// <summary>
-        /// ltmp is the raw integer angle from the file. Degree gives a packed D.MMSS value, while
-        /// Gon and Mil give plain decimal values. For example, ltmp 3240 gives 1.0 in Gon and 16.0
+        /// lSeconds is the raw integer angle from the file. Degree gives a packed D.MMSS value, while
+        /// Gon and Mil give plain decimal values. For example, lSeconds 3240 gives 1.0 in Gon and 16.0
         /// in Mil. An unlisted unit returns 0.
         /// </summary>
-        public static float ConvertAngByFlag(int ltmp, AngUnitEnum angUnit)
+        public static float ConvertAngByFlag(int lSeconds, AngUnitEnum angUnit)
         {
             float result = 0;
             switch (angUnit)
             {
                 case AngUnitEnum.Degree:
-                    result = MiaoChangToDu(ltmp);
+                    result = MiaoChangToDu(lSeconds);
                     break;
                 case AngUnitEnum.Gon:
-                    result = ltmp / 3240f;
+                    result = lSeconds / 3240f;
                     break;
                 case AngUnitEnum.Mil:
-                    result = ltmp / 202.5f;
+                    result = lSeconds / 202.5f;
                     break;
             }
             return result;
@@ -145,14 +145,14 @@ namespace LanveTo.Basic.FileDataOperate
         /// Splits a count of seconds into a packed D.MMSS float, not decimal degrees. For example,
         /// 3723 gives 1 degree, 2 minutes and 3 seconds, returned as 1.0203.
         /// </summary>
-        private static float MiaoChangToDu(int ltmp)
+        private static float MiaoChangToDu(int lSeconds)
         {
             int du = 0;
             int fen = 0;
             int miao = 0;
 
-            du = (ltmp / 3600);
-            miao = ltmp % 3600;
+            du = (lSeconds / 3600);
+            miao = lSeconds % 3600;
             fen = miao / 60;
             miao = miao % 60;
 
@@ -168,13 +168,13 @@ namespace LanveTo.Basic.FileDataOperate
             int du = (int)ang;
             // The small offset stops floating-point error from truncating 0.0203*10000 to 202
             // instead of 203.
-            double lat = ang - du + 0.00001;
+            double fraction = ang - du + 0.00001;
 
-            int ff = (int)(lat * 10000);
+            int mmss = (int)(fraction * 10000);
             
-            // ff holds MMSS as four digits, so ff/100 is minutes and ff%100 is seconds. Only four
+            // mmss holds MMSS as four digits, so mmss/100 is minutes and mmss%100 is seconds. Only four
             // digits are kept, so fractions of a second are dropped.
-            int miao = du * 3600 + ff /100* 60 +ff%100 ;
+            int miao = du * 3600 + mmss /100* 60 +mmss%100 ;
             miao = miao * 10;//计算成秒的十倍数
             return miao;            
         }
@@ -188,11 +188,11 @@ namespace LanveTo.Basic.FileDataOperate
             int du = (int)ang;
             // Same truncation offset as DuString2Miao. Without it, values like x.0203 can lose a
             // second.
-            double lat = ang - du + 0.00001;
+            double fraction = ang - du + 0.00001;
 
-            int ff = (int)(lat * 10000);
-            int fen = ff / 100;
-            int miao = ff % 100;
+            int mmss = (int)(fraction * 10000);
+            int fen = mmss / 100;
+            int miao = mmss % 100;
 
             ang =du + fen / (60.0) + miao / (3600.0);//转成度
             ang = ang * UnitConvertUtil.PI / 180.0;//转成弧度
