@@ -385,81 +385,81 @@ namespace LanveTo.Basic.FileDataOperate
         public static List<IDataDO> ConvertVO2DO(List<IDataVO> list, VA0Enum v0Flag)
         {
             List<IDataDO> dolist = new List<IDataDO>();
-            foreach (IDataVO @do in list)
+            foreach (IDataVO vo in list)
             {
                 #region NTS310
-                if (@do is RAWCoordVO_STN_310)
+                if (vo is RAWCoordVO_STN_310)
                 {
-                    RAWCoordVO_STN_310 dose = @do as RAWCoordVO_STN_310;
-                    dolist.Add(dose.DisplayVO());
+                    RAWCoordVO_STN_310 rawVO = vo as RAWCoordVO_STN_310;
+                    dolist.Add(rawVO.DisplayVO());
                 }
-                if (@do is RAWAngleVO_BS_310)
+                if (vo is RAWAngleVO_BS_310)
                 {
-                    RAWAngleVO_BS_310 dose = @do as RAWAngleVO_BS_310;
-                    dolist.Add(dose.DisplayVO());
+                    RAWAngleVO_BS_310 rawVO = vo as RAWAngleVO_BS_310;
+                    dolist.Add(rawVO.DisplayVO());
                 }
-                if (@do is RAWCoordinateVO_BS_310)
+                if (vo is RAWCoordinateVO_BS_310)
                 {
-                    RAWCoordinateVO_BS_310 dose = @do as RAWCoordinateVO_BS_310;
-                    dolist.Add(dose.DisplayVO());
+                    RAWCoordinateVO_BS_310 rawVO = vo as RAWCoordinateVO_BS_310;
+                    dolist.Add(rawVO.DisplayVO());
                 }
-                if (@do is RAWDistanceVO_BS_310)
+                if (vo is RAWDistanceVO_BS_310)
                 {
-                    RAWDistanceVO_BS_310 dose = @do as RAWDistanceVO_BS_310;
-                    dolist.Add(dose.DisplayVO());
+                    RAWDistanceVO_BS_310 rawVO = vo as RAWDistanceVO_BS_310;
+                    dolist.Add(rawVO.DisplayVO());
                 }
-                if (@do is RAWAngleVO_SS_310)
+                if (vo is RAWAngleVO_SS_310)
                 {
-                    RAWAngleVO_SS_310 dose = @do as RAWAngleVO_SS_310;
-                    dolist.Add(dose.DisplayVO());
+                    RAWAngleVO_SS_310 rawVO = vo as RAWAngleVO_SS_310;
+                    dolist.Add(rawVO.DisplayVO());
                 }
-                if (@do is RAWCoordinateVO_SS_310)
+                if (vo is RAWCoordinateVO_SS_310)
                 {
-                    RAWCoordinateVO_SS_310 dose = @do as RAWCoordinateVO_SS_310;
-                    dolist.Add(dose.DisplayVO());
+                    RAWCoordinateVO_SS_310 rawVO = vo as RAWCoordinateVO_SS_310;
+                    dolist.Add(rawVO.DisplayVO());
                 }
-                if (@do is RAWDistanceVO_SS_310)
+                if (vo is RAWDistanceVO_SS_310)
                 {
-                    RAWDistanceVO_SS_310 dose = @do as RAWDistanceVO_SS_310;
-                    dolist.Add(dose.DisplayVO());
+                    RAWDistanceVO_SS_310 rawVO = vo as RAWDistanceVO_SS_310;
+                    dolist.Add(rawVO.DisplayVO());
                 }
                 #endregion
 
                 #region NTS330
-                if (@do is RAWCoordVO_STN_330RM)
+                if (vo is RAWCoordVO_STN_330RM)
                 {
-                    RAWCoordVO_STN_330RM dose = @do as RAWCoordVO_STN_330RM;
-                    dolist.Add(dose.DisplayVO());
+                    RAWCoordVO_STN_330RM rawVO = vo as RAWCoordVO_STN_330RM;
+                    dolist.Add(rawVO.DisplayVO());
                 }
-                if (@do is RAWAngleVO_BS_330RM)
+                if (vo is RAWAngleVO_BS_330RM)
                 {
-                    RAWAngleVO_BS_330RM dose = @do as RAWAngleVO_BS_330RM;
-                    dolist.Add(dose.DisplayVO(v0Flag));
+                    RAWAngleVO_BS_330RM rawVO = vo as RAWAngleVO_BS_330RM;
+                    dolist.Add(rawVO.DisplayVO(v0Flag));
                 }
-                if (@do is RAWCoordinateVO_BS_330RM)
+                if (vo is RAWCoordinateVO_BS_330RM)
                 {
-                    RAWCoordinateVO_BS_330RM dose = @do as RAWCoordinateVO_BS_330RM;
-                    dolist.Add(dose.DisplayVO());
+                    RAWCoordinateVO_BS_330RM rawVO = vo as RAWCoordinateVO_BS_330RM;
+                    dolist.Add(rawVO.DisplayVO());
                 }
-                if (@do is RAWDistanceVO_BS_330RM)
+                if (vo is RAWDistanceVO_BS_330RM)
                 {
-                    RAWDistanceVO_BS_330RM dose = @do as RAWDistanceVO_BS_330RM;
-                    dolist.Add(dose.DisplayVO(v0Flag));
+                    RAWDistanceVO_BS_330RM rawVO = vo as RAWDistanceVO_BS_330RM;
+                    dolist.Add(rawVO.DisplayVO(v0Flag));
                 }
-                if (@do is RAWAngleVO_SS_330RM)
+                if (vo is RAWAngleVO_SS_330RM)
                 {
-                    RAWAngleVO_SS_330RM dose = @do as RAWAngleVO_SS_330RM;
-                    dolist.Add(dose.DisplayVO(v0Flag));
+                    RAWAngleVO_SS_330RM rawVO = vo as RAWAngleVO_SS_330RM;
+                    dolist.Add(rawVO.DisplayVO(v0Flag));
                 }
-                if (@do is RAWCoordinateVO_SS_330RM)
+                if (vo is RAWCoordinateVO_SS_330RM)
                 {
-                    RAWCoordinateVO_SS_330RM dose = @do as RAWCoordinateVO_SS_330RM;
-                    dolist.Add(dose.DisplayVO());
+                    RAWCoordinateVO_SS_330RM rawVO = vo as RAWCoordinateVO_SS_330RM;
+                    dolist.Add(rawVO.DisplayVO());
                 }
-                if (@do is RAWDistanceVO_SS_330RM)
+                if (vo is RAWDistanceVO_SS_330RM)
                 {
-                    RAWDistanceVO_SS_330RM dose = @do as RAWDistanceVO_SS_330RM;
-                    dolist.Add(dose.DisplayVO(v0Flag));
+                    RAWDistanceVO_SS_330RM rawVO = vo as RAWDistanceVO_SS_330RM;
+                    dolist.Add(rawVO.DisplayVO(v0Flag));
                 }
                 #endregion
             }
