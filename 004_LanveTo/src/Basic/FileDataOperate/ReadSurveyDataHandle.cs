@@ -37,15 +37,15 @@ namespace LanveTo.Basic.FileDataOperate
                 return null;
             }
             List<IDataVO> result = new List<IDataVO>();
-            FileInfo wfi = new FileInfo(dataFileName);
-            long wfLen = wfi.Length;
-            BinaryReader reader = new BinaryReader(wfi.OpenRead());
-            Int64 reLen = wfLen / itemSize;
+            FileInfo fileInfo = new FileInfo(dataFileName);
+            long fileLen = fileInfo.Length;
+            BinaryReader reader = new BinaryReader(fileInfo.OpenRead());
+            Int64 itemCount = fileLen / itemSize;
             // A failure (a record no getter or map entry names, a bad conversion) goes to the
             // caller; the file is closed either way.
             try
             {
-                for (int i = 0; i < reLen; i++)
+                for (int i = 0; i < itemCount; i++)
                 {
                     byte[] baItem = new byte[itemSize];
                     reader.Read(baItem, 0, itemSize);
