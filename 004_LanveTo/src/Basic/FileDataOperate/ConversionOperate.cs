@@ -120,23 +120,23 @@ namespace LanveTo.Basic.FileDataOperate
             return resultType;
         }
         /// <summary>
-        /// ltmp is the raw integer angle from the file. Degree gives a packed D.MMSS value, while
-        /// Gon and Mil give plain decimal values. For example, ltmp 3240 gives 1.0 in Gon and 16.0
+        /// lSeconds is the raw integer angle from the file. Degree gives a packed D.MMSS value, while
+        /// Gon and Mil give plain decimal values. For example, lSeconds 3240 gives 1.0 in Gon and 16.0
         /// in Mil. An unlisted unit returns 0.
         /// </summary>
-        public static float ConvertAngByFlag(int ltmp, AngUnitEnum angUnit)
+        public static float ConvertAngByFlag(int lSeconds, AngUnitEnum angUnit)
         {
             float result = 0;
             switch (angUnit)
             {
                 case AngUnitEnum.Degree:
-                    result = MiaoChangToDu(ltmp);
+                    result = MiaoChangToDu(lSeconds);
                     break;
                 case AngUnitEnum.Gon:
-                    result = (ltmp / (float)3240);
+                    result = lSeconds / 3240f;
                     break;
                 case AngUnitEnum.Mil:
-                    result = (float)(ltmp / (float)202.5);
+                    result = lSeconds / 202.5f;
                     break;
             }
             return result;
@@ -145,14 +145,14 @@ namespace LanveTo.Basic.FileDataOperate
         /// Splits a count of seconds into a packed D.MMSS float, not decimal degrees. For example,
         /// 3723 gives 1 degree, 2 minutes and 3 seconds, returned as 1.0203.
         /// </summary>
-        private static float MiaoChangToDu(int ltmp)
+        private static float MiaoChangToDu(int lSeconds)
         {
             int du = 0;
             int fen = 0;
             int miao = 0;
 
-            du = (ltmp / 3600);
-            miao = ltmp % 3600;
+            du = (lSeconds / 3600);
+            miao = lSeconds % 3600;
             fen = miao / 60;
             miao = miao % 60;
 
@@ -168,13 +168,13 @@ namespace LanveTo.Basic.FileDataOperate
             int du = (int)ang;
             // The small offset stops floating-point error from truncating 0.0203*10000 to 202
             // instead of 203.
-            double lat = ang - du + 0.00001;
+            double fraction = ang - du + 0.00001;
 
-            int ff = (int)(lat * 10000);
+            int mmss = (int)(fraction * 10000);
             
-            // ff holds MMSS as four digits, so ff/100 is minutes and ff%100 is seconds. Only four
+            // mmss holds MMSS as four digits, so mmss/100 is minutes and mmss%100 is seconds. Only four
             // digits are kept, so fractions of a second are dropped.
-            int miao = du * 3600 + ff /100* 60 +ff%100 ;
+            int miao = du * 3600 + mmss /100* 60 +mmss%100 ;
             miao = miao * 10;//计算成秒的十倍数
             return miao;            
         }
@@ -188,11 +188,11 @@ namespace LanveTo.Basic.FileDataOperate
             int du = (int)ang;
             // Same truncation offset as DuString2Miao. Without it, values like x.0203 can lose a
             // second.
-            double lat = ang - du + 0.00001;
+            double fraction = ang - du + 0.00001;
 
-            int ff = (int)(lat * 10000);
-            int fen = ff / 100;
-            int miao = ff % 100;
+            int mmss = (int)(fraction * 10000);
+            int fen = mmss / 100;
+            int miao = mmss % 100;
 
             ang =du + fen / (60.0) + miao / (3600.0);//转成度
             ang = ang * UnitConvertUtil.PI / 180.0;//转成弧度
@@ -385,81 +385,81 @@ namespace LanveTo.Basic.FileDataOperate
         public static List<IDataDO> ConvertVO2DO(List<IDataVO> list, VA0Enum v0Flag)
         {
             List<IDataDO> dolist = new List<IDataDO>();
-            foreach (IDataVO @do in list)
+            foreach (IDataVO vo in list)
             {
                 #region NTS310
-                if (@do is RAWCoordVO_STN_310)
+                if (vo is RAWCoordVO_STN_310)
                 {
-                    RAWCoordVO_STN_310 dose = @do as RAWCoordVO_STN_310;
-                    dolist.Add(dose.DisplayVO());
+                    RAWCoordVO_STN_310 rawVO = vo as RAWCoordVO_STN_310;
+                    dolist.Add(rawVO.DisplayVO());
                 }
-                if (@do is RAWAngleVO_BS_310)
+                if (vo is RAWAngleVO_BS_310)
                 {
-                    RAWAngleVO_BS_310 dose = @do as RAWAngleVO_BS_310;
-                    dolist.Add(dose.DisplayVO());
+                    RAWAngleVO_BS_310 rawVO = vo as RAWAngleVO_BS_310;
+                    dolist.Add(rawVO.DisplayVO());
                 }
-                if (@do is RAWCoordinateVO_BS_310)
+                if (vo is RAWCoordinateVO_BS_310)
                 {
-                    RAWCoordinateVO_BS_310 dose = @do as RAWCoordinateVO_BS_310;
-                    dolist.Add(dose.DisplayVO());
+                    RAWCoordinateVO_BS_310 rawVO = vo as RAWCoordinateVO_BS_310;
+                    dolist.Add(rawVO.DisplayVO());
                 }
-                if (@do is RAWDistanceVO_BS_310)
+                if (vo is RAWDistanceVO_BS_310)
                 {
-                    RAWDistanceVO_BS_310 dose = @do as RAWDistanceVO_BS_310;
-                    dolist.Add(dose.DisplayVO());
+                    RAWDistanceVO_BS_310 rawVO = vo as RAWDistanceVO_BS_310;
+                    dolist.Add(rawVO.DisplayVO());
                 }
-                if (@do is RAWAngleVO_SS_310)
+                if (vo is RAWAngleVO_SS_310)
                 {
-                    RAWAngleVO_SS_310 dose = @do as RAWAngleVO_SS_310;
-                    dolist.Add(dose.DisplayVO());
+                    RAWAngleVO_SS_310 rawVO = vo as RAWAngleVO_SS_310;
+                    dolist.Add(rawVO.DisplayVO());
                 }
-                if (@do is RAWCoordinateVO_SS_310)
+                if (vo is RAWCoordinateVO_SS_310)
                 {
-                    RAWCoordinateVO_SS_310 dose = @do as RAWCoordinateVO_SS_310;
-                    dolist.Add(dose.DisplayVO());
+                    RAWCoordinateVO_SS_310 rawVO = vo as RAWCoordinateVO_SS_310;
+                    dolist.Add(rawVO.DisplayVO());
                 }
-                if (@do is RAWDistanceVO_SS_310)
+                if (vo is RAWDistanceVO_SS_310)
                 {
-                    RAWDistanceVO_SS_310 dose = @do as RAWDistanceVO_SS_310;
-                    dolist.Add(dose.DisplayVO());
+                    RAWDistanceVO_SS_310 rawVO = vo as RAWDistanceVO_SS_310;
+                    dolist.Add(rawVO.DisplayVO());
                 }
                 #endregion
 
                 #region NTS330
-                if (@do is RAWCoordVO_STN_330RM)
+                if (vo is RAWCoordVO_STN_330RM)
                 {
-                    RAWCoordVO_STN_330RM dose = @do as RAWCoordVO_STN_330RM;
-                    dolist.Add(dose.DisplayVO());
+                    RAWCoordVO_STN_330RM rawVO = vo as RAWCoordVO_STN_330RM;
+                    dolist.Add(rawVO.DisplayVO());
                 }
-                if (@do is RAWAngleVO_BS_330RM)
+                if (vo is RAWAngleVO_BS_330RM)
                 {
-                    RAWAngleVO_BS_330RM dose = @do as RAWAngleVO_BS_330RM;
-                    dolist.Add(dose.DisplayVO(v0Flag));
+                    RAWAngleVO_BS_330RM rawVO = vo as RAWAngleVO_BS_330RM;
+                    dolist.Add(rawVO.DisplayVO(v0Flag));
                 }
-                if (@do is RAWCoordinateVO_BS_330RM)
+                if (vo is RAWCoordinateVO_BS_330RM)
                 {
-                    RAWCoordinateVO_BS_330RM dose = @do as RAWCoordinateVO_BS_330RM;
-                    dolist.Add(dose.DisplayVO());
+                    RAWCoordinateVO_BS_330RM rawVO = vo as RAWCoordinateVO_BS_330RM;
+                    dolist.Add(rawVO.DisplayVO());
                 }
-                if (@do is RAWDistanceVO_BS_330RM)
+                if (vo is RAWDistanceVO_BS_330RM)
                 {
-                    RAWDistanceVO_BS_330RM dose = @do as RAWDistanceVO_BS_330RM;
-                    dolist.Add(dose.DisplayVO(v0Flag));
+                    RAWDistanceVO_BS_330RM rawVO = vo as RAWDistanceVO_BS_330RM;
+                    dolist.Add(rawVO.DisplayVO(v0Flag));
                 }
-                if (@do is RAWAngleVO_SS_330RM)
+                if (vo is RAWAngleVO_SS_330RM)
                 {
-                    RAWAngleVO_SS_330RM dose = @do as RAWAngleVO_SS_330RM;
-                    dolist.Add(dose.DisplayVO(v0Flag));
+                    RAWAngleVO_SS_330RM rawVO = vo as RAWAngleVO_SS_330RM;
+                    dolist.Add(rawVO.DisplayVO(v0Flag));
                 }
-                if (@do is RAWCoordinateVO_SS_330RM)
+                if (vo is RAWCoordinateVO_SS_330RM)
                 {
-                    RAWCoordinateVO_SS_330RM dose = @do as RAWCoordinateVO_SS_330RM;
-                    dolist.Add(dose.DisplayVO());
+                    RAWCoordinateVO_SS_330RM rawVO = vo as RAWCoordinateVO_SS_330RM;
+                    dolist.Add(rawVO.DisplayVO());
                 }
-                if (@do is RAWDistanceVO_SS_330RM)
+                if (vo is RAWDistanceVO_SS_330RM)
                 {
-                    RAWDistanceVO_SS_330RM dose = @do as RAWDistanceVO_SS_330RM;
-                    dolist.Add(dose.DisplayVO(v0Flag));
+                    RAWDistanceVO_SS_330RM rawVO = vo as RAWDistanceVO_SS_330RM;
+                    dolist.Add(rawVO.DisplayVO(v0Flag));
                 }
                 #endregion
             }
