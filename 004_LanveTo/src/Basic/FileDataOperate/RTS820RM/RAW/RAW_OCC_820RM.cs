@@ -184,7 +184,6 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
             string e_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(St_e, tto.DistUnit).ToString("0.000");
             string z_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(St_z, tto.DistUnit).ToString("0.000");
             string inst_ht = UnitConvertUtil.FormatDistToStrWithUnit(this.InstHt / 1000d, tto.DistUnit).ToString("0.000");
-            string bsAZ_adjusted = UnitConvertUtil.FormatAngleToStrWithUnit(this.BsAz, tto.AngUnit).ToString("0.0000");
 
             string rsStr = "STN     " + this.Name.Trim() + "," + inst_ht + ",\r\n" + "XYZ     " + n_adjusted +
                 "," + e_adjusted + "," + z_adjusted + "\r\n";

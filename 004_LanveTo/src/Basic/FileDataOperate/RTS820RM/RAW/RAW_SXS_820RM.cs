@@ -156,8 +156,6 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
             string ha_adjusted = UnitConvertUtil.FormatAngleToStrWithUnit(UnitConvertUtil.TransformHAWith0Postion(this.Ha, tto.Ha0, tto.BaAZ), tto.AngUnit).ToString("0.0000");
             string va_adjusted = UnitConvertUtil.FormatAngleToStrWithUnit(UnitConvertUtil.TransformVAWith0Postion(this.Va, tto.Va0), tto.AngUnit).ToString("0.0000");
             string sd_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.Sd, tto.DistUnit).ToString("0.000");
-            string inst_ht = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHt / 1000d, tto.DistUnit).ToString("0.000");
-            string timeString = ConversionOperate_RTS820RM.GetDateTimeString(this.TimeStamp);
 
             string n_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.Dn, tto.DistUnit).ToString("0.000");
             string e_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.De, tto.DistUnit).ToString("0.000");
