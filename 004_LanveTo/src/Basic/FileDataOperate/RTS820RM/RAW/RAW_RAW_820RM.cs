@@ -93,7 +93,7 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
             string sd_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.Sd, tto.DistUnit).ToString("0.000");
             // Prism height is stored in thousandths; for example 1500 becomes 1.500 before unit
             // conversion.
-            string inst_ht = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHt/1000d, tto.DistUnit).ToString("0.000");
+            string prism_ht = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHt/1000d, tto.DistUnit).ToString("0.000");
             string timeString = ConversionOperate_RTS820RM.GetDateTimeString(this.TimeStamp);
 
             // Keeps only the third byte of State; for example 0x00071234 gives 0x70000.
@@ -105,13 +105,13 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
             // time.
             if(tmpFlag == 0x90000 || tmpFlag == 0xA0000)
                 rsStr = ConversionOperate_RTS820RM.GetFlagAllavo(this.State)+","+this.Name.Trim()+","+
-                    inst_ht+","+sd_adjusted+","+ha_adjusted+","+va_adjusted+","+timeString;
+                    prism_ht+","+sd_adjusted+","+ha_adjusted+","+va_adjusted+","+timeString;
             else if (tmpFlag == 0x70000)
                 rsStr = ConversionOperate_RTS820RM.GetFlagAllavo(this.State) + "," + this.Name.Trim() + "," + 
-                    inst_ht + "," + sd_adjusted + "," + ha_adjusted + "," + va_adjusted + "," + timeString + "," + this.Code.Trim();
+                    prism_ht + "," + sd_adjusted + "," + ha_adjusted + "," + va_adjusted + "," + timeString + "," + this.Code.Trim();
             else if (tmpFlag == 0x80000 || tmpFlag == 0x60000)
                 rsStr = ConversionOperate_RTS820RM.GetFlagAllavo(this.State) + "," + this.Name.Trim() + ",," +
-                    inst_ht + "," + sd_adjusted + "," + ha_adjusted + "," + va_adjusted + "," + timeString + "," + this.Code.Trim();
+                    prism_ht + "," + sd_adjusted + "," + ha_adjusted + "," + va_adjusted + "," + timeString + "," + this.Code.Trim();
 
             return rsStr;        
         }
@@ -177,7 +177,7 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
             string ha_adjusted = UnitConvertUtil.FormatAngleToStrWithUnit(UnitConvertUtil.TransformHAWith0Postion(this.Ha, tto.Ha0, tto.BaAZ), tto.AngUnit).ToString("0.0000");
             string va_adjusted = UnitConvertUtil.FormatAngleToStrWithUnit(UnitConvertUtil.TransformVAWith0Postion(this.Va, tto.Va0), tto.AngUnit).ToString("0.0000");
             string sd_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.Sd, tto.DistUnit).ToString("0.000");
-            string inst_ht = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHt/1000d, tto.DistUnit).ToString("0.000");
+            string prism_ht = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHt/1000d, tto.DistUnit).ToString("0.000");
 
             string str_ss_bs = null;
 
@@ -188,7 +188,7 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
                 str_ss_bs = "SS      ";
 
             // Names are trimmed here but not when compared with BaName above.
-            string rs_str = str_ss_bs + this.Name.Trim() + "," + inst_ht + "," + this.Code.Trim() + "\r\n";
+            string rs_str = str_ss_bs + this.Name.Trim() + "," + prism_ht + "," + this.Code.Trim() + "\r\n";
 
             if (Math.Abs(this.Sd) > UnitConvertUtil.FP3264_EPSILON)
                 rs_str += "SD      " + ha_adjusted + "," + va_adjusted + "," + sd_adjusted;

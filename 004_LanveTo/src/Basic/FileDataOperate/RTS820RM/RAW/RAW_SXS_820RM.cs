@@ -135,7 +135,7 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
             string ha_adjusted = UnitConvertUtil.FormatAngleToStrWithUnit(UnitConvertUtil.TransformHAWith0Postion(this.Ha, tto.Ha0, tto.BaAZ), tto.AngUnit).ToString("0.0000");
             string va_adjusted = UnitConvertUtil.FormatAngleToStrWithUnit(UnitConvertUtil.TransformVAWith0Postion(this.Va, tto.Va0), tto.AngUnit).ToString("0.0000");
             string sd_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.Sd, tto.DistUnit).ToString("0.000");
-            string inst_ht = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHt / 1000d, tto.DistUnit).ToString("0.000");
+            string prism_ht = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHt / 1000d, tto.DistUnit).ToString("0.000");
             string timeString = ConversionOperate_RTS820RM.GetDateTimeString(this.TimeStamp);
 
             string n_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.Dn, tto.DistUnit).ToString("0.000");
@@ -145,7 +145,7 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
             // The second line follows the RAW_RAW 0x80000 layout, with an empty field after the
             // name.
             string rsStr = "CO,Pt:" + this.Name.Trim() + " SO deltas N:" + n_adjusted + "E:" + e_adjusted + "Z:" + z_adjusted + "\r\n" +
-                ConversionOperate_RTS820RM.GetFlagAllavo(this.State) + "," + this.Name.Trim() + ",," + inst_ht + "," + 
+                ConversionOperate_RTS820RM.GetFlagAllavo(this.State) + "," + this.Name.Trim() + ",," + prism_ht + "," + 
                 sd_adjusted + "," + ha_adjusted + "," + va_adjusted + "," + timeString + "," + this.Code.Trim(); 
 
             return rsStr;        
