@@ -114,24 +114,24 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
         /// </summary>
         public string ToAllavoStringDisplay(TransferTO tto)
         {
-            string str = null;
+            string retStr = null;
             // Rounds to three decimals after the unit conversion, so a value that converts to
             // 12.3456 is written as "12.346".
-            string str2 = UnitConvertUtil.FormatDistToStrWithUnit(this.N, tto.DistUnit).ToString("0.000");
-            string str3 = UnitConvertUtil.FormatDistToStrWithUnit(this.E, tto.DistUnit).ToString("0.000");
-            string str4 = UnitConvertUtil.FormatDistToStrWithUnit(this.Z, tto.DistUnit).ToString("0.000");
+            string distNStr = UnitConvertUtil.FormatDistToStrWithUnit(this.N, tto.DistUnit).ToString("0.000");
+            string distEStr = UnitConvertUtil.FormatDistToStrWithUnit(this.E, tto.DistUnit).ToString("0.000");
+            string distZStr = UnitConvertUtil.FormatDistToStrWithUnit(this.Z, tto.DistUnit).ToString("0.000");
             if (tto.CoordOrder == CoordOrderEnum.NEZ)
             {
                 // The ",," keeps an empty column between the name and the first coordinate.
                 // Removing it shifts every later field.
-                return (ConversionOperate_RTS820RM.GetFlagAllavo(this.State) + "," + this.Name.Trim() + ",," + str2 + "," + str3 + "," + str4 + "," + this.Code.Trim());
+                return (ConversionOperate_RTS820RM.GetFlagAllavo(this.State) + "," + this.Name.Trim() + ",," + distNStr + "," + distEStr + "," + distZStr + "," + this.Code.Trim());
             }
             if (tto.CoordOrder == CoordOrderEnum.ENZ)
             {
                 // ENZ swaps only the first two coordinates. Z stays third in both orders.
-                str = ConversionOperate_RTS820RM.GetFlagAllavo(this.State) + "," + this.Name.Trim() + ",," + str3 + "," + str2 + "," + str4 + "," + this.Code.Trim();
+                retStr = ConversionOperate_RTS820RM.GetFlagAllavo(this.State) + "," + this.Name.Trim() + ",," + distEStr + "," + distNStr + "," + distZStr + "," + this.Code.Trim();
             }
-            return str;
+            return retStr;
         }
 
         /// <summary>
@@ -140,22 +140,22 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
         /// </summary>
         public string ToSDR33StringDisplay(TransferTO tto)
         {
-            string str = null;
-            string str2 = UnitConvertUtil.FormatDistToStrWithUnit(this.N, tto.DistUnit).ToString("0.000");
-            string str3 = UnitConvertUtil.FormatDistToStrWithUnit(this.E, tto.DistUnit).ToString("0.000");
-            string str4 = UnitConvertUtil.FormatDistToStrWithUnit(this.Z, tto.DistUnit).ToString("0.000");
+            string retStr = null;
+            string distNStr = UnitConvertUtil.FormatDistToStrWithUnit(this.N, tto.DistUnit).ToString("0.000");
+            string distEStr = UnitConvertUtil.FormatDistToStrWithUnit(this.E, tto.DistUnit).ToString("0.000");
+            string distZStr = UnitConvertUtil.FormatDistToStrWithUnit(this.Z, tto.DistUnit).ToString("0.000");
             if (tto.CoordOrder == CoordOrderEnum.NEZ)
             {
                 // The name is right-aligned and the other columns are left-aligned. For example,
                 // "P1" becomes 14 spaces followed by "P1". A value longer than 16 characters is
                 // not cut, so it pushes every following column to the right.
-                return ("08TP" + string.Format("{0,16}", this.Name.Trim()) + string.Format("{0,-16}", str2) + string.Format("{0,-16}", str3) + string.Format("{0,-16}", str4) + string.Format("{0,-16}", this.Code.Trim()));
+                return ("08TP" + string.Format("{0,16}", this.Name.Trim()) + string.Format("{0,-16}", distNStr) + string.Format("{0,-16}", distEStr) + string.Format("{0,-16}", distZStr) + string.Format("{0,-16}", this.Code.Trim()));
             }
             if (tto.CoordOrder == CoordOrderEnum.ENZ)
             {
-                str = "08TP" + string.Format("{0,16}", this.Name.Trim()) + string.Format("{0,-16}", str3) + string.Format("{0,-16}", str2) + string.Format("{0,-16}", str4) + string.Format("{0,-16}", this.Code.Trim());
+                retStr = "08TP" + string.Format("{0,16}", this.Name.Trim()) + string.Format("{0,-16}", distEStr) + string.Format("{0,-16}", distNStr) + string.Format("{0,-16}", distZStr) + string.Format("{0,-16}", this.Code.Trim());
             }
-            return str;
+            return retStr;
         }
 
         /// <summary>
@@ -165,14 +165,14 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
         /// </summary>
         public string ToTopconStringDisplay(TransferTO tto)
         {
-            string str = UnitConvertUtil.FormatDistToStrWithUnit(this.N, tto.DistUnit).ToString("0.000");
-            string str2 = UnitConvertUtil.FormatDistToStrWithUnit(this.E, tto.DistUnit).ToString("0.000");
-            string str3 = UnitConvertUtil.FormatDistToStrWithUnit(this.Z, tto.DistUnit).ToString("0.000");
+            string distNStr = UnitConvertUtil.FormatDistToStrWithUnit(this.N, tto.DistUnit).ToString("0.000");
+            string distEStr = UnitConvertUtil.FormatDistToStrWithUnit(this.E, tto.DistUnit).ToString("0.000");
+            string distZStr = UnitConvertUtil.FormatDistToStrWithUnit(this.Z, tto.DistUnit).ToString("0.000");
             // Keeps only bits 16 to 23 of State. The rest of the word is ignored when choosing
             // whether to write the point.
-            int num = this.State & 0xff0000;
-            string str4 = null;
-            string str5 = null;
+            int tmpFlag = this.State & 0xff0000;
+            string retStr = null;
+            string label = null;
             // Compares against the untrimmed Name, while the output uses the trimmed one. A name
             // that carries padding may therefore be labelled SS even when it matches BaName after
             // trimming.
@@ -180,18 +180,18 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
             {
                 // The labels are padded to eight characters so that the name starts in the same
                 // column on both label kinds and on the XYZ line.
-                str5 = "BS      ";
+                label = "BS      ";
             }
             else
             {
-                str5 = "SS      ";
+                label = "SS      ";
             }
-            if ((num == 0x70000) || (num == 0x60000))
+            if ((tmpFlag == 0x70000) || (tmpFlag == 0x60000))
             {
                 // The CRLF inside the string makes one returned value span two lines.
-                str4 = str5 + this.Name.Trim() + ",," + this.Code.Trim() + "\r\nXYZ     " + str + "," + str2 + "," + str3;
+                retStr = label + this.Name.Trim() + ",," + this.Code.Trim() + "\r\nXYZ     " + distNStr + "," + distEStr + "," + distZStr;
             }
-            return str4;
+            return retStr;
         }
     }
 }
