@@ -910,47 +910,47 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM
 			// land at fixed columns. A name longer than 16 is not cut and pushes them right.
 			string aa10 = "10" + "NM" + string.Format("{0,-16}", jsi.JobName) + "12";
 
-			string ttt = null;
+			string flagDigit = null;
 			if (jsi.TpCorrFlag == 1)
 			{
-				ttt = "2";
+				flagDigit = "2";
 			}
 			else if (jsi.TpCorrFlag == 0)
 			{
-				ttt = "1";
+				flagDigit = "1";
 			}
-			aa10 += ttt;
-			string sss = null;
-			// ttt still holds the tilt digit from above. If CrCorrFlag is outside 0..2 that digit
-			// is written a second time, and sss stays null and adds nothing.
+			aa10 += flagDigit;
+			string crValueDigit = null;
+			// flagDigit still holds the tilt digit from above. If CrCorrFlag is outside 0..2 that digit
+			// is written a second time, and crValueDigit stays null and adds nothing.
 			if (jsi.CrCorrFlag == 0)
 			{
-				ttt = "1";
+				flagDigit = "1";
 			}
 			else if (jsi.CrCorrFlag == 1)
 			{
-				ttt = "2";
+				flagDigit = "2";
 				// C&R on writes two digits, "2" for enabled plus "1" or "2" for the flag value.
 				// C&R off writes only "1", so this field is one or two characters wide.
-				sss = "1";
+				crValueDigit = "1";
 			}
 			else if (jsi.CrCorrFlag == 2)
 			{
-				ttt = "2";
-				sss = "2";
+				flagDigit = "2";
+				crValueDigit = "2";
 			}
-			aa10 = aa10 + ttt + sss;
-			// When SeaLecCorrFlag is neither 0 nor 1, ttt keeps the value from the C&R step and
+			aa10 = aa10 + flagDigit + crValueDigit;
+			// When SeaLecCorrFlag is neither 0 nor 1, flagDigit keeps the value from the C&R step and
 			// that value is repeated here.
 			if (jsi.SeaLecCorrFlag == 1)
 			{
-				ttt = "2";
+				flagDigit = "2";
 			}
 			else if (jsi.SeaLecCorrFlag == 0)
 			{
-				ttt = "1";
+				flagDigit = "1";
 			}
-			aa10 += ttt;
+			aa10 += flagDigit;
 			retStrL.Add(aa10);
 
 			string aa01 = "01" + "KI" + "1 " + GetBrandStr(jsi) + " " + GetModelStr(jsi) + " " + GetSerialNumStr(jsi) + " " + GetBrandStr(jsi) + " " + GetModelStr(jsi) + " " + GetSerialNumStr(jsi) + "                    ";
@@ -960,20 +960,20 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM
 
 			aa01 += "1";
 			// The VA zero digit is 1, 2 or 3 for Va0Flag 0, 1 or 2. Any other flag reuses the last
-			// value of ttt.
+			// value of flagDigit.
 			if (jsi.Va0Flag == 0)
 			{
-				ttt = "1";
+				flagDigit = "1";
 			}
 			else if (jsi.Va0Flag == 1)
 			{
-				ttt = "2";
+				flagDigit = "2";
 			}
 			else if (jsi.Va0Flag == 2)
 			{
-				ttt = "3";
+				flagDigit = "3";
 			}
-			aa01 += ttt;
+			aa01 += flagDigit;
 
 			aa01 += "     0.000     0.000     0.000";
 			retStrL.Add(aa01);
