@@ -898,13 +898,13 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM
 			// temperature, coord order, then a fixed "1". Each unit switch above sets its digit; a
 			// value no switch covers leaves that digit null, and concatenating null adds nothing,
 			// so the field gets shorter.
-			string aa031o = angUnStr + distUnStr + pressUnStr + tempUnStr + coordOrderStr + "1";
+			string unitCodes = angUnStr + distUnStr + pressUnStr + tempUnStr + coordOrderStr + "1";
 			string aa00 = "00" + "NM" + "SDR33V07-01     0000" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 			// Remove(40) keeps the first 40 characters. "00"+"NM"+the 20-character version
 			// text+the 19-character timestamp is 43 long, so the seconds part of the time is cut
 			// off and the unit codes always start at column 40.
 			aa00=aa00.Remove(40);
-			retStrL.Add(aa00 + aa031o);
+			retStrL.Add(aa00 + unitCodes);
 
 			// The job name is left-padded to 16 characters so the correction flags that follow
 			// land at fixed columns. A name longer than 16 is not cut and pushes them right.
@@ -1004,14 +1004,14 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM
 		{
 			List<string> retStrL=new List<string>();
 
-			string aa00 = "JOB" + "     " + jsi.JobName;
-			retStrL.Add(aa00);
+			string headLine = "JOB" + "     " + jsi.JobName;
+			retStrL.Add(headLine);
 
-			aa00 = "UNITS" + "   " + _DistUnitStrAll[jsi.DistUnit] + "," + _AnglUnitStrAll[jsi.AngUnit];
-			retStrL.Add(aa00);
+			headLine = "UNITS" + "   " + _DistUnitStrAll[jsi.DistUnit] + "," + _AnglUnitStrAll[jsi.AngUnit];
+			retStrL.Add(headLine);
 
-			aa00 = "DATE" + "    " + GetDateTimeString(jsi.TimeStamp);
-			retStrL.Add(aa00);
+			headLine = "DATE" + "    " + GetDateTimeString(jsi.TimeStamp);
+			retStrL.Add(headLine);
 
 			return retStrL;
 		}
