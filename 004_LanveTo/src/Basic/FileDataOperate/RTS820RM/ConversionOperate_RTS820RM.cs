@@ -1098,7 +1098,6 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM
 			to.CoordOrder = GetCoordOrder(jsi);
 			to.Ha0 = GetHA0Model(jsi);
 			to.Va0 = GetVA0Model(jsi);
-			short newVal = 0x7FFF;
 			// 0x7FFF (32767) is a prism height that real records are taken never to have, so the
 			// first RAW, RXS or SXS record always writes a "03NM" prism line.
 			short preVal = 0x7FFF;		//第一次，强制给反光镜高赋值
@@ -1136,12 +1135,11 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM
 					// third records only.
 					if (preVal != tmpVO.PrismHt)
 					{
-						newVal = tmpVO.PrismHt;
 						// PrismHt is stored in millimetres; 1500 / 1000.0 gives 1.5 m before unit
 						// formatting. The 1000.0 keeps the division floating-point.
 						prisStr = "03NM" + UnitConvertUtil.FormatDistToStrWithUnit(tmpVO.PrismHt / 1000.0, to
 							.DistUnit).ToString("0.000");
-						preVal = newVal;
+						preVal = tmpVO.PrismHt;
 					}
 					curStr = tmpVO.ToSDR33StringDisplay(to);
 				}
@@ -1150,10 +1148,9 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM
 					RAW_RXS_820RM tmpVO = oVO as RAW_RXS_820RM;
 					if (preVal != tmpVO.PrismHt)
 					{
-						newVal = tmpVO.PrismHt;
 						prisStr = "03NM" + UnitConvertUtil.FormatDistToStrWithUnit(tmpVO.PrismHt / 1000.0, to
 							.DistUnit).ToString("0.000");
-						preVal = newVal;
+						preVal = tmpVO.PrismHt;
 					}
 					curStr = tmpVO.ToSDR33StringDisplay(to);
 				}
@@ -1166,10 +1163,9 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM
 					RAW_SXS_820RM tmpVO = oVO as RAW_SXS_820RM;
 					if (preVal != tmpVO.PrismHt)
 					{
-						newVal = tmpVO.PrismHt;
 						prisStr = "03NM" + UnitConvertUtil.FormatDistToStrWithUnit(tmpVO.PrismHt / 1000.0, to
 							.DistUnit).ToString("0.000");
-						preVal = newVal;
+						preVal = tmpVO.PrismHt;
 					}
 					curStr = tmpVO.ToSDR33StringDisplay(to);
 				}
