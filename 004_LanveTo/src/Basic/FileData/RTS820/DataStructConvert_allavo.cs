@@ -90,7 +90,7 @@ namespace LanveTo.Basic.FileData.RTS820
                     if (temp.StartsWith("ST"))
                     {
                         // An "ST" line is a three-character prefix, then station name, ",,",
-                        // backsight name, ",,", azimuth, ",", and instrument height, which must be
+                        // backsight name, ",,", instrument height, ",", and azimuth, which must be
                         // followed by another ','. A missing separator makes IndexOf return -1,
                         // and then Substring throws.
                         temp = temp.Remove(0, 3);
@@ -98,23 +98,23 @@ namespace LanveTo.Basic.FileData.RTS820
                         temp = temp.Remove(0, stationName.Length + 2);
                         backName = temp.Substring(0, temp.IndexOf(",,"));
                         temp = temp.Remove(0, backName.Length + 2);
-                        backAz = temp.Substring(0, temp.IndexOf(","));
-                        temp = temp.Remove(0, backAz.Length + 1);
                         insHeight = temp.Substring(0, temp.IndexOf(","));
+                        temp = temp.Remove(0, insHeight.Length + 1);
+                        backAz = temp.Substring(0, temp.IndexOf(","));
                     }
                     if (temp.StartsWith("SS"))
                     {
                         // An "SS" line needs at least six commas after its three-character prefix.
                         // The sixth field is dropped, and everything after it is appended as it
-                        // stands. The slope distance (read into code), hor and vort keep their
-                        // order; insHeight is moved before backAz.
+                        // stands. The slope distance (read into sightDist), hor and vort keep their
+                        // order; backAz is moved before insHeight.
                         temp = temp.Remove(0, 3);
                         string pointName = temp.Substring(0, temp.IndexOf(","));
                         temp = temp.Remove(0, pointName.Length + 1);
                         string prismHeight = temp.Substring(0, temp.IndexOf(","));
                         temp = temp.Remove(0, prismHeight.Length + 1);
-                        string code = temp.Substring(0, temp.IndexOf(","));
-                        temp = temp.Remove(0, code.Length + 1);
+                        string sightDist = temp.Substring(0, temp.IndexOf(","));
+                        temp = temp.Remove(0, sightDist.Length + 1);
                         string hor = temp.Substring(0, temp.IndexOf(","));
                         temp = temp.Remove(0, hor.Length + 1);
                         string vort = temp.Substring(0, temp.IndexOf(","));
@@ -122,8 +122,8 @@ namespace LanveTo.Basic.FileData.RTS820
                         string skipped = temp.Substring(0, temp.IndexOf(","));
                         temp = temp.Remove(0, skipped.Length + 1);
 
-                        result.Add(stationName + "," + backName + "," + insHeight + "," + backAz + "," + 
-                            pointName + "," + prismHeight + "," + code + "," + hor + "," + vort + "," + temp);
+                        result.Add(stationName + "," + backName + "," + backAz + "," + insHeight + "," + 
+                            pointName + "," + prismHeight + "," + sightDist + "," + hor + "," + vort + "," + temp);
                     } 
                 }
             }
