@@ -9,8 +9,7 @@ namespace LanveTo.Basic.FileData.RTS820
     {
         public static List<string> CoordData(string contentStr)
         {
-            List<string> result = CommonUtil.ConverText2List(StringUtil.EnterOperateN(contentStr), "\n");
-            return result;
+            return CommonUtil.ConverText2List(StringUtil.EnterOperateN(contentStr), "\n");
         }
 
         public static List<string> RawData(string contentStr)

@@ -23,10 +23,8 @@ namespace LanveTo.Basic.FileData.RTS820
             BackSightPO_sdr33 backSightPO = null;
             string prismHeightStr = null;
 
-            foreach (string str in strs)
+            foreach (string s in strs)
             {
-                string s = str;
-
                 if (s.StartsWith("02"))
                 {
                     stationPO = new StationPO_sdr33();
@@ -79,9 +77,8 @@ namespace LanveTo.Basic.FileData.RTS820
 
             string[] strs = content.Split('\n');
 
-            foreach (string str in strs)
+            foreach (string s in strs)
             {
-                string s = str;
                 if (s.StartsWith("08"))
                 {
                     string pointName = s.Substring(4, 16).Trim();
