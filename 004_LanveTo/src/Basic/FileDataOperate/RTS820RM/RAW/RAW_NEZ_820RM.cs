@@ -186,7 +186,7 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
             {
                 label = "SS      ";
             }
-            if ((tmpFlag == 0x70000) || (tmpFlag == 0x60000))
+            if ((tmpFlag == ConversionOperate_RTS820RM.LCSDATASTATE_SS) || (tmpFlag == ConversionOperate_RTS820RM.LCSDATASTATE_CP))
             {
                 // The CRLF inside the string makes one returned value span two lines.
                 retStr = label + this.Name.Trim() + ",," + this.Code.Trim() + "\r\nXYZ     " + distNStr + "," + distEStr + "," + distZStr;

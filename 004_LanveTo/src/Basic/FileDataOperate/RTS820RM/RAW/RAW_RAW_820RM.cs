@@ -103,13 +103,13 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
 
             // These two kinds carry no code field, while the other kinds add the code after the
             // time.
-            if(tmpFlag == 0x90000 || tmpFlag == 0xA0000)
+            if(tmpFlag == ConversionOperate_RTS820RM.LCSDATASTATE_F1 || tmpFlag == ConversionOperate_RTS820RM.LCSDATASTATE_F2)
                 rsStr = ConversionOperate_RTS820RM.GetFlagAllavo(this.State)+","+this.Name.Trim()+","+
                     prism_ht+","+sd_adjusted+","+ha_adjusted+","+va_adjusted+","+timeString;
-            else if (tmpFlag == 0x70000)
+            else if (tmpFlag == ConversionOperate_RTS820RM.LCSDATASTATE_SS)
                 rsStr = ConversionOperate_RTS820RM.GetFlagAllavo(this.State) + "," + this.Name.Trim() + "," + 
                     prism_ht + "," + sd_adjusted + "," + ha_adjusted + "," + va_adjusted + "," + timeString + "," + this.Code.Trim();
-            else if (tmpFlag == 0x80000 || tmpFlag == 0x60000)
+            else if (tmpFlag == ConversionOperate_RTS820RM.LCSDATASTATE_SO || tmpFlag == ConversionOperate_RTS820RM.LCSDATASTATE_CP)
                 rsStr = ConversionOperate_RTS820RM.GetFlagAllavo(this.State) + "," + this.Name.Trim() + ",," +
                     prism_ht + "," + sd_adjusted + "," + ha_adjusted + "," + va_adjusted + "," + timeString + "," + this.Code.Trim();
 
@@ -132,15 +132,15 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
 
             switch (tmpFlag)
             { 
-                case 0x90000:
+                case ConversionOperate_RTS820RM.LCSDATASTATE_F1:
                     faceString = "13F1";
                     break;
-                case 0xA0000:
+                case ConversionOperate_RTS820RM.LCSDATASTATE_F2:
                     faceString = "13F2";
                     break;
-                case 0x60000:
-                case 0x70000:
-                case 0x80000:
+                case ConversionOperate_RTS820RM.LCSDATASTATE_CP:
+                case ConversionOperate_RTS820RM.LCSDATASTATE_SS:
+                case ConversionOperate_RTS820RM.LCSDATASTATE_SO:
                     // Side 0 is treated as face 1, and any other value as face 2.
                     if (this.Side == 0)
                         faceString = "09F1";
@@ -157,7 +157,7 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
             if (Math.Abs(this.Sd) <= UnitConvertUtil.FP3264_EPSILON)
                 sd_adjusted = " ";
 
-            if (tmpFlag == 0x70000 || tmpFlag == 0x60000 || tmpFlag == 0x80000)
+            if (tmpFlag == ConversionOperate_RTS820RM.LCSDATASTATE_SS || tmpFlag == ConversionOperate_RTS820RM.LCSDATASTATE_CP || tmpFlag == ConversionOperate_RTS820RM.LCSDATASTATE_SO)
                 rsStr = faceString + string.Format("{0,16}", tto.StationName.Trim()) + string.Format("{0,16}", this.Name.Trim()) + 
                     string.Format("{0,-16}", sd_adjusted) + string.Format("{0,-16}", va_adjusted) + string.Format("{0,-16}", ha_adjusted) + 
                     string.Format("{0,-16}", this.Code.Trim());

@@ -117,9 +117,9 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
             // Kind 0x60000 adds an extra empty field after the name; 0x70000 adds none.
             int tmpFlag = this.State & 0x00FF0000;
             string char_R_added = null;
-            if(tmpFlag == 0x60000)
+            if(tmpFlag == ConversionOperate_RTS820RM.LCSDATASTATE_CP)
                 char_R_added = ",";
-            else if(tmpFlag == 0x70000)
+            else if(tmpFlag == ConversionOperate_RTS820RM.LCSDATASTATE_SS)
                 char_R_added = "";
 
             string rsStr = ConversionOperate_RTS820RM.GetFlagAllavo(this.State) + "," + this.Name.Trim() + "," + char_R_added +
@@ -143,15 +143,15 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
 
             switch (tmpFlag)
             {
-                case 0x90000:
+                case ConversionOperate_RTS820RM.LCSDATASTATE_F1:
                     faceString = "13F1";
                     break;
-                case 0xA0000:
+                case ConversionOperate_RTS820RM.LCSDATASTATE_F2:
                     faceString = "13F2";
                     break;
-                case 0x60000:
-                case 0x70000:
-                case 0x80000:
+                case ConversionOperate_RTS820RM.LCSDATASTATE_CP:
+                case ConversionOperate_RTS820RM.LCSDATASTATE_SS:
+                case ConversionOperate_RTS820RM.LCSDATASTATE_SO:
                     if (this.Side == 0)
                         faceString = "09F1";
                     else
@@ -164,7 +164,7 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
             if (Math.Abs(this.Sd) <= UnitConvertUtil.FP3264_EPSILON)
                 sd_adjusted = " ";
 
-            if (tmpFlag == 0x70000 || tmpFlag == 0x60000 || tmpFlag == 0x80000)
+            if (tmpFlag == ConversionOperate_RTS820RM.LCSDATASTATE_SS || tmpFlag == ConversionOperate_RTS820RM.LCSDATASTATE_CP || tmpFlag == ConversionOperate_RTS820RM.LCSDATASTATE_SO)
                 rsStr = faceString + string.Format("{0,16}", tto.StationName.Trim()) + string.Format("{0,16}", this.Name.Trim()) +
                     string.Format("{0,-16}", sd_adjusted) + string.Format("{0,-16}", va_adjusted) + string.Format("{0,-16}", ha_adjusted) +
                     string.Format("{0,-16}", this.Code.Trim());
