@@ -898,59 +898,59 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM
 			// temperature, coord order, then a fixed "1". Each unit switch above sets its digit; a
 			// value no switch covers leaves that digit null, and concatenating null adds nothing,
 			// so the field gets shorter.
-			string aa031o = angUnStr + distUnStr + pressUnStr + tempUnStr + coordOrderStr + "1";
+			string unitCodes = angUnStr + distUnStr + pressUnStr + tempUnStr + coordOrderStr + "1";
 			string aa00 = "00" + "NM" + "SDR33V07-01     0000" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 			// Remove(40) keeps the first 40 characters. "00"+"NM"+the 20-character version
 			// text+the 19-character timestamp is 43 long, so the seconds part of the time is cut
 			// off and the unit codes always start at column 40.
 			aa00=aa00.Remove(40);
-			retStrL.Add(aa00 + aa031o);
+			retStrL.Add(aa00 + unitCodes);
 
 			// The job name is left-padded to 16 characters so the correction flags that follow
 			// land at fixed columns. A name longer than 16 is not cut and pushes them right.
 			string aa10 = "10" + "NM" + string.Format("{0,-16}", jsi.JobName) + "12";
 
-			string ttt = null;
+			string flagDigit = null;
 			if (jsi.TpCorrFlag == 1)
 			{
-				ttt = "2";
+				flagDigit = "2";
 			}
 			else if (jsi.TpCorrFlag == 0)
 			{
-				ttt = "1";
+				flagDigit = "1";
 			}
-			aa10 += ttt;
-			string sss = null;
-			// ttt still holds the tilt digit from above. If CrCorrFlag is outside 0..2 that digit
-			// is written a second time, and sss stays null and adds nothing.
+			aa10 += flagDigit;
+			string crValueDigit = null;
+			// flagDigit still holds the tilt digit from above. If CrCorrFlag is outside 0..2 that digit
+			// is written a second time, and crValueDigit stays null and adds nothing.
 			if (jsi.CrCorrFlag == 0)
 			{
-				ttt = "1";
+				flagDigit = "1";
 			}
 			else if (jsi.CrCorrFlag == 1)
 			{
-				ttt = "2";
+				flagDigit = "2";
 				// C&R on writes two digits, "2" for enabled plus "1" or "2" for the flag value.
 				// C&R off writes only "1", so this field is one or two characters wide.
-				sss = "1";
+				crValueDigit = "1";
 			}
 			else if (jsi.CrCorrFlag == 2)
 			{
-				ttt = "2";
-				sss = "2";
+				flagDigit = "2";
+				crValueDigit = "2";
 			}
-			aa10 = aa10 + ttt + sss;
-			// When SeaLecCorrFlag is neither 0 nor 1, ttt keeps the value from the C&R step and
+			aa10 = aa10 + flagDigit + crValueDigit;
+			// When SeaLecCorrFlag is neither 0 nor 1, flagDigit keeps the value from the C&R step and
 			// that value is repeated here.
 			if (jsi.SeaLecCorrFlag == 1)
 			{
-				ttt = "2";
+				flagDigit = "2";
 			}
 			else if (jsi.SeaLecCorrFlag == 0)
 			{
-				ttt = "1";
+				flagDigit = "1";
 			}
-			aa10 += ttt;
+			aa10 += flagDigit;
 			retStrL.Add(aa10);
 
 			string aa01 = "01" + "KI" + "1 " + GetBrandStr(jsi) + " " + GetModelStr(jsi) + " " + GetSerialNumStr(jsi) + " " + GetBrandStr(jsi) + " " + GetModelStr(jsi) + " " + GetSerialNumStr(jsi) + "                    ";
@@ -960,20 +960,20 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM
 
 			aa01 += "1";
 			// The VA zero digit is 1, 2 or 3 for Va0Flag 0, 1 or 2. Any other flag reuses the last
-			// value of ttt.
+			// value of flagDigit.
 			if (jsi.Va0Flag == 0)
 			{
-				ttt = "1";
+				flagDigit = "1";
 			}
 			else if (jsi.Va0Flag == 1)
 			{
-				ttt = "2";
+				flagDigit = "2";
 			}
 			else if (jsi.Va0Flag == 2)
 			{
-				ttt = "3";
+				flagDigit = "3";
 			}
-			aa01 += ttt;
+			aa01 += flagDigit;
 
 			aa01 += "     0.000     0.000     0.000";
 			retStrL.Add(aa01);
@@ -1004,14 +1004,14 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM
 		{
 			List<string> retStrL=new List<string>();
 
-			string aa00 = "JOB" + "     " + jsi.JobName;
-			retStrL.Add(aa00);
+			string headLine = "JOB" + "     " + jsi.JobName;
+			retStrL.Add(headLine);
 
-			aa00 = "UNITS" + "   " + _DistUnitStrAll[jsi.DistUnit] + "," + _AnglUnitStrAll[jsi.AngUnit];
-			retStrL.Add(aa00);
+			headLine = "UNITS" + "   " + _DistUnitStrAll[jsi.DistUnit] + "," + _AnglUnitStrAll[jsi.AngUnit];
+			retStrL.Add(headLine);
 
-			aa00 = "DATE" + "    " + GetDateTimeString(jsi.TimeStamp);
-			retStrL.Add(aa00);
+			headLine = "DATE" + "    " + GetDateTimeString(jsi.TimeStamp);
+			retStrL.Add(headLine);
 
 			return retStrL;
 		}
@@ -1098,7 +1098,6 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM
 			to.CoordOrder = GetCoordOrder(jsi);
 			to.Ha0 = GetHA0Model(jsi);
 			to.Va0 = GetVA0Model(jsi);
-			short newVal = 0x7FFF;
 			// 0x7FFF (32767) is a prism height that real records are taken never to have, so the
 			// first RAW, RXS or SXS record always writes a "03NM" prism line.
 			short preVal = 0x7FFF;		//第一次，强制给反光镜高赋值
@@ -1136,12 +1135,11 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM
 					// third records only.
 					if (preVal != tmpVO.PrismHt)
 					{
-						newVal = tmpVO.PrismHt;
 						// PrismHt is stored in millimetres; 1500 / 1000.0 gives 1.5 m before unit
 						// formatting. The 1000.0 keeps the division floating-point.
 						prisStr = "03NM" + UnitConvertUtil.FormatDistToStrWithUnit(tmpVO.PrismHt / 1000.0, to
 							.DistUnit).ToString("0.000");
-						preVal = newVal;
+						preVal = tmpVO.PrismHt;
 					}
 					curStr = tmpVO.ToSDR33StringDisplay(to);
 				}
@@ -1150,10 +1148,9 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM
 					RAW_RXS_820RM tmpVO = oVO as RAW_RXS_820RM;
 					if (preVal != tmpVO.PrismHt)
 					{
-						newVal = tmpVO.PrismHt;
 						prisStr = "03NM" + UnitConvertUtil.FormatDistToStrWithUnit(tmpVO.PrismHt / 1000.0, to
 							.DistUnit).ToString("0.000");
-						preVal = newVal;
+						preVal = tmpVO.PrismHt;
 					}
 					curStr = tmpVO.ToSDR33StringDisplay(to);
 				}
@@ -1166,10 +1163,9 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM
 					RAW_SXS_820RM tmpVO = oVO as RAW_SXS_820RM;
 					if (preVal != tmpVO.PrismHt)
 					{
-						newVal = tmpVO.PrismHt;
 						prisStr = "03NM" + UnitConvertUtil.FormatDistToStrWithUnit(tmpVO.PrismHt / 1000.0, to
 							.DistUnit).ToString("0.000");
-						preVal = newVal;
+						preVal = tmpVO.PrismHt;
 					}
 					curStr = tmpVO.ToSDR33StringDisplay(to);
 				}

@@ -93,7 +93,7 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
             string sd_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.Sd, tto.DistUnit).ToString("0.000");
             // Prism height is stored in thousandths; for example 1500 becomes 1.500 before unit
             // conversion.
-            string inst_ht = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHt/1000d, tto.DistUnit).ToString("0.000");
+            string prism_ht = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHt/1000d, tto.DistUnit).ToString("0.000");
             string timeString = ConversionOperate_RTS820RM.GetDateTimeString(this.TimeStamp);
 
             // Keeps only the third byte of State; for example 0x00071234 gives 0x70000.
@@ -103,15 +103,15 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
 
             // These two kinds carry no code field, while the other kinds add the code after the
             // time.
-            if(tmpFlag == 0x90000 || tmpFlag == 0xA0000)
+            if(tmpFlag == ConversionOperate_RTS820RM.LCSDATASTATE_F1 || tmpFlag == ConversionOperate_RTS820RM.LCSDATASTATE_F2)
                 rsStr = ConversionOperate_RTS820RM.GetFlagAllavo(this.State)+","+this.Name.Trim()+","+
-                    inst_ht+","+sd_adjusted+","+ha_adjusted+","+va_adjusted+","+timeString;
-            else if (tmpFlag == 0x70000)
+                    prism_ht+","+sd_adjusted+","+ha_adjusted+","+va_adjusted+","+timeString;
+            else if (tmpFlag == ConversionOperate_RTS820RM.LCSDATASTATE_SS)
                 rsStr = ConversionOperate_RTS820RM.GetFlagAllavo(this.State) + "," + this.Name.Trim() + "," + 
-                    inst_ht + "," + sd_adjusted + "," + ha_adjusted + "," + va_adjusted + "," + timeString + "," + this.Code.Trim();
-            else if (tmpFlag == 0x80000 || tmpFlag == 0x60000)
+                    prism_ht + "," + sd_adjusted + "," + ha_adjusted + "," + va_adjusted + "," + timeString + "," + this.Code.Trim();
+            else if (tmpFlag == ConversionOperate_RTS820RM.LCSDATASTATE_SO || tmpFlag == ConversionOperate_RTS820RM.LCSDATASTATE_CP)
                 rsStr = ConversionOperate_RTS820RM.GetFlagAllavo(this.State) + "," + this.Name.Trim() + ",," +
-                    inst_ht + "," + sd_adjusted + "," + ha_adjusted + "," + va_adjusted + "," + timeString + "," + this.Code.Trim();
+                    prism_ht + "," + sd_adjusted + "," + ha_adjusted + "," + va_adjusted + "," + timeString + "," + this.Code.Trim();
 
             return rsStr;        
         }
@@ -125,8 +125,6 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
             string ha_adjusted = UnitConvertUtil.FormatAngleToStrWithUnit(UnitConvertUtil.TransformHAWith0Postion(this.Ha, tto.Ha0, tto.BaAZ), tto.AngUnit).ToString("0.0000");
             string va_adjusted = UnitConvertUtil.FormatAngleToStrWithUnit(UnitConvertUtil.TransformVAWith0Postion(this.Va, tto.Va0), tto.AngUnit).ToString("0.0000");
             string sd_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.Sd, tto.DistUnit).ToString("0.000");
-            string inst_ht = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHt/1000d, tto.DistUnit).ToString("0.000");
-            string timeString = ConversionOperate_RTS820RM.GetDateTimeString(this.TimeStamp);
 
             int tmpFlag = this.State & 0x00FF0000;
             string faceString = null;
@@ -134,15 +132,15 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
 
             switch (tmpFlag)
             { 
-                case 0x90000:
+                case ConversionOperate_RTS820RM.LCSDATASTATE_F1:
                     faceString = "13F1";
                     break;
-                case 0xA0000:
+                case ConversionOperate_RTS820RM.LCSDATASTATE_F2:
                     faceString = "13F2";
                     break;
-                case 0x60000:
-                case 0x70000:
-                case 0x80000:
+                case ConversionOperate_RTS820RM.LCSDATASTATE_CP:
+                case ConversionOperate_RTS820RM.LCSDATASTATE_SS:
+                case ConversionOperate_RTS820RM.LCSDATASTATE_SO:
                     // Side 0 is treated as face 1, and any other value as face 2.
                     if (this.Side == 0)
                         faceString = "09F1";
@@ -159,7 +157,7 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
             if (Math.Abs(this.Sd) <= UnitConvertUtil.FP3264_EPSILON)
                 sd_adjusted = " ";
 
-            if (tmpFlag == 0x70000 || tmpFlag == 0x60000 || tmpFlag == 0x80000)
+            if (tmpFlag == ConversionOperate_RTS820RM.LCSDATASTATE_SS || tmpFlag == ConversionOperate_RTS820RM.LCSDATASTATE_CP || tmpFlag == ConversionOperate_RTS820RM.LCSDATASTATE_SO)
                 rsStr = faceString + string.Format("{0,16}", tto.StationName.Trim()) + string.Format("{0,16}", this.Name.Trim()) + 
                     string.Format("{0,-16}", sd_adjusted) + string.Format("{0,-16}", va_adjusted) + string.Format("{0,-16}", ha_adjusted) + 
                     string.Format("{0,-16}", this.Code.Trim());
@@ -179,8 +177,7 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
             string ha_adjusted = UnitConvertUtil.FormatAngleToStrWithUnit(UnitConvertUtil.TransformHAWith0Postion(this.Ha, tto.Ha0, tto.BaAZ), tto.AngUnit).ToString("0.0000");
             string va_adjusted = UnitConvertUtil.FormatAngleToStrWithUnit(UnitConvertUtil.TransformVAWith0Postion(this.Va, tto.Va0), tto.AngUnit).ToString("0.0000");
             string sd_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.Sd, tto.DistUnit).ToString("0.000");
-            string inst_ht = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHt/1000d, tto.DistUnit).ToString("0.000");
-            string timeString = ConversionOperate_RTS820RM.GetDateTimeString(this.TimeStamp);
+            string prism_ht = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHt/1000d, tto.DistUnit).ToString("0.000");
 
             string str_ss_bs = null;
 
@@ -191,7 +188,7 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
                 str_ss_bs = "SS      ";
 
             // Names are trimmed here but not when compared with BaName above.
-            string rs_str = str_ss_bs + this.Name.Trim() + "," + inst_ht + "," + this.Code.Trim() + "\r\n";
+            string rs_str = str_ss_bs + this.Name.Trim() + "," + prism_ht + "," + this.Code.Trim() + "\r\n";
 
             if (Math.Abs(this.Sd) > UnitConvertUtil.FP3264_EPSILON)
                 rs_str += "SD      " + ha_adjusted + "," + va_adjusted + "," + sd_adjusted;

@@ -111,19 +111,19 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
             string ha_adjusted = UnitConvertUtil.FormatAngleToStrWithUnit(UnitConvertUtil.TransformHAWith0Postion(this.Ha, tto.Ha0, tto.BaAZ), tto.AngUnit).ToString("0.0000");
             string va_adjusted = UnitConvertUtil.FormatAngleToStrWithUnit(UnitConvertUtil.TransformVAWith0Postion(this.Va, tto.Va0), tto.AngUnit).ToString("0.0000");
             string sd_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.Sd, tto.DistUnit).ToString("0.000");
-            string inst_ht = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHt / 1000d, tto.DistUnit).ToString("0.000");
+            string prism_ht = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHt / 1000d, tto.DistUnit).ToString("0.000");
             string timeString = ConversionOperate_RTS820RM.GetDateTimeString(this.TimeStamp);
 
             // Kind 0x60000 adds an extra empty field after the name; 0x70000 adds none.
             int tmpFlag = this.State & 0x00FF0000;
             string char_R_added = null;
-            if(tmpFlag == 0x60000)
+            if(tmpFlag == ConversionOperate_RTS820RM.LCSDATASTATE_CP)
                 char_R_added = ",";
-            else if(tmpFlag == 0x70000)
+            else if(tmpFlag == ConversionOperate_RTS820RM.LCSDATASTATE_SS)
                 char_R_added = "";
 
             string rsStr = ConversionOperate_RTS820RM.GetFlagAllavo(this.State) + "," + this.Name.Trim() + "," + char_R_added +
-                inst_ht + "," + sd_adjusted + "," + ha_adjusted + "," + va_adjusted + "," + timeString + "," + this.Code.Trim();           
+                prism_ht + "," + sd_adjusted + "," + ha_adjusted + "," + va_adjusted + "," + timeString + "," + this.Code.Trim();           
 
             return rsStr;
         }
@@ -136,8 +136,6 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
             string ha_adjusted = UnitConvertUtil.FormatAngleToStrWithUnit(UnitConvertUtil.TransformHAWith0Postion(this.Ha, tto.Ha0, tto.BaAZ), tto.AngUnit).ToString("0.0000");
             string va_adjusted = UnitConvertUtil.FormatAngleToStrWithUnit(UnitConvertUtil.TransformVAWith0Postion(this.Va, tto.Va0), tto.AngUnit).ToString("0.0000");
             string sd_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.Sd, tto.DistUnit).ToString("0.000");
-            string inst_ht = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHt / 1000d, tto.DistUnit).ToString("0.000");
-            string timeString = ConversionOperate_RTS820RM.GetDateTimeString(this.TimeStamp);
 
             int tmpFlag = this.State & 0x00FF0000;
             string faceString = null;
@@ -145,15 +143,15 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
 
             switch (tmpFlag)
             {
-                case 0x90000:
+                case ConversionOperate_RTS820RM.LCSDATASTATE_F1:
                     faceString = "13F1";
                     break;
-                case 0xA0000:
+                case ConversionOperate_RTS820RM.LCSDATASTATE_F2:
                     faceString = "13F2";
                     break;
-                case 0x60000:
-                case 0x70000:
-                case 0x80000:
+                case ConversionOperate_RTS820RM.LCSDATASTATE_CP:
+                case ConversionOperate_RTS820RM.LCSDATASTATE_SS:
+                case ConversionOperate_RTS820RM.LCSDATASTATE_SO:
                     if (this.Side == 0)
                         faceString = "09F1";
                     else
@@ -166,7 +164,7 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
             if (Math.Abs(this.Sd) <= UnitConvertUtil.FP3264_EPSILON)
                 sd_adjusted = " ";
 
-            if (tmpFlag == 0x70000 || tmpFlag == 0x60000 || tmpFlag == 0x80000)
+            if (tmpFlag == ConversionOperate_RTS820RM.LCSDATASTATE_SS || tmpFlag == ConversionOperate_RTS820RM.LCSDATASTATE_CP || tmpFlag == ConversionOperate_RTS820RM.LCSDATASTATE_SO)
                 rsStr = faceString + string.Format("{0,16}", tto.StationName.Trim()) + string.Format("{0,16}", this.Name.Trim()) +
                     string.Format("{0,-16}", sd_adjusted) + string.Format("{0,-16}", va_adjusted) + string.Format("{0,-16}", ha_adjusted) +
                     string.Format("{0,-16}", this.Code.Trim());
@@ -185,8 +183,7 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
             string ha_adjusted = UnitConvertUtil.FormatAngleToStrWithUnit(UnitConvertUtil.TransformHAWith0Postion(this.Ha, tto.Ha0, tto.BaAZ), tto.AngUnit).ToString("0.0000");
             string va_adjusted = UnitConvertUtil.FormatAngleToStrWithUnit(UnitConvertUtil.TransformVAWith0Postion(this.Va, tto.Va0), tto.AngUnit).ToString("0.0000");
             string sd_adjusted = UnitConvertUtil.FormatDistToStrWithUnit(this.Sd, tto.DistUnit).ToString("0.000");
-            string inst_ht = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHt / 1000d, tto.DistUnit).ToString("0.000");
-            string timeString = ConversionOperate_RTS820RM.GetDateTimeString(this.TimeStamp);
+            string prism_ht = UnitConvertUtil.FormatDistToStrWithUnit(this.PrismHt / 1000d, tto.DistUnit).ToString("0.000");
 
             string str_ss_bs = null;
 
@@ -195,7 +192,7 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM.RAW
             else
                 str_ss_bs = "SS      ";
 
-            string rs_str = str_ss_bs + this.Name.Trim() + "," + inst_ht + "," + this.Code.Trim() + "\r\n" + "SD      " +
+            string rs_str = str_ss_bs + this.Name.Trim() + "," + prism_ht + "," + this.Code.Trim() + "\r\n" + "SD      " +
                 ha_adjusted + "," + va_adjusted + "," + sd_adjusted;
 
             return rs_str;
