@@ -46,7 +46,7 @@ namespace LanveTo.Basic.FileData.RTS820
                     prismHeightStr = s.Substring(4).Trim();
                 }
                 // If no "02" or "07" line comes before a "09" line, the station or backsight stays
-                // null. ToString then throws when it reads their names.
+                // null, and ToString leaves their columns empty.
                 if (s.StartsWith("09"))
                 {
                     surveySightPO = new SurveySightPO_sdr33();
