@@ -362,7 +362,7 @@ namespace RTS820
             // 枚举的顺序即 GetAngUnit / GetDistUnit 读取的代码 0/1/2
             jsi.AngUnit = (byte)angUnit;
             jsi.DistUnit = (byte)distUnit;
-            jsi.TimeStamp = ConversionOperate_RTS820RM.GetTotalMilliseconds();
+            jsi.TimeStamp = ConversionOperate_RTS820RM.GetTotalSeconds();
             string path = Path.Combine(folder, ConversionOperate_RTS820RM.JSIFILENAME + ConversionOperate_RTS820RM.JSIFILEEXTNAME);
             new WriteSurveyDataHandle(PositionMapFile).Write(new List<IDataVO> { jsi }, JSIVO_820RM.ItemSize, path, 0);
             return path;

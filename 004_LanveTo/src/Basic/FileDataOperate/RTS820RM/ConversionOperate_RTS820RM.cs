@@ -740,9 +740,9 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM
 		/// 获取时间值
 		/// </summary>
 		/// <returns></returns>
-		public static int GetTotalMilliseconds()
+		public static int GetTotalSeconds()
 		{
-			// Counts whole seconds from 1900-01-01 in local time, despite the method name. Current
+			// Counts whole seconds from 1900-01-01 in local time. Current
 			// counts pass 2^31-1, so the int holds them as an unsigned 32-bit count (up to 2036).
 			double td = DateTime.Now.Subtract(DateTime.Parse("1900-1-1 00:00:00")).TotalSeconds;
 			return (int)(uint)td;
@@ -755,7 +755,7 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM
 		/// <returns></returns>
 		public static string GetDateTimeString(int timeSpan)
 		{
-			// This is the reverse of GetTotalMilliseconds: timeSpan's 32 bits are taken as unsigned
+			// This is the reverse of GetTotalSeconds: timeSpan's 32 bits are taken as unsigned
 			// seconds after 1900-01-01.
 			DateTime dt = new DateTime(1900, 1, 1);
 			dt = dt.AddSeconds((uint)timeSpan);
