@@ -158,10 +158,10 @@ namespace LanveTo.Basic
                 case AngUnitEnum.Gon:
                     // One gon is 32400 counts (400 gon per circle); one mil is 2025 counts (6400
                     // mil per circle).
-                    lfValue = (float)((float)second10 / 32400);
+                    lfValue = (float)second10 / 32400;
                     break;
                 case AngUnitEnum.Mil:
-                    lfValue = (float)((float)second10 / 2025);
+                    lfValue = (float)second10 / 2025;
                     break;
 
             }
@@ -177,7 +177,7 @@ namespace LanveTo.Basic
         public static double Second10ToRadian(int a)
         {
            // PI is held to seven decimals, so radian values carry that rounding.
-           return (double)a / (double)UnitConvertUtil.lC180 * PI;
+           return (double)a / UnitConvertUtil.lC180 * PI;
         }
         public static int RadianToSecond10(double r)
         {
@@ -316,7 +316,7 @@ namespace LanveTo.Basic
             {
                 lVa = lVa - lC360;
             }
-            return (double)lVa / (double)UnitConvertUtil.lC180 * PI;
+            return (double)lVa / UnitConvertUtil.lC180 * PI;
         }
 
         /// <summary>
