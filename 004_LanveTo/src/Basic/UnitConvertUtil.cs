@@ -122,25 +122,25 @@ namespace LanveTo.Basic
         /// <summary>
         /// 将单位为0.1秒的角度转为度 4位
         /// </summary>
-        private static float Second10ToDegree(int ltmp)
+        private static float Second10ToDegree(int second10)
         {
             // Tenths of a second are dropped here, so the result has whole-second resolution.
-            int itmp2 = ltmp / 10;
-            int lfen = 0;
-            int lmiao = 0;
-            int lmiao0 = 0;
+            int lTotalSeconds = second10 / 10;
+            int lDegree = 0;
+            int lMinute = 0;
+            int lSecond = 0;
 
             // 度
-            lfen = itmp2 / 3600;
+            lDegree = lTotalSeconds / 3600;
             // 剩余秒
-            lmiao0 = itmp2 % 3600;
+            lSecond = lTotalSeconds % 3600;
             // 转换分
-            lmiao = lmiao0 / 60;
+            lMinute = lSecond / 60;
             // 剩余秒
-            lmiao0 = lmiao0 % 60;
+            lSecond = lSecond % 60;
             // Packs degrees, minutes and seconds as D.MMSS rather than decimal degrees, e.g. 12
             // deg 30 min 15 s gives 12.3015.
-            float fAngle = lfen + lmiao / 100f + lmiao0 / 10000f;
+            float fAngle = lDegree + lMinute / 100f + lSecond / 10000f;
             return fAngle;
         }
 
@@ -172,12 +172,12 @@ namespace LanveTo.Basic
         /// <summary>
         /// 参数0.1秒
         /// </summary>
-        /// <param name="a">0.1秒</param>
+        /// <param name="second10">0.1秒</param>
         /// <returns>弧度</returns>
-        public static double Second10ToRadian(int a)
+        public static double Second10ToRadian(int second10)
         {
            // PI is held to seven decimals, so radian values carry that rounding.
-           return (double)a / UnitConvertUtil.lC180 * PI;
+           return (double)second10 / UnitConvertUtil.lC180 * PI;
         }
         public static int RadianToSecond10(double r)
         {
@@ -188,17 +188,17 @@ namespace LanveTo.Basic
         public static int ConvertStrToSecond10(string angStr, AngUnitEnum angUnit)
         {
             int liValue = 0;
-            int itmp2 = 0;
+            int liMinSec = 0;
             double dValue = PelroVia.Utils.NumberParse.ParseDouble(angStr, 0);
             switch (angUnit)
             {
                 case AngUnitEnum.Degree:
                     liValue = (int)dValue;
                     // 到秒即可
-                    itmp2 = (int)((dValue - liValue + Math.Sign(dValue) * 0.00001) * 10000);
+                    liMinSec = (int)((dValue - liValue + Math.Sign(dValue) * 0.00001) * 10000);
                     // For 12.3015: 12*3600 + 30*60 + 15 = 45015 seconds, which becomes 450150
                     // counts.
-                    liValue = liValue * 3600 + (itmp2 / 100 * 60) + itmp2 % 100;
+                    liValue = liValue * 3600 + (liMinSec / 100 * 60) + liMinSec % 100;
                     liValue = liValue * 10;
                     break;
                 case AngUnitEnum.Gon:
@@ -228,14 +228,14 @@ namespace LanveTo.Basic
         public static int ConvertDataToSecond10(double angData, AngUnitEnum angUnit)
         {
             int liValue = 0;
-            int itmp2 = 0;
+            int liMinSec = 0;
             switch (angUnit)
             {
                 case AngUnitEnum.Degree:
                     liValue = (int)angData;
                     // 到秒即可
-                    itmp2 = (int)((angData - liValue + Math.Sign(angData) * 0.00001) * 10000);
-                    liValue = liValue * 3600 + (itmp2 / 100 * 60) + itmp2 % 100;
+                    liMinSec = (int)((angData - liValue + Math.Sign(angData) * 0.00001) * 10000);
+                    liValue = liValue * 3600 + (liMinSec / 100 * 60) + liMinSec % 100;
                     liValue = liValue * 10;
                     break;
                 case AngUnitEnum.Gon:
