@@ -140,8 +140,7 @@ namespace LanveTo.Basic
             lSecond = lSecond % 60;
             // Packs degrees, minutes and seconds as D.MMSS rather than decimal degrees, e.g. 12
             // deg 30 min 15 s gives 12.3015.
-            float fAngle = lDegree + lMinute / 100f + lSecond / 10000f;
-            return fAngle;
+            return lDegree + lMinute / 100f + lSecond / 10000f;
         }
 
         /// <summary>
