@@ -30,7 +30,7 @@ namespace LanveTo.Basic.SurveyData.SDR33
             BackSightPO_sdr33 tmpBackSight = null;
 
             // 棱镜高
-            String tmpInstrHeight = null;
+            String tmpPrismHeight = null;
 
             // Order matters: station (02), backsight (07) and prism height (03) rows must come
             // before the 09 rows that use them. A 09 row reuses the most recent values, and any
@@ -70,7 +70,7 @@ namespace LanveTo.Basic.SurveyData.SDR33
                 {
                     // The whole remainder after column 4 is taken as the prism height, not a
                     // fixed-width field.
-                    tmpInstrHeight = tmpStr.Substring(4).Trim();
+                    tmpPrismHeight = tmpStr.Substring(4).Trim();
                 }
 
 
@@ -87,7 +87,7 @@ namespace LanveTo.Basic.SurveyData.SDR33
                     tmpObsData.HorAngle = tmpStr.Substring(68, 16).Trim();
                     tmpObsData.Code = tmpStr.Substring(84, 16).Trim();
 
-                    tmpObsData.PrismHeight = tmpInstrHeight;
+                    tmpObsData.PrismHeight = tmpPrismHeight;
 
                     tmpObsData.StationPO = tmpStationData;
                     tmpObsData.BackSightPO = tmpBackSight;
