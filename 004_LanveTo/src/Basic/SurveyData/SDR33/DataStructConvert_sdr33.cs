@@ -35,9 +35,8 @@ namespace LanveTo.Basic.SurveyData.SDR33
             // Order matters: station (02), backsight (07) and prism height (03) rows must come
             // before the 09 rows that use them. A 09 row reuses the most recent values, and any
             // that have not appeared yet stay null.
-            foreach (string x in lineStrs)
+            foreach (string tmpStr in lineStrs)
             {
-                string tmpStr = x;
 
                 #region 测站解析
                 // 02
@@ -110,9 +109,8 @@ namespace LanveTo.Basic.SurveyData.SDR33
             List<string> ret = new List<string>();
             string[] lineStrs = content.Split('\n');
 
-            foreach (string x in lineStrs)
+            foreach (string tmpStr in lineStrs)
             {
-                string tmpStr = x;
                 if (tmpStr.StartsWith("08"))
                 {
                     // An 08 line must be at least 84 characters long. Output is name, x, y, z,
