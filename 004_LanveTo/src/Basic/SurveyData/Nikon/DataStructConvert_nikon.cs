@@ -44,7 +44,7 @@ namespace LanveTo.Basic.SurveyData.Nikon
             // Splitting only on '\n' can leave a trailing '\r' on each line; the Trim below
             // removes it.
             string[] strings = contentStr.Split('\n');
-            List<string> anglist = null;
+            List<string> stationLines = null;
 
             foreach (string str in strings)
             {
@@ -53,27 +53,27 @@ namespace LanveTo.Basic.SurveyData.Nikon
                 // starts with its station line.
                 if (temStr.StartsWith("ST"))
                 {
-                    if (anglist != null)
+                    if (stationLines != null)
                     {
-                        rawList.Add(anglist);
+                        rawList.Add(stationLines);
                     }
-                    anglist = new List<string>();
-                    anglist.Add(temStr);
+                    stationLines = new List<string>();
+                    stationLines.Add(temStr);
                 }
                 // F1 and SS lines that come before the first ST line are dropped, because there is
                 // no group to hold them yet.
                 if (temStr.StartsWith("F1") || temStr.StartsWith("SS"))
                 {
-                    if (anglist != null)
+                    if (stationLines != null)
                     {
-                        anglist.Add(temStr);
+                        stationLines.Add(temStr);
                     }
                 }
             }
             // The last group is never closed by a following ST line, so it is added here.
-            if (anglist != null)
+            if (stationLines != null)
             {
-                rawList.Add(anglist);
+                rawList.Add(stationLines);
             }
             return rawList;
         }
@@ -94,12 +94,12 @@ namespace LanveTo.Basic.SurveyData.Nikon
 
             //测站点数据
             string stationPoint = null;//测站点
-            string InstrumentHeight = null;//仪器高
+            string instrumentHeight = null;//仪器高
             string backPoint = null;//后视点
             string backAngle = null;//后视方向值
-            foreach (List<string> anglist in rawList)
+            foreach (List<string> stationLines in rawList)
             {
-                foreach (string str in anglist)
+                foreach (string str in stationLines)
                 {
                     string strTem = str;//临时数据
                     // Example: "ST,S1,,B1,,1.500,45.0000,..." gives station S1, backsight B1,
@@ -119,7 +119,7 @@ namespace LanveTo.Basic.SurveyData.Nikon
 
                         stationPoint = item0;//测站点
                         backPoint = item1;//后视点
-                        InstrumentHeight = item2;//仪器高
+                        instrumentHeight = item2;//仪器高
                         backAngle = item3;//后视方向值
                     }
                     // Once an ST line has been cut down it no longer starts with "ST", so the same
@@ -146,7 +146,7 @@ namespace LanveTo.Basic.SurveyData.Nikon
                         strTem = strTem.Remove(0, item6.Length + 1);
                         // The back angle is written before the instrument height, which matches
                         // the field order of the SDR33 ToString.
-                        resList.Add(stationPoint + "," + backPoint + "," + backAngle + "," + InstrumentHeight
+                        resList.Add(stationPoint + "," + backPoint + "," + backAngle + "," + instrumentHeight
                             + "," + item1 + "," + item2 + "," + item3 + "," + item4 + "," + item5 + "," + strTem);
                     }
                 }

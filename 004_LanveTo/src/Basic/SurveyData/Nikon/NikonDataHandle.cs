@@ -276,12 +276,12 @@ namespace LanveTo.Basic.SurveyData.Nikon
                     {
                         CoordDO_Nikon neDataDO = new CoordDO_Nikon();
 
-                        int v10Value = UnitConvertUtil.ConvertDataToSecond10(NumberParse.ParseDouble(spD.HorAngle, 0.0), AngUnitEnum.Degree);
+                        int v10HA = UnitConvertUtil.ConvertDataToSecond10(NumberParse.ParseDouble(spD.HorAngle, 0.0), AngUnitEnum.Degree);
                         // The vertical angle is rebased per v0Flag so that the cosine below gives
                         // horizontal distance and the sine gives height difference.
                         int v10VA = UnitConvertUtil.TransformVAWith0Postion(UnitConvertUtil.ConvertDataToSecond10(NumberParse.ParseDouble(spD.VorAngle, 0.0), AngUnitEnum.Degree), v0Flag);
 
-                        double horAngleRadian = UnitConvertUtil.Second10ToRadian(v10Value);
+                        double horAngleRadian = UnitConvertUtil.Second10ToRadian(v10HA);
                         double verAngleRadian = UnitConvertUtil.Second10ToRadian(v10VA);
 
                         // Example: slope 10 at 30° gives horizontal 8.660 and vertical 5.000.
