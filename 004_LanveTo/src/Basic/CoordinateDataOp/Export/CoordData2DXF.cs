@@ -19,18 +19,18 @@ namespace LanveTo.Basic.CoordinateDataOp.Export
             // The file ends with group 0 and EOF, with no trailing newline.
             allDXFStr = allDXFStr + "  0" + Environment.NewLine + "EOF";
 
-            SaveFileDialog DxfFileStr = new SaveFileDialog();
-            DxfFileStr.Filter = "DXF files (*.dxf)|*.dxf";
-            DxfFileStr.FilterIndex = 0;
-            DxfFileStr.RestoreDirectory = true;
-            DxfFileStr.Title = "";
-            DxfFileStr.CreatePrompt = false;
+            SaveFileDialog saveFileDialogDxf = new SaveFileDialog();
+            saveFileDialogDxf.Filter = "DXF files (*.dxf)|*.dxf";
+            saveFileDialogDxf.FilterIndex = 0;
+            saveFileDialogDxf.RestoreDirectory = true;
+            saveFileDialogDxf.Title = "";
+            saveFileDialogDxf.CreatePrompt = false;
             // The dialog result is ignored. Only an empty FileName stops the write, and that
             // covers Cancel.
-            DxfFileStr.ShowDialog();
-            if (!StringUtil.IsStringEmpty(DxfFileStr.FileName))
+            saveFileDialogDxf.ShowDialog();
+            if (!StringUtil.IsStringEmpty(saveFileDialogDxf.FileName))
             {
-                FileInfo tempFile = new FileInfo(DxfFileStr.FileName);
+                FileInfo tempFile = new FileInfo(saveFileDialogDxf.FileName);
                 // An existing file is deleted first. Without this, OpenWrite would overwrite in
                 // place and leave old bytes past the end of the shorter new text.
                 if (tempFile.Exists)
