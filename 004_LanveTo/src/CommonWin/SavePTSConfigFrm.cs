@@ -64,8 +64,8 @@ namespace LanveTo.CommonWin
 
         private void OK_Btn_Click(object sender, EventArgs e)
         {
-            ComboboxItem direction = DistUnit_CB.SelectedItem as ComboboxItem;
-            _DistUnit = (Basic.FileDataOperate.DistUnitEnum)direction.Value;
+            ComboboxItem unitItem = DistUnit_CB.SelectedItem as ComboboxItem;
+            _DistUnit = (Basic.FileDataOperate.DistUnitEnum)unitItem.Value;
             _CoordOrder = CoordOrder_ComboBox.SelectedItem as string;
             DialogResult = DialogResult.OK;
             Close();
