@@ -471,8 +471,8 @@ namespace LanveTo.Basic.SurveyData.Nikon
                         String pointName = tmpDataItem.Substring(0, tmpDataItem.IndexOf(","));
 
                         tmpDataItem = tmpDataItem.Remove(0, pointName.Length + 1);
-                        String recordCode = tmpDataItem.Substring(0, tmpDataItem.IndexOf(","));
-                        tmpDataItem = tmpDataItem.Remove(0, recordCode.Length + 1);
+                        String prismHeight = tmpDataItem.Substring(0, tmpDataItem.IndexOf(","));
+                        tmpDataItem = tmpDataItem.Remove(0, prismHeight.Length + 1);
                         String code = tmpDataItem.Substring(0, tmpDataItem.IndexOf(","));
 
                         tmpDataItem = tmpDataItem.Remove(0, code.Length + 1);
@@ -486,7 +486,7 @@ namespace LanveTo.Basic.SurveyData.Nikon
                         tmpDataItem = tmpDataItem.Remove(0, slantD.Length + 1);
                         // Row order: station, backsight, station code, instrument height, point,
                         // then the SS fields in the order they were read.
-                        result.Add(stationName + "," + backSightName + "," + stationCode + "," + insH + "," + pointName + "," + recordCode + "," + code + "," + va + "," + ha + "," + tmpDataItem);
+                        result.Add(stationName + "," + backSightName + "," + stationCode + "," + insH + "," + pointName + "," + prismHeight + "," + code + "," + va + "," + ha + "," + tmpDataItem);
                     }
                 }
             }
