@@ -52,7 +52,7 @@ namespace LanveTo.Basic.CoordinateDataOp.Conversion
         public static List<CoordVO> ConverStrings2List(string currentOrder, List<String> dataList)
         {
             List<CoordVO> listData = new List<CoordVO>();
-            String[] orders = currentOrder.ToString().Split(CoordSplitChar);
+            String[] orders = currentOrder.Split(CoordSplitChar);
             foreach (String itemStr in dataList)
             {
                 // A line with fewer fields than the order throws IndexOutOfRangeException; extra
