@@ -129,9 +129,8 @@ namespace LanveTo.Basic.SurveyData.Nikon
                     {
                         //解析测量数据
                         strTem = strTem.Remove(0, 3);
-                        // Six comma fields are cut off in turn. The first is never output, and
-                        // whatever is left after the sixth becomes the last field without being
-                        // split.
+                        // Six comma fields are cut off in turn. The sixth is never output, and
+                        // whatever is left after it becomes the last field without being split.
                         string item1 = strTem.Substring(0, strTem.IndexOf(","));
                         strTem = strTem.Remove(0, item1.Length + 1);
                         string item2 = strTem.Substring(0, strTem.IndexOf(","));
