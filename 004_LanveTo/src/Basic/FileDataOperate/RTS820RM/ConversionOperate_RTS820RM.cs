@@ -189,7 +189,7 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM
 		/// <summary>
 		/// 格式化仪器 SDR33 Angle Units单位定义
 		/// </summary>
-		public static string[] _AnglUnitStrAll1 = new string[3]
+		public static string[] _AnglUnitStrAllSDR33 = new string[3]
 		{
 			"Dec.Degrees",
 			"Gons",
@@ -982,7 +982,7 @@ namespace LanveTo.Basic.FileDataOperate.RTS820RM
 			retStrL.Add("13" + "NM" + "Software" + ": Pre-install version: " + GetSoftVersionStr(jsi));
 			retStrL.Add("13" + "NM" + "Instrument" + ": " + GetBrandStr(jsi) + " " + GetModelStr(jsi));
 			retStrL.Add("13" + "NM" + "Dist Units" + ": " + _DistUnitStrAll[jsi.DistUnit]);
-			retStrL.Add("13" + "NM" + "Angle Units" + ": " + _AnglUnitStrAll1[jsi.AngUnit]);
+			retStrL.Add("13" + "NM" + "Angle Units" + ": " + _AnglUnitStrAllSDR33[jsi.AngUnit]);
 			retStrL.Add("13" + "NM" + "Zero azimuth" + ": " + _ZeroAzimuthStrAll[jsi.Az0Flag]);
 			retStrL.Add("13" + "NM" + "Zero VA" + ": " + _ZeroVAStrAll[jsi.Va0Flag]);
 			retStrL.Add("13" + "NM" + "Projection correction" + ": " + _ONOFFStrAll[jsi.SeaLecCorrFlag]);
