@@ -37,7 +37,6 @@ namespace LanveTo.Basic.SurveyData.SDR33
             // that have not appeared yet stay null.
             foreach (string tmpStr in lineStrs)
             {
-
                 #region 测站解析
                 // 02
                 if (tmpStr.StartsWith("02"))
